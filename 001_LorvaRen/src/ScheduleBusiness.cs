@@ -1,5 +1,5 @@
 using LorvaRen.OnlineLorvaRenSetTableAdapters;
-using DorleVanDto;
+using MykonosDjDto;
 using System;
 using System.Collections.Generic;
 using System.Data;

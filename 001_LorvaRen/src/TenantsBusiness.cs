@@ -1,4 +1,4 @@
-using DorleVanDto;
+using MykonosDjDto;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -3,7 +3,7 @@ namespace CyreBex
     using System;
     using System.Data;
     using System.Linq;
-    using JalvobexDjDto;
+    using MykonosDjDto;
     using CyreBex.OfflineJalvobexDjAccDataSetTableAdapters;
 
     /// <summary>

@@ -1,5 +1,4 @@
-using DropDownCalendar;
-using DorleVanAudioLib;
+using MykonosDjAudioLib;
 using CyreBex;
 
 namespace FenviRix

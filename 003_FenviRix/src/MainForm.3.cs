@@ -1,7 +1,6 @@
-using Janus.Windows.CalendarCombo;
 using MykonosDjAudioLib;
 using MykonosDjDto;
-using CyreBex.TableAdapters;
+using CyreBex.OfflineDorleVanAccDataSetTableAdapters;
 using FenviRix.Globals;
 using Runtime;
 using Syncfusion.Windows.Forms.Tools;

@@ -10,14 +10,12 @@ using Syncfusion.WinForms.Controls;
 using Syncfusion.WinForms.DataGrid;
 using Syncfusion.WinForms.DataGrid.Events;
 using Janus.Windows.UI.Dock;
-using Janus.Windows.EditControls;
-using Janus.Windows.CalendarCombo;
 using System.Security.Authentication;
 using System.Net.Http;
 
 using CyreBex;
-using DorleVanDto;
-using DorleVanAudioLib;
+using MykonosDjDto;
+using MykonosDjAudioLib;
 
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 

@@ -1,9 +1,8 @@
-using DorleVanAudioLib;
-using DorleVanDto;
+using MykonosDjAudioLib;
+using MykonosDjDto;
 using CyreBex;
 using FenviRix.Globals;
 using FenviRix.Properties;
-using Syncfusion.Licensing;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.WinForms.Controls;
 using Syncfusion.WinForms.DataGrid;
