@@ -19,6 +19,8 @@ namespace LorvaRen
                 System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
                 if (webApiDomain == "localhost")
                 {
+                    // GetTenantById and GetTenant leave a disposed connection on the shared adapter.
+                    DataSystem.TaManager.TenantTableAdapter.Connection = DataSystem.Connection;
                     OnlineLorvaRenSet.TenantDataTable tt = DataSystem.TaManager.TenantTableAdapter.GetDataByUsername(username);
 
                     if (tt.Rows.Count > 0)

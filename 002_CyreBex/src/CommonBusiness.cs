@@ -3,7 +3,7 @@ namespace CyreBex
     using System;
     using System.Data.OleDb;
     using CyreBex;
-    using CyreBex.OfflineJalvobexDjAccDataSetTableAdapters;
+    using CyreBex.OfflineDorleVanAccDataSetTableAdapters;
 
     public class CommonBusiness
     {
@@ -11,19 +11,19 @@ namespace CyreBex
         /// Gets all the data of the offline MDB Access DB.
         /// </summary>
         /// <returns></returns>
-        public static OfflineJalvobexDjAccDataSet GetAllData()
+        public static OfflineDorleVanAccDataSet GetAllData()
         {
             // Loads tenants, languages, genres and tracks into a new dataset that gets the same
             // column defaults as the shared one. Other tables stay empty.
             try
             {
-                OfflineJalvobexDjAccDataSet offlineDS = new OfflineJalvobexDjAccDataSet();
+                OfflineDorleVanAccDataSet offlineDS = new OfflineDorleVanAccDataSet();
 
                 OfflineDataSystem.ConfigureDataSet(ref offlineDS);
 
                 using (OleDbConnection connection = new OleDbConnection(OfflineDataSystem.ConnectionString))
                 {
-                    OfflineJalvobexDjAccDataSetTableAdapters.TableAdapterManager taManager = new OfflineJalvobexDjAccDataSetTableAdapters.TableAdapterManager();
+                    OfflineDorleVanAccDataSetTableAdapters.TableAdapterManager taManager = new OfflineDorleVanAccDataSetTableAdapters.TableAdapterManager();
                     OfflineDataSystem.InitTableAdapterManager(ref taManager, connection);
                     using (taManager)
                     {
@@ -54,13 +54,13 @@ namespace CyreBex
         /// Saves the changes to the offline db.
         /// </summary>
         /// <param name="ds">The ds.</param>
-        public static void SaveAllData(OfflineJalvobexDjAccDataSet ds)
+        public static void SaveAllData(OfflineDorleVanAccDataSet ds)
         {
             try
             {
                 using (OleDbConnection connection = new OleDbConnection(OfflineDataSystem.ConnectionString))
                 {
-                    OfflineJalvobexDjAccDataSetTableAdapters.TableAdapterManager taManager = new OfflineJalvobexDjAccDataSetTableAdapters.TableAdapterManager();
+                    OfflineDorleVanAccDataSetTableAdapters.TableAdapterManager taManager = new OfflineDorleVanAccDataSetTableAdapters.TableAdapterManager();
                     OfflineDataSystem.InitTableAdapterManager(ref taManager, connection);
                     using (taManager)
                     {

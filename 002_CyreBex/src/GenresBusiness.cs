@@ -4,7 +4,8 @@ namespace CyreBex
     using System.Data;
     using System.Linq;
     using MykonosDjDto;
-    using CyreBex.OfflineJalvobexDjAccDataSetTableAdapters;
+    using LorvaRen;
+    using CyreBex.OfflineDorleVanAccDataSetTableAdapters;
 
     /// <summary>
     /// Business class for Genres.
@@ -58,9 +59,9 @@ namespace CyreBex
                             {
                                 res[ii].Name = parentGenres[ii]["Name"].ToString();
                                 res[ii].SongsCount = int.Parse(parentGenres[ii]["TracksCount"].ToString());
-                                // A parent's Duration is parsed as TimeSpan text, for example
-                                // "01:30:00". Any other format throws.
-                                res[ii].Duration = TimeSpan.Parse(parentGenres[ii]["Duration"].ToString());
+                                // A parent's Duration is a whole number of seconds, like a
+                                // subgenre's.
+                                res[ii].Duration = TimeSpan.FromSeconds(long.Parse(parentGenres[ii]["Duration"].ToString()));
                             }
 
                             // If GenreId is null, the filter becomes "ParentGenreId=", and Select
@@ -159,9 +160,9 @@ namespace CyreBex
         /// Gets all genres.
         /// </summary>
         /// <returns></returns>
-        public static OfflineJalvobexDjAccDataSet.GenreDataTable GetAllGenres()
+        public static OfflineDorleVanAccDataSet.GenreDataTable GetAllGenres()
         {
-            OfflineJalvobexDjAccDataSet ds = new OfflineJalvobexDjAccDataSet();
+            OfflineDorleVanAccDataSet ds = new OfflineDorleVanAccDataSet();
             // Constraints are off because only the Genre table is filled. Without this, rows
             // pointing to languages or parents that are not loaded could fail the dataset's
             // relations.
@@ -169,10 +170,10 @@ namespace CyreBex
 
             using (System.Data.OleDb.OleDbConnection connection = new System.Data.OleDb.OleDbConnection(OfflineDataSystem.ConnectionString))
             {
-                OfflineJalvobexDjAccDataSetTableAdapters.TableAdapterManager taManager = new OfflineJalvobexDjAccDataSetTableAdapters.TableAdapterManager();
+                OfflineDorleVanAccDataSetTableAdapters.TableAdapterManager taManager = new OfflineDorleVanAccDataSetTableAdapters.TableAdapterManager();
                 OfflineDataSystem.InitTableAdapterManager(ref taManager, connection);
 
-                var adapter = new OfflineJalvobexDjAccDataSetTableAdapters.GenreTableAdapter();
+                var adapter = new OfflineDorleVanAccDataSetTableAdapters.GenreTableAdapter();
                 adapter.Connection = connection;
                 adapter.Fill(ds.Genre);
             }

@@ -1,6 +1,6 @@
 namespace CyreBex
 {
-    using CyreBex.OfflineJalvobexDjAccDataSetTableAdapters;
+    using CyreBex.OfflineDorleVanAccDataSetTableAdapters;
 
     public class LanguagesBusiness
     {
@@ -8,16 +8,16 @@ namespace CyreBex
         /// Gets all languages.
         /// </summary>
         /// <returns></returns>
-        public static OfflineJalvobexDjAccDataSet GetAllLanguages()
+        public static OfflineDorleVanAccDataSet GetAllLanguages()
         {
-            OfflineJalvobexDjAccDataSet ds = new OfflineJalvobexDjAccDataSet();
+            OfflineDorleVanAccDataSet ds = new OfflineDorleVanAccDataSet();
             // Constraints are off because only Language is filled, so relations to tables that are
             // not loaded are not checked.
             ds.EnforceConstraints = false;
 
             using (System.Data.OleDb.OleDbConnection connection = new System.Data.OleDb.OleDbConnection(OfflineDataSystem.ConnectionString))
             {
-                using (OfflineJalvobexDjAccDataSetTableAdapters.LanguageTableAdapter adapter = new OfflineJalvobexDjAccDataSetTableAdapters.LanguageTableAdapter())
+                using (OfflineDorleVanAccDataSetTableAdapters.LanguageTableAdapter adapter = new OfflineDorleVanAccDataSetTableAdapters.LanguageTableAdapter())
                 {
                     adapter.Connection = connection;
                     adapter.Fill(ds.Language);

@@ -4,7 +4,7 @@ namespace CyreBex
     using System.Data.OleDb;
     using CyreBex;
     using CyreBex.Properties;
-    using CyreBex.OfflineJalvobexDjAccDataSetTableAdapters;
+    using CyreBex.OfflineDorleVanAccDataSetTableAdapters;
 
     /// <summary>
     /// Static Data System
@@ -14,7 +14,7 @@ namespace CyreBex
         /// <summary>
         /// The dataset.
         /// </summary>
-        protected static OfflineJalvobexDjAccDataSet ds;
+        protected static OfflineDorleVanAccDataSet ds;
 
         /// <summary>
         /// The connection.
@@ -34,7 +34,7 @@ namespace CyreBex
         /// <summary>
         /// Get or set dataset
         /// </summary>
-        public static OfflineJalvobexDjAccDataSet DataSet
+        public static OfflineDorleVanAccDataSet DataSet
         {
             get { return OfflineDataSystem.ds; }
             set { OfflineDataSystem.ds = value; }
@@ -85,7 +85,7 @@ namespace CyreBex
         /// </summary>
         static OfflineDataSystem()
         {
-            ds = new OfflineJalvobexDjAccDataSet();
+            ds = new OfflineDorleVanAccDataSet();
             connection = new OleDbConnection();
             connectionString = "";
             taManager = new TableAdapterManager();
@@ -104,7 +104,7 @@ namespace CyreBex
             OfflineDataSystem.connectionString = Settings.Default.OfflineJalvobexDJConnectionString;
             // Replaces the shared dataset, so rows loaded into the previous DataSet are no longer
             // reachable through this class.
-            OfflineDataSystem.ds = new OfflineJalvobexDjAccDataSet();
+            OfflineDataSystem.ds = new OfflineDorleVanAccDataSet();
             ConfigureDataSet(ref ds);
             // The old connection is closed and disposed before the new one is built. Any adapter
             // still holding it will fail on its next use.
@@ -122,7 +122,7 @@ namespace CyreBex
         /// Configures the data set.
         /// </summary>
         /// <param name="ds">The ds.</param>
-        public static void ConfigureDataSet(ref OfflineJalvobexDjAccDataSet ds)
+        public static void ConfigureDataSet(ref OfflineDorleVanAccDataSet ds)
         {
             #region Tenant
 
@@ -333,43 +333,43 @@ namespace CyreBex
         {
             taManagerLocal = new TableAdapterManager();
 
-            var tenantTA = new OfflineJalvobexDjAccDataSetTableAdapters.TenantTableAdapter();
+            var tenantTA = new OfflineDorleVanAccDataSetTableAdapters.TenantTableAdapter();
             tenantTA.Connection =connectionLocal;
 
-            var languageTA = new OfflineJalvobexDjAccDataSetTableAdapters.LanguageTableAdapter();
+            var languageTA = new OfflineDorleVanAccDataSetTableAdapters.LanguageTableAdapter();
             languageTA.Connection = connectionLocal;
 
-            var genreTA = new OfflineJalvobexDjAccDataSetTableAdapters.GenreTableAdapter();
+            var genreTA = new OfflineDorleVanAccDataSetTableAdapters.GenreTableAdapter();
             genreTA.Connection = connectionLocal;
 
-            var trackTA = new OfflineJalvobexDjAccDataSetTableAdapters.TrackTableAdapter();
+            var trackTA = new OfflineDorleVanAccDataSetTableAdapters.TrackTableAdapter();
             trackTA.Connection = connectionLocal;
 
-            var favouriteTA = new OfflineJalvobexDjAccDataSetTableAdapters.FavoriteTableAdapter();
+            var favouriteTA = new OfflineDorleVanAccDataSetTableAdapters.FavoriteTableAdapter();
             favouriteTA.Connection = connectionLocal;
 
-            var excludeTA = new OfflineJalvobexDjAccDataSetTableAdapters.ExcludeTableAdapter();
+            var excludeTA = new OfflineDorleVanAccDataSetTableAdapters.ExcludeTableAdapter();
             excludeTA.Connection = connectionLocal;
 
-            var playlistTA = new OfflineJalvobexDjAccDataSetTableAdapters.PlaylistTableAdapter();
+            var playlistTA = new OfflineDorleVanAccDataSetTableAdapters.PlaylistTableAdapter();
             playlistTA.Connection = connectionLocal;
 
-            var playlistItemTA = new OfflineJalvobexDjAccDataSetTableAdapters.PlaylistItemTableAdapter();
+            var playlistItemTA = new OfflineDorleVanAccDataSetTableAdapters.PlaylistItemTableAdapter();
             playlistItemTA.Connection = connectionLocal;
 
-            var trackHistoryTA = new OfflineJalvobexDjAccDataSetTableAdapters.TrackHistoryTableAdapter();
+            var trackHistoryTA = new OfflineDorleVanAccDataSetTableAdapters.TrackHistoryTableAdapter();
             trackHistoryTA.Connection = connectionLocal;
 
-            var tenantAdvertisementTA = new OfflineJalvobexDjAccDataSetTableAdapters.TenantAdvertisementTableAdapter();
+            var tenantAdvertisementTA = new OfflineDorleVanAccDataSetTableAdapters.TenantAdvertisementTableAdapter();
             tenantAdvertisementTA.Connection = connectionLocal;
 
-            var schedulesTA = new OfflineJalvobexDjAccDataSetTableAdapters.SchedulesTableAdapter();
+            var schedulesTA = new OfflineDorleVanAccDataSetTableAdapters.SchedulesTableAdapter();
             schedulesTA.Connection = connectionLocal;
 
-            var scheduleGenresTA = new OfflineJalvobexDjAccDataSetTableAdapters.ScheduleGenresTableAdapter();
+            var scheduleGenresTA = new OfflineDorleVanAccDataSetTableAdapters.ScheduleGenresTableAdapter();
             scheduleGenresTA.Connection = connectionLocal;
 
-            var schedulePlaylistsTA = new OfflineJalvobexDjAccDataSetTableAdapters.SchedulePlaylistsTableAdapter();
+            var schedulePlaylistsTA = new OfflineDorleVanAccDataSetTableAdapters.SchedulePlaylistsTableAdapter();
             schedulePlaylistsTA.Connection = connectionLocal;
 
             // UpdateAll runs on the manager's connection. It has to be the same object the

@@ -361,7 +361,7 @@ namespace CyreBex
 
 			[DebuggerNonUserCode]
 			[System.CodeDom.Compiler.GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-			private void InitExpressions()
+			internal void InitExpressions()
 			{
 				DownloadedTracksCountColumn.Expression = "ISNULL(SUM(Child(GenreTrack).IsDownloadedInt),0)";
 				TracksCountColumn.Expression = "ISNULL(COUNT(Child(GenreTrack).TrackId),0)";

@@ -1,0 +1,14 @@
+-- The offline library (Access MDB): one table per table of OfflineDorleVanAccDataSet.
+CREATE TABLE Tenant (TenantId INTEGER NOT NULL PRIMARY KEY);
+CREATE TABLE Language (LanguageId INTEGER NOT NULL PRIMARY KEY, Title VARCHAR(50), Code VARCHAR(10));
+CREATE TABLE Genre (GenreId INTEGER NOT NULL PRIMARY KEY, ParentGenreId INTEGER, LanguageId INTEGER, Name VARCHAR(50), IsPublished BIT, SortIndex SMALLINT, Image IMAGE);
+CREATE TABLE Track (TrackId INTEGER NOT NULL PRIMARY KEY, GenreId INTEGER, Title VARCHAR(255), Artist VARCHAR(255), Duration INTEGER, CreateDate DATETIME, IsDownloaded BIT);
+CREATE TABLE Favorite (FavoriteId INTEGER NOT NULL PRIMARY KEY, TenantId INTEGER, TrackId INTEGER);
+CREATE TABLE Exclude (ExcludeId INTEGER NOT NULL PRIMARY KEY, TenantId INTEGER, TrackId INTEGER);
+CREATE TABLE Playlist (PlaylistId INTEGER NOT NULL PRIMARY KEY);
+CREATE TABLE PlaylistItem (PlaylistItemId INTEGER NOT NULL PRIMARY KEY, PlaylistId INTEGER, TrackId INTEGER);
+CREATE TABLE TrackHistory (TrackHistoryId INTEGER NOT NULL PRIMARY KEY);
+CREATE TABLE TenantAdvertisement (TenantAdvertisementId INTEGER NOT NULL PRIMARY KEY);
+CREATE TABLE Schedules (ScheduleId INTEGER NOT NULL PRIMARY KEY);
+CREATE TABLE ScheduleGenres (ScheduleId INTEGER NOT NULL, GenreId INTEGER NOT NULL, PRIMARY KEY (ScheduleId, GenreId));
+CREATE TABLE SchedulePlaylists (ScheduleId INTEGER NOT NULL, PlaylistId INTEGER NOT NULL, PRIMARY KEY (ScheduleId, PlaylistId));

@@ -1,0 +1,14 @@
+INSERT INTO Tenant (TenantId) VALUES (1);
+INSERT INTO Language (LanguageId, Title, Code) VALUES (1, 'English', 'en');
+INSERT INTO Language (LanguageId, Title, Code) VALUES (2, 'Greek', 'el');
+INSERT INTO Genre (GenreId, ParentGenreId, LanguageId, Name, IsPublished, SortIndex) VALUES (1, NULL, 1, 'Pop', 1, 1);
+INSERT INTO Genre (GenreId, ParentGenreId, LanguageId, Name, IsPublished, SortIndex) VALUES (2, 1, 1, 'Dance Pop', 1, 1);
+INSERT INTO Genre (GenreId, ParentGenreId, LanguageId, Name, IsPublished, SortIndex) VALUES (3, 1, 1, 'Synth Pop', 0, 2);
+INSERT INTO Genre (GenreId, ParentGenreId, LanguageId, Name, IsPublished, SortIndex) VALUES (4, NULL, 1, 'Hidden', 0, 2);
+INSERT INTO Genre (GenreId, ParentGenreId, LanguageId, Name, IsPublished, SortIndex) VALUES (5, NULL, 2, 'Laika', 1, 1);
+INSERT INTO Genre (GenreId, ParentGenreId, LanguageId, Name, IsPublished, SortIndex) VALUES (6, 5, 2, 'Rebetiko', 1, 1);
+INSERT INTO Track (TrackId, GenreId, Title, Artist, Duration, CreateDate, IsDownloaded) VALUES (10, 2, 'B Song', 'Artist B', 200, '2024-05-01 00:00:00', 1);
+INSERT INTO Track (TrackId, GenreId, Title, Artist, Duration, CreateDate, IsDownloaded) VALUES (11, 2, 'A Song', 'Artist A', 100, '2024-05-02 00:00:00', 0);
+INSERT INTO Track (TrackId, GenreId, Title, Artist, Duration, CreateDate, IsDownloaded) VALUES (12, 3, 'C Song', 'Artist C', 300, '2024-05-03 00:00:00', 1);
+INSERT INTO Track (TrackId, GenreId, Title, Artist, Duration, CreateDate, IsDownloaded) VALUES (13, 5, 'D Song', 'Artist D', 5400, '2024-05-04 00:00:00', 1);
+INSERT INTO Track (TrackId, GenreId, Title, Artist, Duration, CreateDate, IsDownloaded) VALUES (14, 6, 'E Song', 'Artist E', 60, '2024-05-05 00:00:00', 1);
