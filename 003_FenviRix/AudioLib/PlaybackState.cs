@@ -1,0 +1,10 @@
+namespace MykonosDjAudioLib
+{
+    public enum PlaybackState
+    {
+        Stopped,
+        Playing,
+        Paused,
+        Played
+    }
+}
