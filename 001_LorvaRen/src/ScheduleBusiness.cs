@@ -159,6 +159,7 @@ namespace LorvaRen
                     oDataSet.Schedules[0].StartDate = startDate.Date;
                     oDataSet.Schedules[0].EndDate = endDate;
                     oDataSet.Schedules[0].ExecutionTime = TimeSpan.Parse(executionTime);
+                    oDataSet.Schedules[0].Enabled = enabled;
                     bool found = false;
 
                     foreach (ScheduleGenreDTO genre in genres)
