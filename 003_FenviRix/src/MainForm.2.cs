@@ -14,7 +14,6 @@ namespace FenviRix
     using MykonosDjDto;
     using CyreBex;
 
-    using Syncfusion.Licensing;
     using Syncfusion.Windows.Forms.Tools;
     using Syncfusion.WinForms.Controls;
     using Syncfusion.WinForms.DataGrid;
@@ -84,9 +83,8 @@ namespace FenviRix
             {
                 // Keeps the thumb at least 20 seconds short of the end. Setting Value here raises
                 // ValueChanged again, but the second pass finds Value below the limit and stops.
-                // If Maximum is under 20 the clamp value is negative, which is below Minimum, so
-                // the assignment throws and the error dialog appears.
-                if (audioProgressTrackBar.Value >= audioProgressTrackBar.Maximum - 20)
+                // A track shorter than 20 seconds has no such limit.
+                if (audioProgressTrackBar.Maximum >= 20 && audioProgressTrackBar.Value >= audioProgressTrackBar.Maximum - 20)
                 {
                     audioProgressTrackBar.Value = audioProgressTrackBar.Maximum - 20;
                 }
@@ -164,7 +162,7 @@ namespace FenviRix
         {
             try
             {
-                while (true)
+                while (!((System.ComponentModel.BackgroundWorker)sender).CancellationPending)
                 {
                     ((System.ComponentModel.BackgroundWorker)sender).ReportProgress(0);
                     System.Threading.Thread.Sleep(1000);
@@ -287,10 +285,9 @@ namespace FenviRix
                     if(e.DataColumn.GridColumn.MappingName=="PlayNow")
                     {
                         AudioInfoDTO audioInfo = ((Audio)e.DataRow.RowData).AudioInfo;
-                        // Play Now uses the online source only in Online_Standby mode and the
-                        // offline library otherwise. Play Next below checks the mode the other way
-                        // round, Offline against everything else.
-                        if (Globals.Application.PlayerMode == PlayerMode.Online_Standby)
+                        // Play Now uses the offline library only in Offline mode and the online
+                        // source otherwise, as Play Next below does.
+                        if (Globals.Application.PlayerMode != PlayerMode.Offline)
                         {
                             audioPlayer.PlayExternal(audioInfo, AudioSourceType.Internet);
                         }
@@ -585,7 +582,7 @@ namespace FenviRix
 
                     // Only rows marked as downloaded are played, so tracks whose files are not
                     // local are skipped.
-                    OnlineStandbyDataSet.OfflineTrackRow[] rows = (OnlineStandbyDataSet.OfflineTrackRow[])onlineStandbyDataSet.OfflineTrack.Select("Downloaded=1");
+                    OnlineStandbyDataSet.OfflineTrackRow[] rows = (OnlineStandbyDataSet.OfflineTrackRow[])onlineStandbyDataSet.OfflineTrack.Select("DownloadStatus='Downloaded'");
                     // Database longs are cast down to int for DbId and Duration. DurationTime is
                     // taken from the same seconds value.
                     List<AudioInfoDTO> tracks = rows.AsEnumerable().Select(dr => new AudioInfoDTO() { DbId = (int)dr.Field<long>("TrackId"), Title = dr.Field<string>("Title"), Artists = dr.Field<string>("Artist"), Duration = (int)dr.Field<long>("Duration"), DurationTime = TimeSpan.FromSeconds((double)dr.Field<long>("Duration")), GenreName = dr.Field<string>("GenreName"), TopGenreName = dr.Field<string>("TopGenreName"), CreateDate = dr.Field<DateTime>("CreateDate"), IsExcluded = false }).ToList();
@@ -678,7 +675,7 @@ namespace FenviRix
             try
             {
                 WebApiCaller webApiCaller = new WebApiCaller(Globals.Application.WebApiUrl);
-                var result = await webApiCaller.AddTrackToHistory(TenantData.TenantId, trackId);
+                await webApiCaller.AddTrackToHistory(TenantData.TenantId, trackId);
             }
             catch (Exception ex)
             {

@@ -5,12 +5,9 @@ using FenviRix.Globals;
 using Runtime;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.WinForms.Controls;
-using Syncfusion.WinForms.Core.Enums;
-using Syncfusion.WinForms.Core.Utils;
 using Syncfusion.WinForms.DataGrid;
 using Syncfusion.WinForms.DataGrid.Enums;
 using Syncfusion.WinForms.DataGrid.Events;
-using Syncfusion.WinForms.DataGrid.Helpers;
 using Syncfusion.WinForms.DataGrid.Styles;
 using System;
 using System.CodeDom.Compiler;
@@ -668,7 +665,7 @@ namespace FenviRix
             Properties.Settings.Default.Save();
             if (Properties.Settings.Default.OnlineStandby_RefreshCounter > Convert.ToInt32(Properties.Settings.Default.OnlineStandby_RefreshInterval))
             {
-                onlineStandbyWorker.CancelAsync();
+                onlineStandbyLibraryWorker.CancelAsync();
                 Properties.Settings.Default.OnlineStandby_RefreshCounter = 0;
                 Properties.Settings.Default.Save();
             }

@@ -11,7 +11,6 @@ using System.Net.Http;
 using MykonosDjDto;
 using Syncfusion.WinForms.DataGrid.Styles;
 using Syncfusion.WinForms.DataGrid.Enums;
-using Syncfusion.WinForms.DataGrid.Helpers;
 using Syncfusion.WinForms.DataGrid.Events;
 using System.ComponentModel;
 using System.Net.Http.Headers;

@@ -30,7 +30,6 @@ namespace FenviRix
                 Columns.Add("GenreName", typeof(string));
                 Columns.Add("TopGenreName", typeof(string));
                 Columns.Add("CreateDate", typeof(DateTime));
-                Columns.Add("Downloaded", typeof(int)).DefaultValue = 0;
                 Columns.Add("DownloadStatus", typeof(string)).DefaultValue = "";
             }
 

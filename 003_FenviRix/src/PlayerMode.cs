@@ -6,6 +6,7 @@ namespace FenviRix
     public enum PlayerMode
     {
         Online,
-        Offline
+        Offline,
+        Online_Standby
     }
 }

@@ -177,11 +177,13 @@ namespace FenviRix
                 streamWriter.Write(json);
                 stringContent = new StringContent(json, UnicodeEncoding.UTF8, "application/json");
             }
+            // The request above only builds the JSON; it is never sent, so it must not hold a connection.
+            httpWebRequest.Abort();
 
             var responseMessage = await client.PostAsync(url, stringContent);
             var response = await responseMessage.Content.ReadAsStringAsync();
             var result = new JavaScriptSerializer().Deserialize<ApiResponse>(response);
-            return true;
+            return result.ResultCode == ApiResponseResultCode.Success;
         }
         public async Task<bool> EditAdvertisementAsync(long tenantAdvertisementId, string name, int repeat, bool enabled)
         {
@@ -208,11 +210,13 @@ namespace FenviRix
                 streamWriter.Write(json);
                 stringContent = new StringContent(json, UnicodeEncoding.UTF8, "application/json");
             }
+            // The request above only builds the JSON; it is never sent, so it must not hold a connection.
+            httpWebRequest.Abort();
 
             var responseMessage = client.PostAsync(url, stringContent).Result; ;
             var response = responseMessage.Content.ReadAsStringAsync().Result;
             var result = new JavaScriptSerializer().Deserialize<ApiResponse>(response);
-            return true;
+            return result.ResultCode == ApiResponseResultCode.Success;
         }
 
         public async Task<PlaylistDTO[]> GetPlaylistsAsync(long tenantId)
@@ -414,11 +418,15 @@ namespace FenviRix
                 streamWriter.Write(json);
                 stringContent = new StringContent(json, UnicodeEncoding.UTF8, "application/json");
             }
+            // The request above only builds the JSON; it is never sent, so it must not hold a connection.
+            httpWebRequest.Abort();
 
             var responseMessage = await client.PostAsync(url, stringContent);
             var response = await responseMessage.Content.ReadAsStringAsync();
             var result = new JavaScriptSerializer().Deserialize<ApiResponse>(response);
-            return true;
+            if (result.ResultCode == ApiResponseResultCode.InternalError)
+                throw result.Exception;
+            return result.ResultCode != ApiResponseResultCode.ScheduleExists;
         }
         public async Task<bool> EditScheduleAsync(long scheduleId, string name, DateTime startDate, DateTime endDate, TimeSpan executionTime, bool enabled, List<long> genreIds, List<long> playlistIds)
         {
@@ -464,6 +472,8 @@ namespace FenviRix
                 streamWriter.Write(json);
                 stringContent = new StringContent(json, UnicodeEncoding.UTF8, "application/json");
             }
+            // The request above only builds the JSON; it is never sent, so it must not hold a connection.
+            httpWebRequest.Abort();
 
             var responseMessage = await client.PostAsync(url, stringContent);
             var response = await responseMessage.Content.ReadAsStringAsync();

@@ -96,6 +96,15 @@ namespace FenviRix.Globals
             set { playerMode = value; }
         }
 
+        /// <summary>
+        /// Gets or sets the playlist whose tracks make the online standby library
+        /// </summary>
+        public static MykonosDjDto.StandbyPlaylistDTO StandbyPlaylist
+        {
+            get;
+            set;
+        }
+
         public static string AssemblyTitle
         {
             get

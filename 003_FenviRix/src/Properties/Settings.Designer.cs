@@ -3,7 +3,7 @@ namespace FenviRix.Properties {
     
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
-    internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase {
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
         
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
         
@@ -190,6 +190,63 @@ namespace FenviRix.Properties {
             }
             set {
                 this["OfflineLibraryFolderModificationMessageShowed"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public int OnlineStandby_RefreshCounter {
+            get {
+                return ((int)(this["OnlineStandby_RefreshCounter"]));
+            }
+            set {
+                this["OnlineStandby_RefreshCounter"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("5")]
+        public int OnlineStandby_RefreshInterval {
+            get {
+                return ((int)(this["OnlineStandby_RefreshInterval"]));
+            }
+            set {
+                this["OnlineStandby_RefreshInterval"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public long StandbyPlaylistId {
+            get {
+                return ((long)(this["StandbyPlaylistId"]));
+            }
+            set {
+                this["StandbyPlaylistId"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string StandbyPlaylistName {
+            get {
+                return ((string)(this["StandbyPlaylistName"]));
+            }
+            set {
+                this["StandbyPlaylistName"] = value;
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8090/")]
+        public string WebApiUrl {
+            get {
+                return ((string)(this["WebApiUrl"]));
             }
         }
     }
