@@ -49,9 +49,12 @@ namespace MykonosDjAudioLib
             get { return PlaybackState == PlaybackState.Stopped ? "" : PlaybackState.ToString(); }
         }
 
+        /// <summary>
+        /// Never past TotalTime: the decoder's position can run a frame beyond its estimated length.
+        /// </summary>
         public TimeSpan CurrentTime
         {
-            get { var f = file; return f == null ? TimeSpan.Zero : f.Time; }
+            get { var f = file; return f == null ? TimeSpan.Zero : (f.Time < f.Duration ? f.Time : f.Duration); }
         }
 
         public TimeSpan TotalTime

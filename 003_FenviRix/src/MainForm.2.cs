@@ -168,7 +168,9 @@ namespace FenviRix
                     System.Threading.Thread.Sleep(1000);
                 }
             }
-            catch (Exception ex)
+            // The runtime aborts the endless loop when the program or its domain ends; a message box
+            // then would hold the ending up.
+            catch (Exception ex) when (!(ex is System.Threading.ThreadAbortException))
             {
                 ExceptionHandler.RecordException(ex);
 

@@ -150,7 +150,8 @@ namespace FenviRix
                 }
                 e.Cancel = true;
             }
-            catch (Exception ex)
+            // As in PlayerControlsWorker_DoWork, no message box for the abort that ends the program.
+            catch (Exception ex) when (!(ex is System.Threading.ThreadAbortException))
             {
                 ExceptionHandler.RecordException(ex);
 

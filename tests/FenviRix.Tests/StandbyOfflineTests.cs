@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MykonosDjAudioLib;
+using MykonosDjDto;
+using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.WinForms.DataGrid;
+using WebApi.Tests;
+using Xunit;
+
+namespace FenviRix.Tests
+{
+    /// <summary>
+    /// The online standby library, offline mode and the subscription check, through MainForm on
+    /// the stand-ins, for the seeded tenant (active unless a test says otherwise).
+    /// </summary>
+    [Collection("StandIns")]
+    public class StandbyOfflineTests : IDisposable
+    {
+        readonly StandInsFixture standIns;
+
+        public StandbyOfflineTests(StandInsFixture standIns)
+        {
+            this.standIns = standIns;
+            // The standby library (under LocalApplicationData), the Dropbox store, the offline library.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(standIns.Folder, "data"));
+            Environment.SetEnvironmentVariable("DROPBOX_ROOT", Path.Combine(standIns.Folder, "dropbox"));
+            Environment.SetEnvironmentVariable("DropBoxLinkBase", standIns.WebApiUrl + "dropbox");
+            Properties.Settings.Default.OfflineLibraryFolder = Path.Combine(standIns.Folder, "offline") + "/";
+            CyreBex.OfflineDataSystem.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(standIns.Folder, "offline.mdb");
+            Properties.Settings.Default.FadeInDuration = Properties.Settings.Default.FadeOutDuration = 10;
+            Ui.UseStandIns(standIns);
+            TenantData.TenantId = 1;
+            standIns.Sql("UPDATE Tenant SET IsActiveYearly = 1 WHERE TenantId = 1");
+        }
+
+        public void Dispose()
+        {
+            Properties.Settings.Default.PlayerMode = "Online";
+            Properties.Settings.Default.AutoOnlineStandbyModeOnErrorEnabled = false;
+            Properties.Settings.Default.Save();
+            Program.InitApplication();
+        }
+
+        static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        static T Field<T>(MainForm form, string name)
+        {
+            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        static List<Audio> Queue(MainForm form)
+        {
+            return Ui.Find<SfDataGrid>(form, "playerTracksGrid").DataSource as List<Audio> ?? new List<Audio>();
+        }
+
+        static bool Playing(MainForm form)
+        {
+            return Queue(form).Any(a => a.PlaybackState == PlaybackState.Playing);
+        }
+
+        static TreeNodeAdv Genre(MainForm form, string name)
+        {
+            Func<IEnumerable<TreeNodeAdv>, IEnumerable<TreeNodeAdv>> all = null;
+            all = nodes => nodes.SelectMany(n => new[] { n }.Concat(all(n.Nodes.Cast<TreeNodeAdv>())));
+            return all(Ui.Find<TreeViewAdv>(form, "genresTreeView").Nodes.Cast<TreeNodeAdv>()).FirstOrDefault(n => n.Text == name);
+        }
+
+        /// <summary>
+        /// Shows a MainForm and pumps until its subscription check has been acted on.
+        /// </summary>
+        static MainForm Open()
+        {
+            MainForm form = new MainForm();
+            bool validated = false;
+            Field<BackgroundWorker>(form, "validateUserWorker").RunWorkerCompleted += (s, e) => validated = true;
+            form.Show();
+            Ui.Pump(() => validated || form.IsDisposed);
+            return form;
+        }
+
+        /// <summary>
+        /// Picks "Morning" on the settings dialog's standby page and pumps until its tracks are down.
+        /// </summary>
+        static void ChooseStandbyPlaylist(MainForm form)
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    SettingsForm settings = System.Windows.Forms.Application.OpenForms.OfType<SettingsForm>().SingleOrDefault();
+                    ComboBox playlists = settings == null ? null : Ui.Find<ComboBox>(settings, "standbyPlaylistComboBox");
+                    if (playlists?.DataSource == null) return;
+                    timer.Stop();
+                    playlists.SelectedItem = ((PlaylistDTO[])playlists.DataSource).Single(p => p.Name == "Morning");
+                    Click(Ui.Find<Button>(settings, "okBtn"));
+                };
+                timer.Start();
+                Click(Ui.Find<Button>(form, "onlineStandbySettingsBtn"));
+            }
+            BackgroundWorker worker = Field<BackgroundWorker>(form, "onlineStandbyLibraryWorker");
+            OnlineStandbyDataSet.OfflineTrackDataTable tracks = Globals.Application.OnlineStandbyDataSet.OfflineTrack;
+            Ui.Pump(() => tracks.Count > 0 && tracks.All(t => t.DownloadStatus == "Downloaded") && !worker.IsBusy || Ui.Messages.Count > 0);
+        }
+
+        [Fact]
+        public void AChosenStandbyPlaylistIsDownloadedMarkedAndPlayedFromTheButton()
+        {
+            using (MainForm form = Open())
+            {
+                ChooseStandbyPlaylist(form);
+
+                Assert.Empty(Ui.Messages);
+                OnlineStandbyDataSet.OfflineTrackDataTable tracks = Globals.Application.OnlineStandbyDataSet.OfflineTrack;
+                Assert.Equal(new long[] { 1, 4 }, tracks.Select(t => t.TrackId));
+                Assert.All(tracks, t => Assert.Equal("Downloaded", t.DownloadStatus));
+                Assert.True(File.Exists(Globals.Application.OnlineStandbyLibraryTracksFolder + "\\4.mp3"));
+                Globals.Application.StandbyPlaylist = null;
+                Program.InitApplication();
+                Assert.Equal("Morning", Globals.Application.StandbyPlaylist.StandbyPlaylistName);
+
+                Click(Ui.Find<Button>(form, "button1"));
+                Ui.Pump(() => Playing(form));
+                Assert.Equal(new[] { 1, 4 }, Queue(form).Select(a => a.AudioInfo.DbId));
+                Assert.Equal(PlaybackState.Playing, Queue(form)[0].PlaybackState);
+                form.Close();
+            }
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void RepeatedPlaybackErrorsSwitchToTheStandbyLibraryOnlyWhenEnabled(bool enabled)
+        {
+            using (MainForm form = Open())
+            {
+                ChooseStandbyPlaylist(form);
+                form.Close();
+            }
+            // The next start reads the standby library back from its file.
+            Globals.Application.OnlineStandbyDataSet = new OnlineStandbyDataSet();
+            Properties.Settings.Default.AutoOnlineStandbyModeOnErrorEnabled = enabled;
+            Properties.Settings.Default.PlaybackErrorRepeatsToInitOfflineMode = 1;
+            using (MainForm form = Open())
+            {
+                Audio.RemoteSource = standIns.WebApiUrl + "missing/";
+                Click((PictureBox)Genre(form, "Λαϊκά").CustomControl);
+                Ui.Pump(() => Playing(form), 5000);
+
+                Assert.Equal(enabled ? new[] { 1, 4 } : new[] { 1, 2 }, Queue(form).Select(a => a.AudioInfo.DbId).OrderBy(id => id));
+                Assert.Equal(enabled, Playing(form));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ACheckedGenreIsKeptInTheOfflineLibraryAndPlaysInOfflineMode()
+        {
+            using (MainForm form = Open())
+            {
+                Genre(form, "Λαϊκά").Checked = true;
+                Click(Ui.Find<Button>(form, "offlineLibraryBtn"));
+                BackgroundWorker worker = Field<BackgroundWorker>(form, "offlineLibraryWorker");
+                Ui.Pump(() => !worker.IsBusy);
+                Assert.Empty(Ui.Messages);
+                Assert.True(File.Exists(Audio.OfflineLibraryFolder + "2.mp3"));
+
+                Click(Ui.Find<Button>(form, "togglePlayerModeBtn"));
+                Ui.Pump(() => Globals.Application.PlayerMode == PlayerMode.Offline && Genre(form, "Λαϊκά") != null && Genre(form, "Jazz") == null);
+                Assert.Equal("Offline", Properties.Settings.Default.PlayerMode);
+                Assert.Equal("Ο player είναι σε Offline λειτουργία", Ui.Find<Label>(form, "playerModeInfoLbl").Text);
+                Assert.Equal("Αλλαγή σε Online λειτουργία", Ui.Find<Button>(form, "togglePlayerModeBtn").Text);
+
+                // Nothing comes from the web now: the tracks play from the library folder.
+                Audio.RemoteSource = standIns.WebApiUrl + "missing/";
+                Click((PictureBox)Genre(form, "Λαϊκά").CustomControl);
+                Ui.Pump(() => Playing(form));
+                Assert.Empty(Ui.Messages);
+                Assert.Equal(new[] { 1, 2 }, Queue(form).Select(a => a.AudioInfo.DbId).OrderBy(id => id));
+                Assert.True(Playing(form));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TheSubscriptionCheckRefusesTheSeededTenantAndPassesOnceTheTestSetsItActive()
+        {
+            standIns.Sql("UPDATE Tenant SET IsActiveYearly = 0 WHERE TenantId = 1");
+            MainForm refused = Open();
+            Assert.Equal(new[] { Properties.Resources.SubscriptionExpiredMessage }, Ui.Messages);
+            Assert.True(refused.IsDisposed);
+
+            standIns.Sql("UPDATE Tenant SET IsActiveYearly = 1 WHERE TenantId = 1");
+            using (MainForm form = Open())
+            {
+                Assert.Empty(Ui.Messages);
+                Assert.True(form.Visible);
+                form.Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using WebApi.Tests;
+
+namespace FenviRix.Tests
+{
+    /// <summary>
+    /// Drives the player's forms on the test's thread: points the player at the stand-ins as
+    /// Program does, pumps the forms' messages until a condition holds, and closes each message
+    /// box that opens, keeping its text.
+    /// </summary>
+    public static class Ui
+    {
+        /// <summary>
+        /// The texts of the message boxes closed during the last Pump.
+        /// </summary>
+        public static readonly List<string> Messages = new List<string>();
+
+        public static void UseStandIns(StandInsFixture standIns)
+        {
+            Properties.Settings.Default["WebApiUrl"] = standIns.WebApiUrl;
+            Properties.Settings.Default.RemoteAudioSource = standIns.WebApiUrl + "tracks/";
+            Program.InitApplication();
+        }
+
+        public static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        public static void Pump(Func<bool> done, int timeoutMs = 30000)
+        {
+            if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            }
+            Messages.Clear();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        // Mono's message box keeps its text in a private field.
+                        Messages.AddRange(box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).Where(t => !string.IsNullOrEmpty(t) && t != box.Text));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                Stopwatch watch = Stopwatch.StartNew();
+                while (!done() && watch.ElapsedMilliseconds < timeoutMs)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                System.Windows.Forms.Application.DoEvents();
+            }
+        }
+    }
+}
