@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using MykonosDjAudioLib;
 using MykonosDjDto;
@@ -69,14 +70,7 @@ namespace FenviRix
             try
             {
                 await RefreshStandbyPlaylist();
-                await GetOfflineDataIfNeeded();
-                await FillGenresTree();
-                if (Globals.Application.PlayerMode == PlayerMode.Online)
-                {
-                    await FillPlaylistsTree();
-                    await FillAdvertisementsGrid();
-                    await FillSchedulesGrid();
-                }
+                await FillPages();
                 playerControlsWorker.RunWorkerAsync();
                 validateUserWorker.RunWorkerAsync();
                 scheduleBackgroundWorker.RunWorkerAsync();
@@ -85,6 +79,22 @@ namespace FenviRix
             {
                 MessageBox.Show(Properties.Resources.GeneralExceptionMessage, Globals.Application.AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 ExceptionHandler.RecordException(ex);
+            }
+        }
+
+        /// <summary>
+        /// Fills the pages for the player mode: the genres from the web API, or from the offline
+        /// library (loaded first) offline; online also the playlists, advertisements and schedules.
+        /// </summary>
+        private async Task FillPages()
+        {
+            await GetOfflineDataIfNeeded();
+            await FillGenresTree();
+            if (Globals.Application.PlayerMode == PlayerMode.Online)
+            {
+                await FillPlaylistsTree();
+                await FillAdvertisementsGrid();
+                await FillSchedulesGrid();
             }
         }
 

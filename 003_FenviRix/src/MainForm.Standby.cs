@@ -151,14 +151,8 @@ namespace FenviRix
                 Program.InitApplication();
                 playerModeInfoLbl.Text = "Ο player είναι σε " + playerMode + " λειτουργία";
                 togglePlayerModeBtn.Text = "Αλλαγή σε " + (playerMode == PlayerMode.Online ? PlayerMode.Offline : PlayerMode.Online) + " λειτουργία";
-                await GetOfflineDataIfNeeded();
                 genreTracksGrid.DataSource = null;
-                await FillGenresTree();
-                if (playerMode == PlayerMode.Online)
-                {
-                    await FillPlaylistsTree();
-                    await FillAdvertisementsGrid();
-                }
+                await FillPages();
             }
             catch (Exception ex)
             {
@@ -281,8 +275,7 @@ namespace FenviRix
             }
             if (Globals.Application.PlayerMode == PlayerMode.Offline)
             {
-                await GetOfflineDataIfNeeded();
-                await FillGenresTree();
+                await FillPages();
             }
         }
 

@@ -16,10 +16,8 @@ namespace FenviRix.Tests
 {
     /// <summary>
     /// The main window's jobs, run on a MainForm signed in for the seeded tenant, whose
-    /// subscription each test sets active; the dialogs it opens are answered as they appear. The
-    /// seeded tracks last 4 seconds, under the progress bar's 20 second margin, so a playing
-    /// track raises the general error box (progressTrackBar_ValueChanged), also from an earlier
-    /// test's form: a timer closes every message box for the whole test and keeps its text.
+    /// subscription each test sets active; the dialogs it opens are answered as they appear, and
+    /// a timer closes every message box for the whole test and keeps its text.
     /// </summary>
     [Collection("StandIns")]
     public class PlayerJobsTests : IDisposable
@@ -33,15 +31,7 @@ namespace FenviRix.Tests
         public PlayerJobsTests(StandInsFixture standIns)
         {
             this.standIns = standIns;
-            boxCloser.Tick += (s, e) =>
-            {
-                foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    boxes.AddRange(box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).Where(t => !string.IsNullOrEmpty(t) && t != box.Text));
-                    box.Close();
-                }
-            };
+            boxCloser.Tick += (s, e) => Ui.CloseMessageBoxes(boxes);
             boxCloser.Start();
             Ui.UseStandIns(standIns);
             standIns.Sql("UPDATE Tenant SET IsActiveYearly = 1 WHERE Username = @p0", "demo");
@@ -90,21 +80,7 @@ namespace FenviRix.Tests
             Tree(tree).ClickAt(new Point(box.Right + 30, box.Top + box.Height / 2));
         }
 
-        /// <summary>Answers the next dialog of type T that opens, from inside its modal loop.</summary>
-        static void Answer<T>(Action<T> answer) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = System.Windows.Forms.Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialog == null) return;
-                timer.Dispose();
-                answer(dialog);
-            };
-            timer.Start();
-        }
-
-        static void Yes() => Answer<MessageForm>(f => Ui.Find<Button>(f, "yesBtn").PerformClick());
+        static void Yes() => Ui.Answer<MessageForm>(f => Ui.Find<Button>(f, "yesBtn").PerformClick());
 
         static List<T> Rows<T>(SfDataGrid grid) => ((IEnumerable<T>)grid.DataSource)?.ToList() ?? new List<T>();
 
@@ -212,12 +188,12 @@ namespace FenviRix.Tests
         public void APlaylistIsCreatedRenamedFilledEmptiedAndDeleted()
         {
             Navigate("playlistsNavigationTab");
-            Answer<PlaylistForm>(f => { Ui.Find<TextBox>(f, "nameTxtBox").Text = "Evening"; Ui.Find<Button>(f, "okBtn").PerformClick(); });
+            Ui.Answer<PlaylistForm>(f => { Ui.Find<TextBox>(f, "nameTxtBox").Text = "Evening"; Ui.Find<Button>(f, "okBtn").PerformClick(); });
             Click("newPlaylistBtn");
             Ui.Pump(() => All(Tree("playlistsTreeView").Nodes.Cast<TreeNodeAdv>()).Any(n => n.Text == "Evening"));
 
             Node("playlistsTreeView", "Evening").Checked = true;
-            Answer<PlaylistForm>(f => { Ui.Find<TextBox>(f, "nameTxtBox").Text = "Late night"; Ui.Find<Button>(f, "okBtn").PerformClick(); });
+            Ui.Answer<PlaylistForm>(f => { Ui.Find<TextBox>(f, "nameTxtBox").Text = "Late night"; Ui.Find<Button>(f, "okBtn").PerformClick(); });
             Click("editPlaylistBtn");
             Ui.Pump(() => All(Tree("playlistsTreeView").Nodes.Cast<TreeNodeAdv>()).Any(n => n.Text == "Late night"));
             long playlistId = Convert.ToInt64(Node("playlistsTreeView", "Late night").Tag);
@@ -226,7 +202,7 @@ namespace FenviRix.Tests
             Get<TextBox>("searchTxtBox").Text = "Soft";
             Click("searchFileBtn");
             Ui.Pump(() => Rows<Audio>(Grid("searchGrid")).Count > 0);
-            Answer<SelectPlaylistForm>(f =>
+            Ui.Answer<SelectPlaylistForm>(f =>
             {
                 ListBox list = Ui.Find<ListBox>(f, "playlistsListBox");
                 Ui.Pump(() => list.Items.Count > 0);
@@ -259,7 +235,7 @@ namespace FenviRix.Tests
             Navigate("advertisementsNavigationTab");
             SfDataGrid grid = Grid("advertisementsGrid");
             Func<AdvertisementDTO> ad = () => Rows<AdvertisementDTO>(grid).FirstOrDefault(a => a.Name.StartsWith("Opening"));
-            Answer<AdvertisementForm>(f =>
+            Ui.Answer<AdvertisementForm>(f =>
             {
                 Ui.Find<TextBox>(f, "nameTxtBox").Text = "Opening";
                 Ui.Find<NumericUpDown>(f, "repeatUpDown").Value = 4;
@@ -270,7 +246,7 @@ namespace FenviRix.Tests
             Ui.Pump(() => ad() != null);
             Assert.Equal(4, ad().RepeatAfterNumberOfSongs);
 
-            Answer<AdvertisementForm>(f => { Ui.Find<TextBox>(f, "nameTxtBox").Text = "Opening hours"; Ui.Find<Button>(f, "okBtn").PerformClick(); });
+            Ui.Answer<AdvertisementForm>(f => { Ui.Find<TextBox>(f, "nameTxtBox").Text = "Opening hours"; Ui.Find<Button>(f, "okBtn").PerformClick(); });
             grid.ClickCell(Rows<AdvertisementDTO>(grid).IndexOf(ad()) + 1, "Edit");
             Ui.Pump(() => ad()?.Name == "Opening hours");
             Assert.Equal("Opening hours", ad().Name);

@@ -34,24 +34,6 @@ namespace FenviRix.Tests
             return mainForm;
         }
 
-        /// <summary>
-        /// Answers the next modal dialog of type T from a timer, as a user would.
-        /// </summary>
-        static void Answer<T>(Action<T> answer) where T : Form
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                T form = System.Windows.Forms.Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form != null)
-                {
-                    timer.Dispose();
-                    answer(form);
-                }
-            };
-            timer.Start();
-        }
-
         static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 
         static int Row(SfDataGrid grid, string name) => ((List<ScheduleDTO>)grid.DataSource).FindIndex(s => s.Name == name) + 1;
@@ -65,7 +47,7 @@ namespace FenviRix.Tests
             using (MainForm mainForm = Open())
             {
                 SfDataGrid grid = Ui.Find<SfDataGrid>(mainForm, "schedulesGrid");
-                Answer<ScheduleForm>(f =>
+                Ui.Answer<ScheduleForm>(f =>
                 {
                     Ui.Find<TextBox>(f, "nameTxtBox").Text = "Evening";
                     Ui.Find<DateTimePicker>(f, "executionTimePicker").Value = DateTime.Today.AddHours(3);
@@ -82,7 +64,7 @@ namespace FenviRix.Tests
                 Assert.Equal("Morning", grid.GetCellText(row, "Playlists"));
                 Assert.True(((List<ScheduleDTO>)grid.DataSource)[row - 1].Enabled);
 
-                Answer<ScheduleForm>(f =>
+                Ui.Answer<ScheduleForm>(f =>
                 {
                     Ui.Find<TextBox>(f, "nameTxtBox").Text = "Late evening";
                     Ui.Find<CheckBox>(f, "enabledChkBox").Checked = false;
@@ -96,7 +78,7 @@ namespace FenviRix.Tests
                 Assert.Equal(new[] { "Λαϊκά", "Morning", "03:00:00" }, new[] { edited.Genres, edited.Playlists, edited.ExecutionTime });
 
                 string asked = null;
-                Answer<MessageForm>(f =>
+                Ui.Answer<MessageForm>(f =>
                 {
                     asked = Ui.Find<Label>(f, "messageLbl").Text;
                     Ui.Find<Button>(f, "yesBtn").PerformClick();

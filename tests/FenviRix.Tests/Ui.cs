@@ -33,6 +33,36 @@ namespace FenviRix.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        /// <summary>
+        /// Closes each open message box, adding its text to texts.
+        /// </summary>
+        public static void CloseMessageBoxes(List<string> texts)
+        {
+            foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            {
+                // Mono's message box keeps its text in a private field.
+                texts.AddRange(box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).Where(t => !string.IsNullOrEmpty(t) && t != box.Text));
+                box.Close();
+            }
+        }
+
+        /// <summary>
+        /// Answers the next dialog of type T that opens, from inside its modal loop, as a user would.
+        /// </summary>
+        public static void Answer<T>(Action<T> answer) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = System.Windows.Forms.Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Dispose();
+                answer(dialog);
+            };
+            timer.Start();
+        }
+
         public static void Pump(Func<bool> done, int timeoutMs = 30000)
         {
             if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
@@ -42,16 +72,7 @@ namespace FenviRix.Tests
             Messages.Clear();
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        // Mono's message box keeps its text in a private field.
-                        Messages.AddRange(box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                            .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).Where(t => !string.IsNullOrEmpty(t) && t != box.Text));
-                        box.Close();
-                    }
-                };
+                timer.Tick += (s, e) => CloseMessageBoxes(Messages);
                 timer.Start();
                 Stopwatch watch = Stopwatch.StartNew();
                 while (!done() && watch.ElapsedMilliseconds < timeoutMs)
