@@ -76,6 +76,16 @@ namespace LorvaRen.OnlineLorvaRenSetTableAdapters
             }
         }
 
+        /// <summary>
+        /// A new table filled by fill.
+        /// </summary>
+        protected static TTable Filled<TTable>(Func<TTable, int> fill) where TTable : DataTable, new()
+        {
+            TTable table = new TTable();
+            fill(table);
+            return table;
+        }
+
         internal int Update(DataRow[] rows, SqlTransaction transaction)
         {
             foreach (SqlCommand command in new[] { adapter.InsertCommand, adapter.UpdateCommand, adapter.DeleteCommand })
@@ -100,19 +110,9 @@ namespace LorvaRen.OnlineLorvaRenSetTableAdapters
     {
         public TenantTableAdapter() : base(new OnlineLorvaRenSet.TenantDataTable()) { }
 
-        public OnlineLorvaRenSet.TenantDataTable GetDataByUsername(string username)
-        {
-            OnlineLorvaRenSet.TenantDataTable table = new OnlineLorvaRenSet.TenantDataTable();
-            FillBy(table, "Username = @Username", "@Username", username);
-            return table;
-        }
+        public OnlineLorvaRenSet.TenantDataTable GetDataByUsername(string username) { return Filled<OnlineLorvaRenSet.TenantDataTable>(t => FillBy(t, "Username = @Username", "@Username", username)); }
 
-        public OnlineLorvaRenSet.TenantDataTable GetDataByTenantId(long tenantId)
-        {
-            OnlineLorvaRenSet.TenantDataTable table = new OnlineLorvaRenSet.TenantDataTable();
-            FillBy(table, "TenantId = @TenantId", "@TenantId", tenantId);
-            return table;
-        }
+        public OnlineLorvaRenSet.TenantDataTable GetDataByTenantId(long tenantId) { return Filled<OnlineLorvaRenSet.TenantDataTable>(t => FillBy(t, "TenantId = @TenantId", "@TenantId", tenantId)); }
     }
 
     public class LanguageTableAdapter : TableAdapterBase
@@ -171,12 +171,7 @@ namespace LorvaRen.OnlineLorvaRenSetTableAdapters
 
         public int FillByTenantAdvertisementId(OnlineLorvaRenSet.TenantAdvertisementDataTable dataTable, long tenantAdvertisementId) { return FillBy(dataTable, "TenantAdvertisementId = @TenantAdvertisementId", "@TenantAdvertisementId", tenantAdvertisementId); }
 
-        public OnlineLorvaRenSet.TenantAdvertisementDataTable GetDataByTenantAdvertisementId(long tenantAdvertisementId)
-        {
-            OnlineLorvaRenSet.TenantAdvertisementDataTable table = new OnlineLorvaRenSet.TenantAdvertisementDataTable();
-            FillByTenantAdvertisementId(table, tenantAdvertisementId);
-            return table;
-        }
+        public OnlineLorvaRenSet.TenantAdvertisementDataTable GetDataByTenantAdvertisementId(long tenantAdvertisementId) { return Filled<OnlineLorvaRenSet.TenantAdvertisementDataTable>(t => FillByTenantAdvertisementId(t, tenantAdvertisementId)); }
     }
 
     public class SchedulesTableAdapter : TableAdapterBase
@@ -187,12 +182,7 @@ namespace LorvaRen.OnlineLorvaRenSetTableAdapters
 
         public int FillByScheduleId(OnlineLorvaRenSet.SchedulesDataTable dataTable, long scheduleId) { return FillBy(dataTable, "ScheduleId = @ScheduleId", "@ScheduleId", scheduleId); }
 
-        public OnlineLorvaRenSet.SchedulesDataTable GetDataByScheduleId(long scheduleId)
-        {
-            OnlineLorvaRenSet.SchedulesDataTable table = new OnlineLorvaRenSet.SchedulesDataTable();
-            FillByScheduleId(table, scheduleId);
-            return table;
-        }
+        public OnlineLorvaRenSet.SchedulesDataTable GetDataByScheduleId(long scheduleId) { return Filled<OnlineLorvaRenSet.SchedulesDataTable>(t => FillByScheduleId(t, scheduleId)); }
     }
 
     public class ScheduleGenresTableAdapter : TableAdapterBase
@@ -203,12 +193,7 @@ namespace LorvaRen.OnlineLorvaRenSetTableAdapters
 
         public int FillByScheduleId(OnlineLorvaRenSet.ScheduleGenresDataTable dataTable, long scheduleId) { return FillBy(dataTable, "ScheduleId = @ScheduleId", "@ScheduleId", scheduleId); }
 
-        public OnlineLorvaRenSet.ScheduleGenresDataTable GetDataByScheduleId(long scheduleId)
-        {
-            OnlineLorvaRenSet.ScheduleGenresDataTable table = new OnlineLorvaRenSet.ScheduleGenresDataTable();
-            FillByScheduleId(table, scheduleId);
-            return table;
-        }
+        public OnlineLorvaRenSet.ScheduleGenresDataTable GetDataByScheduleId(long scheduleId) { return Filled<OnlineLorvaRenSet.ScheduleGenresDataTable>(t => FillByScheduleId(t, scheduleId)); }
     }
 
     public class SchedulePlaylistsTableAdapter : TableAdapterBase
@@ -219,12 +204,7 @@ namespace LorvaRen.OnlineLorvaRenSetTableAdapters
 
         public int FillByScheduleId(OnlineLorvaRenSet.SchedulePlaylistsDataTable dataTable, long scheduleId) { return FillBy(dataTable, "ScheduleId = @ScheduleId", "@ScheduleId", scheduleId); }
 
-        public OnlineLorvaRenSet.SchedulePlaylistsDataTable GetDataScheduleId(long scheduleId)
-        {
-            OnlineLorvaRenSet.SchedulePlaylistsDataTable table = new OnlineLorvaRenSet.SchedulePlaylistsDataTable();
-            FillByScheduleId(table, scheduleId);
-            return table;
-        }
+        public OnlineLorvaRenSet.SchedulePlaylistsDataTable GetDataScheduleId(long scheduleId) { return Filled<OnlineLorvaRenSet.SchedulePlaylistsDataTable>(t => FillByScheduleId(t, scheduleId)); }
     }
 
     /// <summary>

@@ -105,8 +105,9 @@ namespace SqlServerStandIn
                     if (!vars.TryGetValue(name, out value)) throw new SqlFailure(137, "Must declare the scalar variable \"" + name + "\".");
                     args[name] = value;
                 }
-                StatementResult r = Run(TSql.Translate(stmt), args, s[0].Is("SELECT") || s[0].Is("WITH"));
-                r.CurCmd = s[0].Is("SELECT") || s[0].Is("WITH") ? (ushort)0xC1 : s[0].Is("INSERT") ? (ushort)0xC3 : s[0].Is("DELETE") ? (ushort)0xC4 : s[0].Is("UPDATE") ? (ushort)0xC5 : (ushort)0xC6;
+                bool select = s[0].Is("SELECT") || s[0].Is("WITH");
+                StatementResult r = Run(TSql.Translate(stmt), args, select);
+                r.CurCmd = select ? (ushort)0xC1 : s[0].Is("INSERT") ? (ushort)0xC3 : s[0].Is("DELETE") ? (ushort)0xC4 : s[0].Is("UPDATE") ? (ushort)0xC5 : (ushort)0xC6;
                 r.Counted = r.CurCmd != 0xC6;
                 results.Add(r);
             }
