@@ -24,7 +24,7 @@ done
 mkdir -p "$dir"
 dir="$(cd "$dir" && pwd)"
 if [ "$stop" = 1 ]; then
-  for f in "$dir"/*.pid; do [ -f "$f" ] && kill "$(cat "$f")" 2>/dev/null; rm -f "$f"; done
+  for f in "$dir"/*.pid; do [ -f "$f" ] && { kill "$(cat "$f")" 2>/dev/null || true; }; rm -f "$f"; done
   exit 0
 fi
 
@@ -60,11 +60,6 @@ cp -r "$repo/stubs/WebApiStandIn/bin/$conf/." "$dir/webapi/bin/"
 cat >"$dir/webapi/Web.config" <<EOF
 <?xml version="1.0"?>
 <configuration>
-  <configSections>
-    <sectionGroup name="applicationSettings" type="System.Configuration.ApplicationSettingsGroup, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089">
-      <section name="LorvaRen.Properties.Settings" type="System.Configuration.ClientSettingsSection, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089" requirePermission="false" />
-    </sectionGroup>
-  </configSections>
   <connectionStrings>
     <add name="LorvaRen.Properties.Settings.OnlineMykonosDJConnectionString" connectionString="Data Source=127.0.0.1,$sql_port;User ID=sa;Password=x;Encrypt=false" providerName="System.Data.SqlClient" />
   </connectionStrings>
@@ -73,12 +68,6 @@ cat >"$dir/webapi/Web.config" <<EOF
     <add key="DropBoxLinkBase" value="http://localhost:$web_port/dropbox" />
     <add key="IsLocal" value="true" />
   </appSettings>
-  <applicationSettings>
-    <!-- Mono's settings provider reads LorvaRen's connection string from here. -->
-    <LorvaRen.Properties.Settings>
-      <setting name="OnlineMykonosDJConnectionString" serializeAs="String"><value>Data Source=127.0.0.1,$sql_port;User ID=sa;Password=x;Encrypt=false</value></setting>
-    </LorvaRen.Properties.Settings>
-  </applicationSettings>
   <system.web>
     <httpRuntime maxRequestLength="1048576" />
     <httpHandlers>
