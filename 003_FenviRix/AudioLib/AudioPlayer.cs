@@ -71,8 +71,7 @@ namespace MykonosDjAudioLib
                     output.Play();
                     CurrentAudio.PlaybackState = PlaybackState.Playing;
                 }
-                else if (CurrentAudio != null) Start(CurrentAudio);
-                else Start(Next());
+                else Start(CurrentAudio ?? Next());
             }
         }
 

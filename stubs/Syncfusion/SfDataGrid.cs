@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Syncfusion.Windows.Forms;
 using Syncfusion.WinForms.DataGrid.Enums;
 using Syncfusion.WinForms.DataGrid.Events;
 using Syncfusion.WinForms.DataGrid.Styles;
@@ -18,7 +19,7 @@ namespace Syncfusion.WinForms.DataGrid
     {
         private object dataSource;
         private List<object> records = new List<object>();
-        private readonly VScrollBar scrollBar = new VScrollBar { Dock = DockStyle.Right, Visible = false };
+        private readonly RowScrollBar scrollBar = new RowScrollBar();
         private readonly ToolTip toolTip = new ToolTip();
         private readonly Dictionary<string, Font> fonts = new Dictionary<string, Font>();
         private string toolTipText;
@@ -81,9 +82,7 @@ namespace Syncfusion.WinForms.DataGrid
             object src = dataSource is IListSource ls ? ls.GetList() : dataSource;
             records = src is IEnumerable items && !(src is string) ? items.Cast<object>().ToList() : new List<object>();
             int visibleRows = Math.Max(1, (ClientSize.Height - RowHeight) / Math.Max(1, RowHeight));
-            scrollBar.Maximum = Math.Max(0, records.Count - 1);
-            scrollBar.LargeChange = visibleRows;
-            scrollBar.Visible = records.Count > visibleRows;
+            scrollBar.Fit(records.Count, visibleRows);
             if (scrollBar.Value > scrollBar.Maximum) scrollBar.Value = scrollBar.Maximum;
             Invalidate();
         }
@@ -232,7 +231,7 @@ namespace Syncfusion.WinForms.DataGrid
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
-            if (scrollBar.Visible) scrollBar.Value = Math.Max(0, Math.Min(scrollBar.Maximum - scrollBar.LargeChange + 1, scrollBar.Value - Math.Sign(e.Delta) * 3));
+            scrollBar.Wheel(e.Delta);
         }
 
         protected override void OnMouseMove(MouseEventArgs e)

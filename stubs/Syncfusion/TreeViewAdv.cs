@@ -34,7 +34,7 @@ namespace Syncfusion.Windows.Forms.Tools
 
     public class TreeViewAdv : Control, ISupportInitialize
     {
-        private readonly VScrollBar scrollBar = new VScrollBar { Dock = DockStyle.Right, Visible = false };
+        private readonly RowScrollBar scrollBar = new RowScrollBar();
         private readonly ToolTip toolTip = new ToolTip();
         private readonly HashSet<Control> customControls = new HashSet<Control>();
         private List<TreeNodeAdv> rows = new List<TreeNodeAdv>();
@@ -103,9 +103,7 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             rows = Shown(Nodes).ToList();
             int visibleRows = Math.Max(1, ClientSize.Height / Math.Max(1, ItemHeight));
-            scrollBar.Maximum = Math.Max(0, rows.Count - 1);
-            scrollBar.LargeChange = visibleRows;
-            scrollBar.Visible = rows.Count > visibleRows;
+            scrollBar.Fit(rows.Count, visibleRows);
             int first = scrollBar.Visible ? Math.Min(scrollBar.Value, scrollBar.Maximum) : 0;
             foreach (var n in All(Nodes)) { n.RowBounds = n.TextBounds = Rectangle.Empty; n.CheckBox.Bounds = n.PlusMinus.Bounds = Rectangle.Empty; }
             for (int i = first; i < rows.Count && i <= first + visibleRows; i++)
@@ -207,7 +205,7 @@ namespace Syncfusion.Windows.Forms.Tools
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
-            if (scrollBar.Visible) scrollBar.Value = Math.Max(0, Math.Min(scrollBar.Maximum - scrollBar.LargeChange + 1, scrollBar.Value - Math.Sign(e.Delta) * 3));
+            scrollBar.Wheel(e.Delta);
         }
 
         /// <summary>Does what a mouse click at this point does (select, check box or plus/minus, then NodeMouseClick); node bounds come from TreeNodeAdv.CheckBox.Bounds, PlusMinus.Bounds.</summary>
