@@ -38,12 +38,6 @@ namespace CyreBex
 
 		private SchedulePlaylistsDataTable tableSchedulePlaylists;
 
-		private DataRelation relationFK_Genre_Genre;
-
-		private DataRelation relationFK_Language_Genre;
-
-		private DataRelation relationGenreTrack;
-
 		public OfflineDorleVanAccDataSet()
 		{
 			BeginInit();
@@ -108,27 +102,10 @@ namespace CyreBex
 			base.Tables.Add(tableScheduleGenres);
 			tableSchedulePlaylists = new SchedulePlaylistsDataTable();
 			base.Tables.Add(tableSchedulePlaylists);
-			ForeignKeyConstraint fkc = new ForeignKeyConstraint("FK_Genre_Genre", new DataColumn[1] { tableGenre.GenreIdColumn }, new DataColumn[1] { tableGenre.ParentGenreIdColumn });
-			tableGenre.Constraints.Add(fkc);
-			fkc.AcceptRejectRule = AcceptRejectRule.None;
-			fkc.DeleteRule = Rule.Cascade;
-			fkc.UpdateRule = Rule.Cascade;
-			fkc = new ForeignKeyConstraint("FK_Language_Genre", new DataColumn[1] { tableLanguage.LanguageIdColumn }, new DataColumn[1] { tableGenre.LanguageIdColumn });
-			tableGenre.Constraints.Add(fkc);
-			fkc.AcceptRejectRule = AcceptRejectRule.None;
-			fkc.DeleteRule = Rule.Cascade;
-			fkc.UpdateRule = Rule.Cascade;
-			fkc = new ForeignKeyConstraint("GenreTrack", new DataColumn[1] { tableGenre.GenreIdColumn }, new DataColumn[1] { tableTrack.GenreIdColumn });
-			tableTrack.Constraints.Add(fkc);
-			fkc.AcceptRejectRule = AcceptRejectRule.None;
-			fkc.DeleteRule = Rule.Cascade;
-			fkc.UpdateRule = Rule.Cascade;
-			relationFK_Genre_Genre = new DataRelation("FK_Genre_Genre", new DataColumn[1] { tableGenre.GenreIdColumn }, new DataColumn[1] { tableGenre.ParentGenreIdColumn }, false);
-			base.Relations.Add(relationFK_Genre_Genre);
-			relationFK_Language_Genre = new DataRelation("FK_Language_Genre", new DataColumn[1] { tableLanguage.LanguageIdColumn }, new DataColumn[1] { tableGenre.LanguageIdColumn }, false);
-			base.Relations.Add(relationFK_Language_Genre);
-			relationGenreTrack = new DataRelation("GenreTrack", new DataColumn[1] { tableGenre.GenreIdColumn }, new DataColumn[1] { tableTrack.GenreIdColumn }, false);
-			base.Relations.Add(relationGenreTrack);
+			// Each relation also adds its foreign key of the same name (cascading updates and deletes).
+			base.Relations.Add("FK_Genre_Genre", tableGenre.GenreIdColumn, tableGenre.ParentGenreIdColumn);
+			base.Relations.Add("FK_Language_Genre", tableLanguage.LanguageIdColumn, tableGenre.LanguageIdColumn);
+			base.Relations.Add("GenreTrack", tableGenre.GenreIdColumn, tableTrack.GenreIdColumn);
 			tableGenre.InitExpressions();
 		}
 

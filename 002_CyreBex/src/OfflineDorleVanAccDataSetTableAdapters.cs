@@ -14,8 +14,6 @@ namespace CyreBex.OfflineDorleVanAccDataSetTableAdapters
     {
         private readonly OleDbDataAdapter adapter = new OleDbDataAdapter();
 
-        private OleDbConnection connection;
-
         protected OfflineTableAdapter(string table, string keys, string columns = null)
         {
             string[] keyNames = keys.Split(',');
@@ -43,10 +41,9 @@ namespace CyreBex.OfflineDorleVanAccDataSetTableAdapters
 
         public OleDbConnection Connection
         {
-            get { return connection; }
+            get { return adapter.SelectCommand.Connection; }
             set
             {
-                connection = value;
                 adapter.SelectCommand.Connection = value;
                 adapter.InsertCommand.Connection = value;
                 adapter.UpdateCommand.Connection = value;
@@ -73,11 +70,6 @@ namespace CyreBex.OfflineDorleVanAccDataSetTableAdapters
         {
             dataTable.Clear();
             return adapter.Fill(dataTable);
-        }
-
-        public int Update(DataTable dataTable)
-        {
-            return adapter.Update(dataTable);
         }
 
         public int Update(DataRow[] dataRows)

@@ -35,7 +35,7 @@ namespace CyreBex.Tests
             using (var connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file))
             {
                 connection.Open();
-                foreach (string statement in string.Join("\n", sql.Split('\n').Where(l => !l.StartsWith("--"))).Split(';').Where(s => s.Trim().Length > 0))
+                foreach (string statement in sql.Split(';').Where(s => s.Trim().Length > 0))
                 {
                     new OleDbCommand(statement, connection).ExecuteNonQuery();
                 }
