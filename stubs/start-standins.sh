@@ -44,12 +44,14 @@ mono "$repo/stubs/SqlServerStandIn/bin/$conf/SqlServerStandIn.exe" --port "$sql_
 echo $! >"$dir/sqlserver.pid"
 wait_port "$sql_port" "$(cat "$dir/sqlserver.pid")" sqlserver
 
-# One short tone per seeded track, as the Dropbox store's Tracks/N.mp3.
+# One 25-second tone per seeded track, as the Dropbox store's Tracks/N.mp3.
+# The SQL Server stand-in may hold the new database a while: sqlite3 waits for it, and fails the start if it can't read it.
 mkdir -p "$dir/dropbox/Tracks"
-for id in $(sqlite3 "$dir/standin.sqlite" "SELECT TrackId FROM Track"); do
+ids="$(sqlite3 -cmd ".timeout 30000" "$dir/standin.sqlite" "SELECT TrackId FROM Track")"
+for id in $ids; do
   mp3="$dir/dropbox/Tracks/$id.mp3"
   [ -f "$mp3" ] && continue
-  sox -q -n -r 44100 -c 2 -b 16 "$dir/tone.wav" synth 4 sine $((200 + 40 * id)) fade 0.2 4 0.2
+  sox -q -n -r 44100 -c 2 -b 16 "$dir/tone.wav" synth 25 sine $((200 + 40 * id)) fade 0.2 25 0.2
   lame --quiet -b 128 "$dir/tone.wav" "$mp3"
 done
 rm -f "$dir/tone.wav"

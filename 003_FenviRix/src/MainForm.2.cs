@@ -83,10 +83,11 @@ namespace FenviRix
             {
                 // Keeps the thumb at least 20 seconds short of the end. Setting Value here raises
                 // ValueChanged again, but the second pass finds Value below the limit and stops.
-                // A track shorter than 20 seconds has no such limit.
-                if (audioProgressTrackBar.Maximum >= 20 && audioProgressTrackBar.Value >= audioProgressTrackBar.Maximum - 20)
+                // If Maximum is under 20 (1, as the designer sets it, until a track plays) the
+                // thumb goes to Minimum: the bar refuses a value below it.
+                if (audioProgressTrackBar.Value >= audioProgressTrackBar.Maximum - 20)
                 {
-                    audioProgressTrackBar.Value = audioProgressTrackBar.Maximum - 20;
+                    audioProgressTrackBar.Value = Math.Max(audioProgressTrackBar.Minimum, audioProgressTrackBar.Maximum - 20);
                 }
             }
             catch (Exception ex)

@@ -11,12 +11,12 @@ INSERT INTO Genre (ParentGenreId, LanguageId, Name, IsPublished, SortIndex) VALU
 INSERT INTO Genre (ParentGenreId, LanguageId, Name, IsPublished, SortIndex) VALUES (4, 2, N'Lounge', 1, 6);
 INSERT INTO Genre (ParentGenreId, LanguageId, Name, IsPublished, SortIndex) VALUES (4, 2, N'Archive', 0, 7);
 
-INSERT INTO Track (GenreId, Title, Artists, Album, FileName, Duration, IsPublished, CreateDate) VALUES (2, N'Πρωινό', N'Demo Band', N'Demo', N'1.mp3', 4, 1, '2024-01-10 10:00:00.000');
-INSERT INTO Track (GenreId, Title, Artists, Album, FileName, Duration, IsPublished, CreateDate) VALUES (2, N'Βράδυ', N'Demo Band', N'Demo', N'2.mp3', 4, 1, '2024-01-10 10:00:00.000');
-INSERT INTO Track (GenreId, Title, Artists, Album, FileName, Duration, IsPublished, CreateDate) VALUES (3, N'Θάλασσα', N'Demo Trio', N'Demo', N'3.mp3', 4, 1, '2024-01-10 10:00:00.000');
-INSERT INTO Track (GenreId, Title, Artists, Album, FileName, Duration, IsPublished, CreateDate) VALUES (5, N'Blue Hour', N'Demo Quartet', N'Demo', N'4.mp3', 4, 1, '2024-01-10 10:00:00.000');
-INSERT INTO Track (GenreId, Title, Artists, Album, FileName, Duration, IsPublished, CreateDate) VALUES (5, N'Late Set', N'Demo Quartet', N'Demo', N'5.mp3', 4, 1, '2024-01-10 10:00:00.000');
-INSERT INTO Track (GenreId, Title, Artists, Album, FileName, Duration, IsPublished, CreateDate) VALUES (6, N'Soft Lights', N'Demo Lounge', N'Demo', N'6.mp3', 4, 1, '2024-01-10 10:00:00.000');
+INSERT INTO Track (GenreId, Title, Artists, Album, FileName, Duration, IsPublished, CreateDate) VALUES (2, N'Πρωινό', N'Demo Band', N'Demo', N'1.mp3', 25, 1, '2024-01-10 10:00:00.000');
+INSERT INTO Track (GenreId, Title, Artists, Album, FileName, Duration, IsPublished, CreateDate) VALUES (2, N'Βράδυ', N'Demo Band', N'Demo', N'2.mp3', 25, 1, '2024-01-10 10:00:00.000');
+INSERT INTO Track (GenreId, Title, Artists, Album, FileName, Duration, IsPublished, CreateDate) VALUES (3, N'Θάλασσα', N'Demo Trio', N'Demo', N'3.mp3', 25, 1, '2024-01-10 10:00:00.000');
+INSERT INTO Track (GenreId, Title, Artists, Album, FileName, Duration, IsPublished, CreateDate) VALUES (5, N'Blue Hour', N'Demo Quartet', N'Demo', N'4.mp3', 25, 1, '2024-01-10 10:00:00.000');
+INSERT INTO Track (GenreId, Title, Artists, Album, FileName, Duration, IsPublished, CreateDate) VALUES (5, N'Late Set', N'Demo Quartet', N'Demo', N'5.mp3', 25, 1, '2024-01-10 10:00:00.000');
+INSERT INTO Track (GenreId, Title, Artists, Album, FileName, Duration, IsPublished, CreateDate) VALUES (6, N'Soft Lights', N'Demo Lounge', N'Demo', N'6.mp3', 25, 1, '2024-01-10 10:00:00.000');
 
 INSERT INTO Tenant (Username, Password, Name, Email, IsActive, IsActiveMonthly, IsActiveTrimesterly, IsActiveSemesterly, IsActiveYearly, LastDownloadedTrackTime, LastGenreName, LastTopGenreName)
 VALUES (N'demo', N'demo123', N'Demo Cafe', N'demo@localhost', 0, 0, 0, 0, 0, NULL, N'', N'');

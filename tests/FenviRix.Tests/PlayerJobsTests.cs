@@ -9,7 +9,6 @@ using MykonosDjAudioLib;
 using MykonosDjDto;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.WinForms.DataGrid;
-using WebApi.Tests;
 using Xunit;
 
 namespace FenviRix.Tests
@@ -33,7 +32,7 @@ namespace FenviRix.Tests
             this.standIns = standIns;
             boxCloser.Tick += (s, e) => Ui.CloseMessageBoxes(boxes);
             boxCloser.Start();
-            Ui.UseStandIns(standIns);
+            Ui.UseStandIns();
             standIns.Sql("UPDATE Tenant SET IsActiveYearly = 1 WHERE Username = @p0", "demo");
             LoginForm login = new LoginForm();
             login.Show();

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using MykonosDjDto;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.WinForms.DataGrid;
-using WebApi.Tests;
 using Xunit;
 
 namespace FenviRix.Tests
@@ -16,7 +15,7 @@ namespace FenviRix.Tests
         public PlayerStartTests(StandInsFixture standIns)
         {
             this.standIns = standIns;
-            Ui.UseStandIns(standIns);
+            Ui.UseStandIns();
         }
 
         /// <summary>

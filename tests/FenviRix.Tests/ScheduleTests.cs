@@ -6,7 +6,6 @@ using MykonosDjAudioLib;
 using MykonosDjDto;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.WinForms.DataGrid;
-using WebApi.Tests;
 using Xunit;
 
 namespace FenviRix.Tests
@@ -19,7 +18,7 @@ namespace FenviRix.Tests
         public ScheduleTests(StandInsFixture standIns)
         {
             this.standIns = standIns;
-            Ui.UseStandIns(standIns);
+            Ui.UseStandIns();
             standIns.Sql("UPDATE Tenant SET IsActiveYearly = 1 WHERE Username = @p0", "demo");
             TenantData.TenantId = 1;
             PlayerSettings.FadeInDuration = PlayerSettings.FadeOutDuration = 100;
@@ -107,6 +106,16 @@ namespace FenviRix.Tests
                 Assert.True(form.Visible);
                 Assert.Equal(1L, Convert.ToInt64(standIns.Sql("SELECT COUNT(*) FROM Schedules WHERE Name = @p0", "Twice")));
             }
+        }
+
+        [Fact]
+        public void AFailureOnTheServerComesBackAsAnException()
+        {
+            New("Nameless", DateTime.Today, TimeSpan.FromHours(3), false, 2, 1);
+            WebApiCaller caller = new WebApiCaller(Globals.Application.WebApiUrl);
+            ScheduleDTO schedule = caller.GetSchedulesAsync(1).Result.Single(s => s.Name == "Nameless");
+            // A schedule without a name fails on the server, which answers InternalError.
+            Assert.ThrowsAny<Exception>(() => caller.EditScheduleAsync(schedule.ScheduleId, null, DateTime.Today, DateTime.Today, TimeSpan.Zero, true, new List<long>(), new List<long>()).Wait());
         }
 
         /// <summary>

@@ -9,7 +9,6 @@ using MykonosDjAudioLib;
 using MykonosDjDto;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.WinForms.DataGrid;
-using WebApi.Tests;
 using Xunit;
 
 namespace FenviRix.Tests
@@ -26,14 +25,11 @@ namespace FenviRix.Tests
         public StandbyOfflineTests(StandInsFixture standIns)
         {
             this.standIns = standIns;
-            // The standby library (under LocalApplicationData), the Dropbox store, the offline library.
+            // The standby library (under LocalApplicationData) and the offline library's database.
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(standIns.Folder, "data"));
-            Environment.SetEnvironmentVariable("DROPBOX_ROOT", Path.Combine(standIns.Folder, "dropbox"));
-            Environment.SetEnvironmentVariable("DropBoxLinkBase", standIns.WebApiUrl + "dropbox");
-            Properties.Settings.Default.OfflineLibraryFolder = Path.Combine(standIns.Folder, "offline") + "/";
             CyreBex.OfflineDataSystem.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(standIns.Folder, "offline.mdb");
             Properties.Settings.Default.FadeInDuration = Properties.Settings.Default.FadeOutDuration = 10;
-            Ui.UseStandIns(standIns);
+            Ui.UseStandIns();
             TenantData.TenantId = 1;
             standIns.Sql("UPDATE Tenant SET IsActiveYearly = 1 WHERE TenantId = 1");
         }

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using WebApi.Tests;
 
 namespace FenviRix.Tests
 {
@@ -21,10 +20,8 @@ namespace FenviRix.Tests
         /// </summary>
         public static readonly List<string> Messages = new List<string>();
 
-        public static void UseStandIns(StandInsFixture standIns)
+        public static void UseStandIns()
         {
-            Properties.Settings.Default["WebApiUrl"] = standIns.WebApiUrl;
-            Properties.Settings.Default.RemoteAudioSource = standIns.WebApiUrl + "tracks/";
             Program.InitApplication();
         }
 

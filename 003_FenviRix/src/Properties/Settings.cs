@@ -5,9 +5,18 @@ namespace FenviRix.Properties
 {
     internal sealed partial class Settings
     {
+        /// <summary>
+        /// Mono does not read the userSettings of the program's config file, which .NET reads as
+        /// the defaults; they are made the defaults here.
+        /// </summary>
         public Settings()
         {
             SettingsSaving += Settings_SettingsSaving;
+            ClientSettingsSection userSettings = (ClientSettingsSection)ConfigurationManager.GetSection("userSettings/FenviRix.Properties.Settings");
+            foreach (SettingElement setting in userSettings?.Settings ?? new SettingElementCollection())
+            {
+                Properties[setting.Name].DefaultValue = setting.Value.ValueXml.InnerText;
+            }
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
@@ -6,16 +7,18 @@ using System.Net;
 using System.Net.Sockets;
 using Xunit;
 
-namespace WebApi.Tests
+namespace FenviRix.Tests
 {
     /// <summary>
-    /// Starts the SQL Server and web API stand-ins with stubs/start-standins.sh on free loopback
-    /// ports, in a new folder (a fresh database from the schema and the seed), and stops them after.
+    /// Starts the SQL Server and web API stand-ins with stubs/start-standins.sh where the player's
+    /// config (this project's config file) looks for them: the web API's port and the folder of the
+    /// Dropbox store, in a new folder (a fresh database from the schema and the seed), the SQL Server
+    /// stand-in on a free loopback port; stops them after.
     /// </summary>
     public class StandInsFixture : IDisposable
     {
         private readonly string script;
-        public readonly string Folder = Path.Combine(Path.GetTempPath(), "webapi-tests-" + Guid.NewGuid().ToString("N"));
+        public readonly string Folder = Path.GetDirectoryName(ConfigurationManager.AppSettings["DropBoxRoot"]);
         public readonly string WebApiUrl;
         public readonly string ConnectionString;
 
@@ -28,8 +31,12 @@ namespace WebApi.Tests
                 root = Path.GetDirectoryName(root);
             }
             script = Path.Combine(root, "stubs", "start-standins.sh");
-            int sqlPort = FreePort(), webPort = FreePort();
-            WebApiUrl = "http://localhost:" + webPort + "/";
+            WebApiUrl = Properties.Settings.Default.WebApiUrl;
+            int sqlPort = FreePort(), webPort = new Uri(WebApiUrl).Port;
+            if (Directory.Exists(Folder))
+            {
+                Directory.Delete(Folder, true);
+            }
             ConnectionString = "Data Source=127.0.0.1," + sqlPort + ";User ID=sa;Password=x;Encrypt=false;Connect Timeout=5";
             Run("--sql-port " + sqlPort + " --web-port " + webPort);
         }
