@@ -111,10 +111,20 @@ namespace MykonosDjAudioLib
             return fade;
         }
 
-        internal void FadeOut(int milliseconds)
+        /// <summary>
+        /// Returns what closes the file this fade plays from, also when the track has been opened
+        /// again meanwhile.
+        /// </summary>
+        internal Action FadeOut(int milliseconds)
         {
+            var f = file;
             fadingOut = fadeRequested = true;
             fade.BeginFadeOut(Math.Max(1, milliseconds));
+            return () =>
+            {
+                f.Dispose();
+                if (file == f) file = null;
+            };
         }
 
         internal void Close()

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Threading;
+using System.Threading.Tasks;
 using MykonosDjDto;
 using NAudio.Wave;
 using NAudio.Wave.SampleProviders;
@@ -36,8 +36,6 @@ namespace MykonosDjAudioLib
         public Audio CurrentAudio { get; private set; }
 
         public Audio NextAudio { get; private set; }
-
-        internal SoundCardOutput Output { get { return output; } }
 
         /// <summary>
         /// 0 to 100.
@@ -93,7 +91,8 @@ namespace MykonosDjAudioLib
         }
 
         /// <summary>
-        /// Fades the current track out over PlayerSettings.FadeOutDuration, then stops.
+        /// Stops at once; the current track fades out over PlayerSettings.FadeOutDuration on its own
+        /// output meanwhile, which Clear, Stop or a new track do not cut off.
         /// </summary>
         public void StopWithFade()
         {
@@ -112,8 +111,8 @@ namespace MykonosDjAudioLib
         }
 
         /// <summary>
-        /// Plays the queued next audio, else the next track of the list; fadeOut fades the current
-        /// track out first.
+        /// Plays the queued next audio, else the next track of the list, at once; fadeOut lets the
+        /// current track fade out over PlayerSettings.FadeOutDuration meanwhile.
         /// </summary>
         public void PlayNext(bool fadeOut)
         {
@@ -181,21 +180,26 @@ namespace MykonosDjAudioLib
         {
             if (output != null)
             {
+                output.PlaybackStopped -= OnStopped;
                 if (fade && output.PlaybackState == NAudio.Wave.PlaybackState.Playing)
                 {
-                    CurrentAudio.FadeOut(PlayerSettings.FadeOutDuration);
-                    Thread.Sleep(PlayerSettings.FadeOutDuration);
+                    var fading = output;
+                    Action close = CurrentAudio.FadeOut(PlayerSettings.FadeOutDuration);
+                    Task.Delay(PlayerSettings.FadeOutDuration).ContinueWith(t =>
+                    {
+                        fading.Stop();
+                        lock (sync) close();
+                    });
                 }
-                output.PlaybackStopped -= OnStopped;
-                output.Stop();
+                else
+                {
+                    output.Stop();
+                    CurrentAudio.Close();
+                }
                 output = null;
                 volumeProvider = null;
             }
-            if (CurrentAudio != null)
-            {
-                CurrentAudio.Close();
-                CurrentAudio.PlaybackState = state;
-            }
+            if (CurrentAudio != null) CurrentAudio.PlaybackState = state;
         }
 
         void Start(Audio audio)
@@ -226,8 +230,11 @@ namespace MykonosDjAudioLib
                 if (!GoOnAfter(audio, error)) return;
                 audio = Next();
             }
-            CurrentAudio = null;
+            // At the end of the queue: back to its first track (with an empty list the last audio
+            // stays), stopped, so Play starts again.
             index = -1;
+            if (AudioList.Audios.Count > 0) CurrentAudio = AudioList.Audios[index = 0];
+            if (CurrentAudio != null) CurrentAudio.PlaybackState = PlaybackState.Stopped;
         }
 
         /// <summary>

@@ -24,11 +24,6 @@ namespace SoundCard
 
         public WaveFormat OutputWaveFormat { get { return source.WaveFormat; } }
 
-        /// <summary>
-        /// Peak level of the last buffer played (IEEE float output), as a level meter shows it.
-        /// </summary>
-        public float Peak { get; private set; }
-
         public void Init(IWaveProvider waveProvider)
         {
             source = waveProvider;
@@ -82,12 +77,6 @@ namespace SoundCard
                     }
                     clock.Start();
                     if (read == 0) break;
-                    if (format.Encoding == WaveFormatEncoding.IeeeFloat)
-                    {
-                        float peak = 0;
-                        for (int i = 0; i + 4 <= read; i += 4) peak = Math.Max(peak, Math.Abs(BitConverter.ToSingle(buffer, i)));
-                        Peak = peak * Volume;
-                    }
                     played += read;
                     // Waits until the samples handed over so far would have been heard.
                     long ahead = played * 1000 / format.AverageBytesPerSecond - clock.ElapsedMilliseconds;

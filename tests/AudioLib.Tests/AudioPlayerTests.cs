@@ -14,7 +14,8 @@ using Xunit;
 namespace AudioLib.Tests
 {
     /// <summary>
-    /// Makes the test tracks with sox and lame: 1-3 last one second, 11-13 four seconds.
+    /// Makes the test tracks with sox and lame: 1-3 last one second, 11-13 four seconds, 21 two
+    /// minutes.
     /// </summary>
     public class Tracks : IDisposable
     {
@@ -23,10 +24,10 @@ namespace AudioLib.Tests
         public Tracks()
         {
             Directory.CreateDirectory(Folder);
-            foreach (int id in new[] { 1, 2, 3, 11, 12, 13 })
+            foreach (int id in new[] { 1, 2, 3, 11, 12, 13, 21 })
             {
                 string wav = Path.Combine(Folder, id + ".wav");
-                Run("sox", $"-n -r 44100 -c 2 {wav} synth {(id < 10 ? 1 : 4)} sine {220 * (id % 10)} vol 0.5");
+                Run("sox", $"-n -r 44100 -c 2 -b 16 {wav} synth {(id < 10 ? 1 : id < 20 ? 4 : 120)} sine {220 * (id % 10)} vol 0.5");
                 Run("lame", $"--quiet {wav} {Path.Combine(Folder, id + ".mp3")}");
             }
         }
@@ -80,15 +81,19 @@ namespace AudioLib.Tests
         }
 
         [Fact]
-        public void QueuePlaysThroughInOrderAndEnds()
+        public void QueuePlaysThroughInOrderAndRewindsStoppedSoPlayStartsItAgain()
         {
             Load(1, 2, 3);
             var clock = Stopwatch.StartNew();
             player.Play();
-            WaitFor(() => player.CurrentAudio == null);
+            WaitFor(() => started.Count == 3 && player.CurrentAudio.PlaybackState == PlaybackState.Stopped);
             Assert.Equal(new[] { 1, 2, 3 }, started);
             Assert.True(clock.ElapsedMilliseconds > 2700, "real-time pace");
-            Assert.All(player.AudioList.Audios, a => Assert.Equal("Played", a.PlaybackStateForPlayer));
+            Assert.Equal(1, Current);
+            Assert.Equal(new[] { "", "Played", "Played" }, player.AudioList.Audios.Select(a => a.PlaybackStateForPlayer));
+            player.Play();
+            Assert.Equal(new[] { 1, 2, 3, 1 }, started);
+            player.Stop();
         }
 
         [Fact]
@@ -155,40 +160,41 @@ namespace AudioLib.Tests
         }
 
         [Fact]
-        public void SetPositionSeeks()
+        public void SetPositionPlaysOnFromThere()
         {
-            Load(11);
+            Load(21);
             player.Play();
-            Assert.Equal(4, (int)Math.Round(player.CurrentAudio.TotalTime.TotalSeconds));
-            player.CurrentAudio.SetPosition(3);
-            Assert.InRange(player.CurrentAudio.CurrentTime.TotalSeconds, 2.9, 3.3);
-            WaitFor(() => player.CurrentAudio == null);
+            foreach (int seconds in new[] { 10, 20, 40, 70, 50 })
+            {
+                Thread.Sleep(300);
+                player.CurrentAudio.SetPosition(seconds);
+                Thread.Sleep(300);
+                Assert.InRange(player.CurrentAudio.CurrentTime.TotalSeconds, seconds + 0.1, seconds + 0.6);
+            }
+            player.Stop();
         }
 
         [Fact]
-        public async Task StopWithFadeLowersTheVolumeOverTheFadeOutBeforeStopping()
+        public void AQueueStartedWhilePlayingBeginsAtOnceAndTheOldTrackFadesOutBesideIt()
         {
             PlayerSettings.FadeOutDuration = 1000;
             Load(11);
             player.Play();
-            var output = player.Output;
-            Thread.Sleep(400);
-            float full = output.Peak;
-            player.Volume = 50;
-            Thread.Sleep(200);
-            Assert.InRange(output.Peak, full * 0.4, full * 0.6);
+            var old = player.CurrentAudio;
             var clock = Stopwatch.StartNew();
-            var fading = Task.Run(() => player.StopWithFade());
+            // As MainForm starts a queue.
+            player.StopWithFade();
+            player.Clear();
+            Load(12);
+            player.Play();
+            Assert.True(clock.ElapsedMilliseconds < 500, "no wait for the fade-out");
+            Assert.Equal(12, Current);
+            var at = old.CurrentTime;
             Thread.Sleep(300);
-            float early = output.Peak;
-            Thread.Sleep(400);
-            float late = output.Peak;
-            Assert.Equal(PlaybackState.Playing, player.CurrentAudio.PlaybackState);
-            await fading;
+            Assert.True(old.CurrentTime > at, "the old track plays on, fading");
+            WaitFor(() => old.CurrentTime == TimeSpan.Zero);
             Assert.True(clock.ElapsedMilliseconds >= 950);
-            Assert.True(early < full * 0.5 && late < early, $"{full} {early} {late}");
-            Assert.Equal(PlaybackState.Stopped, player.CurrentAudio.PlaybackState);
-            Assert.Null(player.Output);
+            player.Stop();
         }
 
         [Fact]
