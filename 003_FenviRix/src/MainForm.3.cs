@@ -221,9 +221,9 @@ namespace FenviRix
                 // changed while the call was running.
                 Cursor.Current = Cursors.WaitCursor;
 
+                playlistsTreeView.Nodes.Clear();
                 if (playlists.Length != 0)
                 {
-                    playlistsTreeView.Nodes.Clear();
                     foreach (PlaylistDTO playlist in playlists)
                     {
                         TreeNodeAdv node = new TreeNodeAdv();

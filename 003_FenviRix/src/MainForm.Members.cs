@@ -51,6 +51,11 @@ namespace FenviRix
                 fadeOutDurationUpDown.Value = Properties.Settings.Default.FadeOutDuration / 1000m;
                 versionLbl.Text += Globals.Application.AssemblyVersion;
                 audioPlayer.Volume = volumeTrackBar.Value;
+                // The mode bar (the mode button, "new tracks first", the links) with the current mode.
+                playerModePanel.Visible = true;
+                ShowPlayerMode(Globals.Application.PlayerMode);
+                // Opens the page of the tab selected at start.
+                navigationTab_SelectedIndexChanged(navigationTab, EventArgs.Empty);
             }
             catch (Exception ex)
             {

@@ -149,8 +149,7 @@ namespace FenviRix
                 Properties.Settings.Default.PlayerMode = playerMode.ToString();
                 Properties.Settings.Default.Save();
                 Program.InitApplication();
-                playerModeInfoLbl.Text = "Ο player είναι σε " + playerMode + " λειτουργία";
-                togglePlayerModeBtn.Text = "Αλλαγή σε " + (playerMode == PlayerMode.Online ? PlayerMode.Offline : PlayerMode.Online) + " λειτουργία";
+                ShowPlayerMode(playerMode);
                 genreTracksGrid.DataSource = null;
                 await FillPages();
             }
@@ -159,6 +158,15 @@ namespace FenviRix
                 MessageBox.Show(Properties.Resources.GeneralExceptionMessage, Globals.Application.AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 ExceptionHandler.RecordException(ex);
             }
+        }
+
+        /// <summary>
+        /// Shows the player mode and the one the mode button switches to.
+        /// </summary>
+        private void ShowPlayerMode(PlayerMode playerMode)
+        {
+            playerModeInfoLbl.Text = "Ο player είναι σε " + playerMode + " λειτουργία";
+            togglePlayerModeBtn.Text = "Αλλαγή σε " + (playerMode == PlayerMode.Online ? PlayerMode.Offline : PlayerMode.Online) + " λειτουργία";
         }
 
         /// <summary>

@@ -44,6 +44,8 @@ namespace FenviRix.Tests
             Properties.Settings.Default.FadeInDuration = Properties.Settings.Default.FadeOutDuration = 0;
             form = new MainForm();
             form.Show();
+            // Tall enough for every genre and playlist without scrolling.
+            form.Height = 1000;
             Ui.Pump(() => Grid("advertisementsGrid").DataSource != null);
             player = (AudioPlayer)typeof(MainForm).GetField("audioPlayer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
@@ -221,10 +223,15 @@ namespace FenviRix.Tests
             Ui.Pump(() => Rows<AudioInfoDTO>(tracks).Count == 0);
             Assert.Empty(Rows<AudioInfoDTO>(tracks));
 
+            // Morning belongs to another tenant for a while, so that Late night is the last playlist.
+            standIns.Sql("INSERT INTO Tenant (Username, Password, Name, Email, IsActive, IsActiveMonthly, IsActiveTrimesterly, IsActiveSemesterly, IsActiveYearly) VALUES (N'other', N'x', N'Other', N'other@localhost', 0, 0, 0, 0, 0)");
+            standIns.Sql("UPDATE Playlist SET TenantId = (SELECT MAX(TenantId) FROM Tenant) WHERE PlaylistId = 1");
             Node("playlistsTreeView", "Late night").Checked = true;
             Yes();
             Click("removePlaylistBtn");
-            Ui.Pump(() => !All(Tree("playlistsTreeView").Nodes.Cast<TreeNodeAdv>()).Any(n => n.Text == "Late night"));
+            Ui.Pump(() => Tree("playlistsTreeView").Nodes.Count == 0);
+            standIns.Sql("UPDATE Playlist SET TenantId = 1 WHERE PlaylistId = 1");
+            Assert.Empty(Tree("playlistsTreeView").Nodes);
             Assert.Equal(0L, Convert.ToInt64(standIns.Sql("SELECT COUNT(*) FROM Playlist WHERE PlaylistId = @p0", playlistId)));
         }
 

@@ -96,6 +96,12 @@ namespace FenviRix.Tests
                 Assert.Equal(leaf.Tag.ToString(), ((PictureBox)leaf.CustomControl).Tag.ToString());
                 Assert.Equal(new[] { "Morning" }, playlists.Nodes.Cast<TreeNodeAdv>().Select(n => n.Text));
                 Assert.Equal("Happy hour", ((AdvertisementDTO[])advertisements.DataSource).Single().Name);
+                // The page of the selected tab is open, and the mode bar shows the mode.
+                Assert.Same(Ui.Find<TabPageAdv>(mainForm, "playerNavigationTab"), Ui.Find<TabControlAdv>(mainForm, "navigationTab").SelectedTab);
+                Assert.True(Ui.Find<Control>(mainForm, "playerPanel").Visible);
+                Assert.False(Ui.Find<Control>(mainForm, "genresPanel").Visible);
+                Assert.Equal("Ο player είναι σε Online λειτουργία", Ui.Find<Label>(mainForm, "playerModeInfoLbl").Text);
+                Assert.True(Ui.Find<Label>(mainForm, "playerModeInfoLbl").Visible);
                 mainForm.Close();
             }
         }

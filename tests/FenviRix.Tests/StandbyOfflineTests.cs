@@ -168,7 +168,7 @@ namespace FenviRix.Tests
                 Assert.Empty(Ui.Messages);
                 Assert.True(File.Exists(Audio.OfflineLibraryFolder + "2.mp3"));
 
-                Click(Ui.Find<Button>(form, "togglePlayerModeBtn"));
+                Ui.Find<Button>(form, "togglePlayerModeBtn").PerformClick();
                 Ui.Pump(() => Globals.Application.PlayerMode == PlayerMode.Offline && Genre(form, "Λαϊκά") != null && Genre(form, "Jazz") == null);
                 Assert.Equal("Offline", Properties.Settings.Default.PlayerMode);
                 Assert.Equal("Ο player είναι σε Offline λειτουργία", Ui.Find<Label>(form, "playerModeInfoLbl").Text);
