@@ -163,7 +163,7 @@ namespace FenviRix
         {
             try
             {
-                while (!((System.ComponentModel.BackgroundWorker)sender).CancellationPending)
+                while (true)
                 {
                     ((System.ComponentModel.BackgroundWorker)sender).ReportProgress(0);
                     System.Threading.Thread.Sleep(1000);

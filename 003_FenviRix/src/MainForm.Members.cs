@@ -28,8 +28,6 @@ namespace FenviRix
             InitializeComponent();
 
             measureStringGraphics = CreateGraphics();
-            // The now-playing ticks stop when the window closes.
-            playerControlsWorker.WorkerSupportsCancellation = true;
         }
 
         protected override void Dispose(bool disposing)
@@ -108,7 +106,6 @@ namespace FenviRix
             try
             {
                 audioPlayer.Stop();
-                playerControlsWorker.CancelAsync();
                 scheduleBackgroundWorker.CancelAsync();
                 Properties.Settings.Default.Save();
             }

@@ -33,7 +33,6 @@ namespace FenviRix
             Cursor.Current = Cursors.WaitCursor;
             WebApiCaller webApiCaller = new WebApiCaller(Globals.Application.WebApiUrl);
             List<AudioInfoDTO> tracks = await webApiCaller.GetPlaylistTracksAsync(TenantData.TenantId, standbyPlaylistId);
-            Globals.Application.StandbyPlaylist = new StandbyPlaylistDTO { StandbyPlaylistId = standbyPlaylistId, StandbyPlaylistName = standbyPlaylistName };
             // The worker walks the rows, so it stops before they change.
             if (onlineStandbyLibraryWorker.IsBusy)
             {

@@ -1,8 +1,7 @@
 // Stands in for Dropbox (the DropBox.DropBoxManager client of the Dropbox store): files are kept in
 // one folder on this machine, named by appSettings "DropBoxRoot" of the host's config, else the
-// DROPBOX_ROOT environment variable, else "dropbox" under the temp folder. A temporary link is
-// appSettings/env "DropBoxLinkBase" plus the path when set (a URL this machine serves), else a
-// file: URI. The token is taken and not checked; no outside address is called.
+// DROPBOX_ROOT environment variable. A temporary link is appSettings/env "DropBoxLinkBase" plus the
+// path (a URL this machine serves). The token is not used; no outside address is called.
 using System;
 using System.Configuration;
 using System.IO;
@@ -11,16 +10,13 @@ namespace DropBox
 {
     public class DropBoxManager
     {
-        private readonly string token;
-
         public DropBoxManager(string token)
         {
-            this.token = token;
         }
 
         private static string Root
         {
-            get { return Setting("DropBoxRoot") ?? Path.Combine(Path.GetTempPath(), "dropbox"); }
+            get { return Setting("DropBoxRoot"); }
         }
 
         private static string Setting(string key)
@@ -72,12 +68,7 @@ namespace DropBox
             {
                 throw new FileNotFoundException("path/not_found/: " + path, local);
             }
-            string linkBase = Setting("DropBoxLinkBase");
-            if (linkBase == null)
-            {
-                return new Uri(local).AbsoluteUri;
-            }
-            return linkBase.TrimEnd('/') + "/" + path.Replace('\\', '/').TrimStart('/');
+            return Setting("DropBoxLinkBase").TrimEnd('/') + "/" + path.Replace('\\', '/').TrimStart('/');
         }
     }
 }

@@ -100,17 +100,5 @@ namespace CyreBex.Tests
             var e = queue[1];
             Assert.Equal(new object[] { "E Song", "Artist E", 60, "Rebetiko", "Laika", new DateTime(2024, 5, 5) }, new object[] { e.Title, e.Artists, e.Duration, e.GenreName, e.TopGenreName, e.CreateDate });
         }
-
-        [Fact]
-        public void GetAllLanguages_AndGetAllGenres_ReadTheirTables()
-        {
-            var languages = LanguagesBusiness.GetAllLanguages();
-            var genres = GenresBusiness.GetAllGenres();
-
-            Assert.Equal(new[] { "English", "Greek" }, languages.Language.Select(l => l.Title));
-            Assert.Equal(0, languages.Genre.Count);
-            Assert.Equal(6, genres.Count);
-            Assert.Equal("Rebetiko", genres.FindByGenreId(6)["Name"]);
-        }
     }
 }

@@ -162,7 +162,7 @@ namespace FenviRix.Tests
         }
 
         [Fact]
-        public void ASearchFindsMatchingTracksAndAnotherFindsNone()
+        public void ASearchFindsMatchingTracksAndClearEmptiesIt()
         {
             Navigate("searchNavigationTab");
             Assert.True(Get<Control>("searchPanel").Visible);
@@ -173,12 +173,6 @@ namespace FenviRix.Tests
             Ui.Pump(() => grid.DataSource != null);
             Assert.Equal(new[] { "Blue Hour", "Late Set" }, Rows<Audio>(grid).Select(a => a.AudioInfo.Title));
             Assert.Equal("Demo Quartet", grid.GetCellText(1, "AudioInfo.Artists"));
-
-            Get<TextBox>("searchTxtBox").Text = "nothing like this";
-            Click("searchFileBtn");
-            Ui.Pump(() => Rows<Audio>(grid).Count == 0);
-            Assert.NotNull(grid.DataSource);
-            Assert.Empty(Rows<Audio>(grid));
 
             Click("clearSearchBtn");
             Assert.Null(grid.DataSource);

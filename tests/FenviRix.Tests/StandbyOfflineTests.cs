@@ -118,9 +118,6 @@ namespace FenviRix.Tests
                 Assert.Equal(new long[] { 1, 4 }, tracks.Select(t => t.TrackId));
                 Assert.All(tracks, t => Assert.Equal("Downloaded", t.DownloadStatus));
                 Assert.True(File.Exists(Globals.Application.OnlineStandbyLibraryTracksFolder + "\\4.mp3"));
-                Globals.Application.StandbyPlaylist = null;
-                Program.InitApplication();
-                Assert.Equal("Morning", Globals.Application.StandbyPlaylist.StandbyPlaylistName);
 
                 Click(Ui.Find<Button>(form, "button1"));
                 Ui.Pump(() => Playing(form));

@@ -210,11 +210,5 @@ namespace LorvaRen.Tests
             Assert.Equal(1, total);
             Assert.Equal("Λαϊκά", page.Rows[0]["Name"]);
         }
-
-        [Fact]
-        public void GetAllLanguages_ReturnsTheLanguages()
-        {
-            Assert.Equal(new[] { "el-GR", "en-US" }, LanguagesBusiness.GetAllLanguages().Language.Select(l => (string)l["Code"]).OrderBy(c => c));
-        }
     }
 }

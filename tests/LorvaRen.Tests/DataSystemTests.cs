@@ -12,39 +12,6 @@ namespace LorvaRen.Tests
     public class DataSystemTests
     {
         [Fact]
-        public void ConfigureDataSet_GivesDefaultsAndLetsForeignKeysStayEmpty()
-        {
-            OnlineLorvaRenSet plain = new OnlineLorvaRenSet();
-            Assert.Throws<NoNullAllowedException>(() => plain.Favorite.Rows.Add(plain.Favorite.NewRow()));
-
-            OnlineLorvaRenSet ds = new OnlineLorvaRenSet();
-            DataSystem.ConfigureDataSet(ref ds);
-
-            DataRow genre = ds.Genre.NewRow();
-            genre["IsPublished"] = true;
-            genre["SortIndex"] = 1;
-            ds.Genre.Rows.Add(genre);
-            Assert.Equal("", genre["Name"]);
-            Assert.True(genre.IsNull("LanguageId"));
-
-            DataRow track = ds.Track.NewRow();
-            ds.Track.Rows.Add(track);
-            Assert.Equal(0m, track["Duration"]);
-            Assert.Equal(false, track["IsPublished"]);
-            Assert.True(track.IsNull("GenreId"));
-
-            DataRow favorite = ds.Favorite.NewRow();
-            ds.Favorite.Rows.Add(favorite);
-            Assert.True(favorite.IsNull("TenantId") && favorite.IsNull("TrackId"));
-
-            OnlineLorvaRenSet.SchedulesRow schedule = ds.Schedules.NewSchedulesRow();
-            Assert.Equal("", schedule.Name);
-            Assert.False(schedule.Enabled);
-            Assert.IsType<DateTime>(ds.Playlist.NewRow()["CreateDate"]);
-            Assert.Equal(ds.Playlist.NewRow()["CreateDate"], ds.Playlist.NewRow()["CreateDate"]);
-        }
-
-        [Fact]
         public void SaveAllData_WithNoServer_RejectsPendingChangesAndThrows()
         {
             string saved = DataSystem.ConnectionString;

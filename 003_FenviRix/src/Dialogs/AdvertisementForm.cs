@@ -21,7 +21,7 @@ namespace FenviRix
             {
                 Text = "Επεξεργασία διαφήμισης";
                 nameTxtBox.Text = advertisementDTO.Name;
-                repeatUpDown.Value = Math.Max(repeatUpDown.Minimum, Math.Min(repeatUpDown.Maximum, advertisementDTO.RepeatAfterNumberOfSongs));
+                repeatUpDown.Value = advertisementDTO.RepeatAfterNumberOfSongs;
                 enabledChkBox.Checked = advertisementDTO.Enabled;
                 // The file of an existing advertisement is not replaced.
                 label3.Visible = fileTxtBox.Visible = browseBtn.Visible = false;
