@@ -60,20 +60,20 @@ namespace FenviRix
         }
 
         /// <summary>
-        /// Reads the standby library back, loads the offline library in offline mode, fills the
+        /// Starts the now-playing ticks, the subscription check and the schedules' clock, then
+        /// reads the standby library back, loads the offline library in offline mode, fills the
         /// genres (from the web API, or from CyreBex offline), and online the playlists,
-        /// advertisements and schedules, then starts the now-playing ticks, the subscription check
-        /// and the schedules' clock.
+        /// advertisements and schedules.
         /// </summary>
         private async void MainForm_Shown(object sender, EventArgs e)
         {
             try
             {
-                await RefreshStandbyPlaylist();
-                await FillPages();
                 playerControlsWorker.RunWorkerAsync();
                 validateUserWorker.RunWorkerAsync();
                 scheduleBackgroundWorker.RunWorkerAsync();
+                await RefreshStandbyPlaylist();
+                await FillPages();
             }
             catch (Exception ex)
             {

@@ -315,6 +315,9 @@ namespace FenviRix
             }
             audioPlayer.Stop();
             MessageBox.Show(message, Globals.Application.AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            // A message box still open (MainForm_Shown's) keeps the window disabled, and Mono
+            // ignores Close on a disabled window.
+            Enabled = true;
             Close();
         }
     }

@@ -40,6 +40,7 @@ namespace FenviRix.Tests
 
         public void Dispose()
         {
+            standIns.Sql("UPDATE Tenant SET IsActiveYearly = 0 WHERE TenantId = 1");
             Properties.Settings.Default.PlayerMode = "Online";
             Properties.Settings.Default.AutoOnlineStandbyModeOnErrorEnabled = false;
             Properties.Settings.Default.Save();
@@ -74,15 +75,18 @@ namespace FenviRix.Tests
         }
 
         /// <summary>
-        /// Shows a MainForm and pumps until its subscription check has been acted on.
+        /// Shows a MainForm and pumps until its subscription check has been acted on and its pages
+        /// are filled or their filling has failed, so that nothing of its start runs into the next test.
         /// </summary>
         static MainForm Open()
         {
             MainForm form = new MainForm();
             bool validated = false;
             Field<BackgroundWorker>(form, "validateUserWorker").RunWorkerCompleted += (s, e) => validated = true;
-            form.Show();
-            Ui.Pump(() => validated || form.IsDisposed);
+            SfDataGrid schedules = Ui.Find<SfDataGrid>(form, "schedulesGrid");
+            // Shown from the pumped messages, so that a message box its Shown opens is seen and closed.
+            form.BeginInvoke(new Action(form.Show));
+            Ui.Pump(() => validated && (schedules.DataSource != null || Ui.Messages.Contains(Properties.Resources.GeneralExceptionMessage)));
             return form;
         }
 
@@ -194,7 +198,7 @@ namespace FenviRix.Tests
         {
             standIns.Sql("UPDATE Tenant SET IsActiveYearly = 0 WHERE TenantId = 1");
             MainForm refused = Open();
-            Assert.Equal(new[] { Properties.Resources.SubscriptionExpiredMessage }, Ui.Messages);
+            Assert.Contains(Properties.Resources.SubscriptionExpiredMessage, Ui.Messages);
             Assert.True(refused.IsDisposed);
 
             standIns.Sql("UPDATE Tenant SET IsActiveYearly = 1 WHERE TenantId = 1");
@@ -204,6 +208,18 @@ namespace FenviRix.Tests
                 Assert.True(form.Visible);
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void TheSubscriptionCheckRunsWhenTheStandbyFileIsDamaged()
+        {
+            standIns.Sql("UPDATE Tenant SET IsActiveYearly = 0 WHERE TenantId = 1");
+            Directory.CreateDirectory(Globals.Application.OnlineStandbyLibraryFolder);
+            File.WriteAllText(Globals.Application.OnlineStandbyLibraryXmlFile, "<OnlineStandbyDataSet>");
+            MainForm refused = Open();
+            File.Delete(Globals.Application.OnlineStandbyLibraryXmlFile);
+            Assert.Contains(Properties.Resources.SubscriptionExpiredMessage, Ui.Messages);
+            Assert.True(refused.IsDisposed);
         }
     }
 }
