@@ -22,6 +22,9 @@ namespace WebApiStandIn
         // LorvaRen keeps one shared connection and adapter manager for the whole process.
         private static readonly object dataLock = new object();
 
+        // Each tenant's last subscription check: the player's guid and when.
+        private static readonly Dictionary<long, (string Guid, DateTime Time)> lastChecks = new Dictionary<long, (string Guid, DateTime Time)>();
+
         private const string TrackSelect = "SELECT t.TrackId, t.Title, t.Artists, t.Duration, t.CreateDate, g.Name AS GenreName, COALESCE(p.Name, g.Name) AS TopGenreName, "
             + "(SELECT COUNT(*) FROM Exclude e WHERE e.TenantId = @TenantId AND e.TrackId = t.TrackId) AS Excluded "
             + "FROM Track t LEFT JOIN Genre g ON g.GenreId = t.GenreId LEFT JOIN Genre p ON p.GenreId = g.ParentGenreId WHERE t.IsPublished = 1 AND ";
@@ -103,7 +106,12 @@ namespace WebApiStandIn
                         return result;
                     }
                 case "api/tenants/validateuser":
-                    return new UserValidationResultDTO { IsSubscriptionActive = TenantsBusiness.AuthenticateUserInPlayerDb(id("tenantId")) == String.Empty };
+                    {
+                        // Another player of the tenant checked within the last few minutes: concurrent use.
+                        bool concurrent = lastChecks.TryGetValue(id("tenantId"), out var last) && last.Guid != request.QueryString["guid"] && last.Time > DateTime.Now.AddMinutes(-5);
+                        lastChecks[id("tenantId")] = (request.QueryString["guid"], DateTime.Now);
+                        return new UserValidationResultDTO { IsSubscriptionActive = TenantsBusiness.AuthenticateUserInPlayerDb(id("tenantId")) == String.Empty, IsConcurrentUse = concurrent };
+                    }
                 case "api/tenants/setlastplayactivity":
                     TenantsBusiness.SetLastDownloadedTrackTime(id("tenantId"), id("TrackId"));
                     return null;

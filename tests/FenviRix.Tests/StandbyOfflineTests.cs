@@ -221,5 +221,14 @@ namespace FenviRix.Tests
             Assert.Contains(Properties.Resources.SubscriptionExpiredMessage, Ui.Messages);
             Assert.True(refused.IsDisposed);
         }
+
+        [Fact]
+        public void AnotherPlayerOfTheTenantCheckedJustBeforeIsConcurrentUse()
+        {
+            new WebApiCaller(standIns.WebApiUrl).ValidateUser(1, Guid.NewGuid().ToString()).Wait();
+            MainForm refused = Open();
+            Assert.Contains(Properties.Resources.ConcurrentUseMessage, Ui.Messages);
+            Assert.True(refused.IsDisposed);
+        }
     }
 }
