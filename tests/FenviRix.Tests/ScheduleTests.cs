@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using MykonosDjAudioLib;
@@ -47,11 +48,22 @@ namespace FenviRix.Tests
             using (MainForm mainForm = Open())
             {
                 SfDataGrid grid = Ui.Find<SfDataGrid>(mainForm, "schedulesGrid");
+                bool checkShows = false;
                 Ui.Answer<ScheduleForm>(f =>
                 {
                     Ui.Find<TextBox>(f, "nameTxtBox").Text = "Evening";
                     Ui.Find<DateTimePicker>(f, "executionTimePicker").Value = DateTime.Today.AddHours(3);
-                    Nodes(Ui.Find<TreeView>(f, "genresTreeView").Nodes).Single(n => n.Text == "Λαϊκά").Checked = true;
+                    TreeView tree = Ui.Find<TreeView>(f, "genresTreeView");
+                    TreeNode laika = Nodes(tree.Nodes).Single(n => n.Text == "Λαϊκά");
+                    laika.Checked = true;
+                    tree.ExpandAll();
+                    using (Bitmap shot = new Bitmap(tree.Width, tree.Height))
+                    {
+                        // The check box, just left of the node's text, in a colour other than the tree's.
+                        tree.DrawToBitmap(shot, new Rectangle(Point.Empty, tree.Size));
+                        int y = laika.Bounds.Top + laika.Bounds.Height / 2;
+                        checkShows = Enumerable.Range(laika.Bounds.Left - 14, 12).Any(x => shot.GetPixel(x, y) != shot.GetPixel(tree.Width - 10, y));
+                    }
                     CheckedListBox playlists = Ui.Find<CheckedListBox>(f, "playlistsListBox");
                     playlists.SetItemChecked(playlists.Items.Cast<PlaylistDTO>().ToList().FindIndex(p => p.Name == "Morning"), true);
                     Ui.Find<Button>(f, "okBtn").PerformClick();
@@ -59,6 +71,7 @@ namespace FenviRix.Tests
                 Ui.Find<Button>(mainForm, "newScheduleBtn").PerformClick();
                 Ui.Pump(() => Row(grid, "Evening") > 0 || Ui.Messages.Count > 0);
                 Assert.Empty(Ui.Messages);
+                Assert.True(checkShows);
                 int row = Row(grid, "Evening");
                 Assert.Equal("Λαϊκά", grid.GetCellText(row, "Genres"));
                 Assert.Equal("Morning", grid.GetCellText(row, "Playlists"));
@@ -78,14 +91,17 @@ namespace FenviRix.Tests
                 Assert.Equal(new[] { "Λαϊκά", "Morning", "03:00:00" }, new[] { edited.Genres, edited.Playlists, edited.ExecutionTime });
 
                 string asked = null;
+                IEnumerable<string> shown = null;
                 Ui.Answer<MessageForm>(f =>
                 {
                     asked = Ui.Find<Label>(f, "messageLbl").Text;
-                    Ui.Find<Button>(f, "yesBtn").PerformClick();
+                    shown = f.Controls.OfType<Button>().Where(b => b.Visible && f.ClientRectangle.Contains(b.Bounds)).OrderBy(b => b.Left).Select(b => b.Text).ToList();
+                    f.AcceptButton.PerformClick(); // as Enter does
                 });
                 grid.ClickCell(row, "Delete");
                 Ui.Pump(() => Row(grid, "Late evening") == 0);
                 Assert.Equal(Properties.Resources.RemoveScheduleConfirmationMessage, asked);
+                Assert.Equal(new[] { Properties.Resources.YesText, Properties.Resources.NoText }, shown);
                 Assert.Equal(0, Row(grid, "Late evening"));
                 Assert.Empty(Ui.Messages);
                 mainForm.Close();

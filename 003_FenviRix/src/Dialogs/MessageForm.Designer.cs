@@ -31,7 +31,6 @@ namespace FenviRix
             messageLbl = new System.Windows.Forms.Label();
             yesBtn = new System.Windows.Forms.Button();
             noBtn = new System.Windows.Forms.Button();
-            okBtn = new System.Windows.Forms.Button();
             SuspendLayout();
             // 
             // messageLbl
@@ -74,29 +73,15 @@ namespace FenviRix
             noBtn.TabIndex = 1;
             noBtn.UseVisualStyleBackColor = false;
             // 
-            // okBtn
-            // 
-            okBtn.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            okBtn.BackColor = System.Drawing.Color.FromArgb(51, 51, 51);
-            okBtn.DialogResult = System.Windows.Forms.DialogResult.OK;
-            okBtn.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(51, 51, 51);
-            okBtn.FlatAppearance.BorderSize = 0;
-            okBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            okBtn.ForeColor = System.Drawing.Color.White;
-            okBtn.Location = new System.Drawing.Point(470, 194);
-            okBtn.Name = "okBtn";
-            okBtn.Size = new System.Drawing.Size(114, 40);
-            okBtn.TabIndex = 2;
-            okBtn.UseVisualStyleBackColor = false;
-            // 
             // MessageForm
             // 
+            AcceptButton = yesBtn;
             AutoScaleDimensions = new System.Drawing.SizeF(10F, 25F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             BackColor = System.Drawing.Color.Black;
+            CancelButton = noBtn;
             ClientSize = new System.Drawing.Size(589, 239);
             ControlBox = false;
-            Controls.Add(okBtn);
             Controls.Add(noBtn);
             Controls.Add(yesBtn);
             Controls.Add(messageLbl);
@@ -115,6 +100,7 @@ namespace FenviRix
             Style.TitleBar.BackColor = System.Drawing.Color.Black;
             Style.TitleBar.BottomBorderColor = System.Drawing.Color.Black;
             Style.TitleBar.ForeColor = System.Drawing.Color.White;
+            Text = "MessageForm";
             ResumeLayout(false);
         }
 
@@ -123,6 +109,5 @@ namespace FenviRix
         private System.Windows.Forms.Label messageLbl;
         private System.Windows.Forms.Button yesBtn;
         private System.Windows.Forms.Button noBtn;
-        private System.Windows.Forms.Button okBtn;
     }
 }

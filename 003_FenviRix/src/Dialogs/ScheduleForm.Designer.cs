@@ -166,9 +166,7 @@ namespace FenviRix
             // 
             // genresTreeView
             // 
-            genresTreeView.BackColor = System.Drawing.Color.Black;
             genresTreeView.CheckBoxes = true;
-            genresTreeView.ForeColor = System.Drawing.Color.White;
             genresTreeView.Location = new System.Drawing.Point(10, 190);
             genresTreeView.Name = "genresTreeView";
             genresTreeView.Size = new System.Drawing.Size(360, 300);
