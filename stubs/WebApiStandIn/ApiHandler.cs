@@ -107,10 +107,12 @@ namespace WebApiStandIn
                     }
                 case "api/tenants/validateuser":
                     {
+                        long tenantId = id("tenantId");
+                        string guid = request.QueryString["guid"];
                         // Another player of the tenant checked within the last few minutes: concurrent use.
-                        bool concurrent = lastChecks.TryGetValue(id("tenantId"), out var last) && last.Guid != request.QueryString["guid"] && last.Time > DateTime.Now.AddMinutes(-5);
-                        lastChecks[id("tenantId")] = (request.QueryString["guid"], DateTime.Now);
-                        return new UserValidationResultDTO { IsSubscriptionActive = TenantsBusiness.AuthenticateUserInPlayerDb(id("tenantId")) == String.Empty, IsConcurrentUse = concurrent };
+                        bool concurrent = lastChecks.TryGetValue(tenantId, out var last) && last.Guid != guid && last.Time > DateTime.Now.AddMinutes(-5);
+                        lastChecks[tenantId] = (guid, DateTime.Now);
+                        return new UserValidationResultDTO { IsSubscriptionActive = TenantsBusiness.AuthenticateUserInPlayerDb(tenantId) == String.Empty, IsConcurrentUse = concurrent };
                     }
                 case "api/tenants/setlastplayactivity":
                     TenantsBusiness.SetLastDownloadedTrackTime(id("tenantId"), id("TrackId"));

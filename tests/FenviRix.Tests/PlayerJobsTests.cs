@@ -32,7 +32,7 @@ namespace FenviRix.Tests
             this.standIns = standIns;
             boxCloser.Tick += (s, e) => Ui.CloseMessageBoxes(boxes);
             boxCloser.Start();
-            Ui.UseStandIns();
+            Program.InitApplication();
             standIns.Sql("UPDATE Tenant SET IsActiveYearly = 1 WHERE Username = @p0", "demo");
             LoginForm login = new LoginForm();
             login.Show();

@@ -15,7 +15,7 @@ namespace FenviRix.Tests
         public PlayerStartTests(StandInsFixture standIns)
         {
             this.standIns = standIns;
-            Ui.UseStandIns();
+            Program.InitApplication();
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace FenviRix.Tests
         public ScheduleTests(StandInsFixture standIns)
         {
             this.standIns = standIns;
-            Ui.UseStandIns();
+            Program.InitApplication();
             standIns.Sql("UPDATE Tenant SET IsActiveYearly = 1 WHERE Username = @p0", "demo");
             TenantData.TenantId = 1;
             PlayerSettings.FadeInDuration = PlayerSettings.FadeOutDuration = 100;

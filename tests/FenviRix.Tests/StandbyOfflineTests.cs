@@ -29,7 +29,7 @@ namespace FenviRix.Tests
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(standIns.Folder, "data"));
             CyreBex.OfflineDataSystem.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(standIns.Folder, "offline.mdb");
             Properties.Settings.Default.FadeInDuration = Properties.Settings.Default.FadeOutDuration = 10;
-            Ui.UseStandIns();
+            Program.InitApplication();
             TenantData.TenantId = 1;
             standIns.Sql("UPDATE Tenant SET IsActiveYearly = 1 WHERE TenantId = 1");
         }

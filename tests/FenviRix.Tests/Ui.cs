@@ -9,9 +9,8 @@ using System.Windows.Forms;
 namespace FenviRix.Tests
 {
     /// <summary>
-    /// Drives the player's forms on the test's thread: points the player at the stand-ins as
-    /// Program does, pumps the forms' messages until a condition holds, and closes each message
-    /// box that opens, keeping its text.
+    /// Drives the player's forms on the test's thread: pumps the forms' messages until a condition
+    /// holds, and closes each message box that opens, keeping its text.
     /// </summary>
     public static class Ui
     {
@@ -19,11 +18,6 @@ namespace FenviRix.Tests
         /// The texts of the message boxes closed during the last Pump.
         /// </summary>
         public static readonly List<string> Messages = new List<string>();
-
-        public static void UseStandIns()
-        {
-            Program.InitApplication();
-        }
 
         public static T Find<T>(Control form, string name) where T : Control
         {
