@@ -138,14 +138,17 @@ namespace MykonosDjAudioLib
         }
 
         /// <summary>
-        /// Plays this track now; the list goes on after it.
+        /// Plays this track now. A track of the list becomes its current one, so the list goes on
+        /// after it; another track plays without moving the list.
         /// </summary>
         public void PlayExternal(AudioInfoDTO audioInfo, AudioSourceType sourceType)
         {
             lock (sync)
             {
                 Halt(PlaybackState.Played, false);
-                Start(new Audio(audioInfo, sourceType));
+                int i = AudioList.Audios.FindIndex(a => a.AudioInfo.UniqueId == audioInfo.UniqueId);
+                if (i >= 0) index = i;
+                Start(i >= 0 ? AudioList.Audios[i] : new Audio(audioInfo, sourceType));
             }
         }
 

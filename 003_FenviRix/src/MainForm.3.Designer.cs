@@ -268,6 +268,7 @@ namespace FenviRix
       // 
       // togglePlayerModeBtn
       // 
+      this.togglePlayerModeBtn.AutoSize = true;
       this.togglePlayerModeBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(64)))), ((int)(((byte)(52)))));
       this.togglePlayerModeBtn.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
       this.togglePlayerModeBtn.FlatAppearance.BorderSize = 0;

@@ -91,10 +91,18 @@ namespace FenviRix
                 Cursor.Current = Cursors.Default;
             }
         }
+        /// <summary>
+        /// The designer's checked colour of playNewTracksFirstChkBox.
+        /// </summary>
+        private System.Drawing.Color newTracksFirstCheckedColor;
+
         private void playNewTracksFirstChkBox_CheckedChanged(object sender, EventArgs e)
         {
-            // Nothing to do here: PlayGenre, PlayPlaylist and PlayToPlayerOnline read the check
-            // when they ask for the next queue, and the server puts the new tracks first.
+            // PlayGenre, PlayPlaylist and PlayToPlayerOnline read the check when they ask for the next queue.
+            // Mono paints FlatAppearance.CheckedBackColor on the focused button, checked or not: the checked
+            // state is shown as the back colour instead, and the focused button keeps it.
+            if (newTracksFirstCheckedColor.IsEmpty) newTracksFirstCheckedColor = playNewTracksFirstChkBox.FlatAppearance.CheckedBackColor;
+            playNewTracksFirstChkBox.BackColor = playNewTracksFirstChkBox.FlatAppearance.CheckedBackColor = playNewTracksFirstChkBox.Checked ? newTracksFirstCheckedColor : System.Drawing.Color.Empty;
         }
         private void playerTracksGrid_CellButtonClick(object sender, CellButtonClickEventArgs e)
         {

@@ -21,6 +21,20 @@ namespace Syncfusion.WinForms.Controls
             base.ScaleControl(factor, specified);
             ClientSize = new Size((int)Math.Round(client.Width * factor.Width), (int)Math.Round(client.Height * factor.Height));
         }
+
+        /// <summary>
+        /// Releases the forms this one owns once it has closed. Mono keeps a message box owned by the dialog
+        /// it showed over; when the box is finalized, its Dispose sets Owner to null, which lays the closed
+        /// dialog out on the finalizer thread after its fonts were freed, and GDI+ ends the player.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            foreach (Form owned in OwnedForms)
+            {
+                owned.Owner = null;
+            }
+        }
     }
 
     public class FormStyleInfo

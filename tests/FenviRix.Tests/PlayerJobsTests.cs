@@ -125,10 +125,13 @@ namespace FenviRix.Tests
             SfDataGrid grid = Grid("playerTracksGrid");
             List<Audio> queue = Rows<Audio>(grid);
 
-            grid.ClickCell(queue.Count, "PlayNow");
+            // A row of the queue becomes its current track: Next plays the row after it.
+            grid.ClickCell(queue.Count - 1, "PlayNow");
             Ui.Pump(() => player.CurrentAudio?.PlaybackState == PlaybackState.Playing, 5000);
-            Assert.Equal(queue.Last().AudioInfo.DbId, player.CurrentAudio.AudioInfo.DbId);
+            Assert.Same(queue[queue.Count - 2], player.CurrentAudio);
             Assert.Equal(PlaybackState.Playing, player.CurrentAudio.PlaybackState);
+            Click("nextBtn");
+            Assert.Same(queue.Last(), player.CurrentAudio);
 
             grid.ClickCell(2, "PlayNext");
             Assert.Equal(queue[1].AudioInfo.DbId, player.NextAudio.AudioInfo.DbId);

@@ -108,19 +108,38 @@ namespace FenviRix.Tests
         }
 
         [Fact]
-        public void ANameTheTenantAlreadyUsesIsRefusedAndTheDialogStays()
+        public void ANameTheTenantAlreadyUsesIsRefusedAndTheDialogStaysOwningNoFormOnceClosed()
         {
             New("Twice", DateTime.Today, TimeSpan.FromHours(3), false, 2, 1);
             using (ScheduleForm form = new ScheduleForm(null, null, null))
             {
-                form.Show();
-                Ui.Find<TextBox>(form, "nameTxtBox").Text = "Twice";
-                Ui.Find<Button>(form, "okBtn").PerformClick();
-                Ui.Pump(() => Ui.Messages.Count > 0 || form.IsDisposed);
+                bool stayed = false;
+                Ui.Messages.Clear();
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    if (Ui.Messages.Count == 0)
+                    {
+                        Ui.CloseMessageBoxes(Ui.Messages);
+                        return;
+                    }
+                    timer.Dispose();
+                    stayed = form.Visible;
+                    form.Close();
+                };
+                Ui.Answer<ScheduleForm>(f =>
+                {
+                    Ui.Find<TextBox>(f, "nameTxtBox").Text = "Twice";
+                    Ui.Find<Button>(f, "okBtn").PerformClick();
+                    timer.Start();
+                });
+                form.ShowDialog();
 
                 Assert.Equal(new[] { "Υπάρχει ήδη πρόγραμμα με αυτό το όνομα." }, Ui.Messages);
-                Assert.True(form.Visible);
+                Assert.True(stayed);
                 Assert.Equal(1L, Convert.ToInt64(standIns.Sql("SELECT COUNT(*) FROM Schedules WHERE Name = @p0", "Twice")));
+                // On Mono the message box stays owned by the closed dialog (see SfForm.OnFormClosed).
+                Assert.Empty(form.OwnedForms);
             }
         }
 
