@@ -18,22 +18,27 @@ namespace LorvaRen
             oDataSet.EnforceConstraints = false;
 
             DataSystem.Connection.Open();
+            try
+            {
+                DataSystem.TaManager.GenreTableAdapter.Connection = DataSystem.Connection;
+                DataSystem.TaManager.GenreTableAdapter.Fill(oDataSet.Genre);
 
-            DataSystem.TaManager.GenreTableAdapter.Connection = DataSystem.Connection;
-            DataSystem.TaManager.GenreTableAdapter.Fill(oDataSet.Genre);
+                DataSystem.TaManager.PlaylistTableAdapter.Connection = DataSystem.Connection;
+                DataSystem.TaManager.PlaylistTableAdapter.FillByTenantId(oDataSet.Playlist, tenantId);
 
-            DataSystem.TaManager.PlaylistTableAdapter.Connection = DataSystem.Connection;
-            DataSystem.TaManager.PlaylistTableAdapter.FillByTenantId(oDataSet.Playlist, tenantId);
+                DataSystem.TaManager.SchedulesTableAdapter.Connection = DataSystem.Connection;
+                DataSystem.TaManager.SchedulesTableAdapter.FillByTenantId(oDataSet.Schedules, tenantId);
 
-            DataSystem.TaManager.SchedulesTableAdapter.Connection = DataSystem.Connection;
-            DataSystem.TaManager.SchedulesTableAdapter.FillByTenantId(oDataSet.Schedules, tenantId);
+                DataSystem.TaManager.ScheduleGenresTableAdapter.Connection = DataSystem.Connection;
+                DataSystem.TaManager.ScheduleGenresTableAdapter.FillByTenantId(oDataSet.ScheduleGenres, tenantId);
 
-            DataSystem.TaManager.ScheduleGenresTableAdapter.Connection = DataSystem.Connection;
-            DataSystem.TaManager.ScheduleGenresTableAdapter.FillByTenantId(oDataSet.ScheduleGenres, tenantId);
-
-            DataSystem.TaManager.SchedulePlaylistsTableAdapter.Connection = DataSystem.Connection;
-            DataSystem.TaManager.SchedulePlaylistsTableAdapter.FillByTenantId(oDataSet.SchedulePlaylists, tenantId);
-            DataSystem.Connection.Close();
+                DataSystem.TaManager.SchedulePlaylistsTableAdapter.Connection = DataSystem.Connection;
+                DataSystem.TaManager.SchedulePlaylistsTableAdapter.FillByTenantId(oDataSet.SchedulePlaylists, tenantId);
+            }
+            finally
+            {
+                DataSystem.Connection.Close();
+            }
 
             return oDataSet;
 
@@ -83,6 +88,7 @@ namespace LorvaRen
             catch (Exception ex)
             {
                 ExceptionHandler.RecordException(ex);
+                throw;
             }
         }
 

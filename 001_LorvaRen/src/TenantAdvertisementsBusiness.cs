@@ -184,6 +184,7 @@ namespace LorvaRen
             catch (Exception ex)
             {
                 ExceptionHandler.RecordException(ex);
+                throw;
             }
         }
 

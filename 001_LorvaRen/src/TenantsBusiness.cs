@@ -16,7 +16,7 @@ namespace LorvaRen
             {
                 string webApiDomain = HttpContext.Current.Request.Url.Host;
 
-                System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
+                using System.Net.Http.HttpClient client = new System.Net.Http.HttpClient();
                 if (webApiDomain == "localhost")
                 {
                     // GetTenantById and GetTenant leave a disposed connection on the shared adapter.
@@ -98,12 +98,13 @@ namespace LorvaRen
             int result = 0;
             using (SqlConnection connection = new SqlConnection(DataSystem.ConnectionString))
             {
-                using (SqlCommand myCommand = new SqlCommand("Update Tenant SET LastDownloadedTrackTime='" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.000") + "', "
+                using (SqlCommand myCommand = new SqlCommand("Update Tenant SET LastDownloadedTrackTime=@LastDownloadedTrackTime, "
                 + " LastGenreName= ISNULL((SELECT Name FROM Genre WHERE GenreId =(SELECT GenreId From Track WHERE TrackID=" + trackId + ")), ''),"
                 + " LastTopGenreName = ISNULL((SELECT Name FROM Genre WHERE GenreId = (SELECT ParentGenreId FROM Genre WHERE GenreId = (SELECT GenreId From Track WHERE TrackID = " + trackId + "))), '')"
                 + " where TenantId=" + tenantId, connection))
                 {
                     myCommand.CommandType = System.Data.CommandType.Text;
+                    myCommand.Parameters.AddWithValue("@LastDownloadedTrackTime", DateTime.Now);
                     connection.Open();
                     result = myCommand.ExecuteNonQuery();
                 }

@@ -97,7 +97,7 @@ namespace FenviRix
                 {
                     string[] fileStr = File.ReadAllLines(credentialsFile);
 
-                    if (fileStr.Length > 0)
+                    if (fileStr.Length > 1)
                     {
                         string decryptedPassword = TextEncryptor.DecryptStringAES(fileStr[1], "ENCRYPTION_PASSPHRASE_PLACEHOLDER");
 

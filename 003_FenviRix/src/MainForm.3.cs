@@ -205,8 +205,8 @@ namespace FenviRix
         }
 
         /// <summary>
-        /// Rebuilds the playlist tree from the service. When the service returns no playlists, the
-        /// existing nodes are left in place rather than cleared.
+        /// Rebuilds the playlist tree from the service; when it returns no playlists, the tree is
+        /// left empty.
         /// </summary>
         private async Task FillPlaylistsTree()
         {
@@ -221,6 +221,8 @@ namespace FenviRix
                 // changed while the call was running.
                 Cursor.Current = Cursors.WaitCursor;
 
+                // The nodes made below own their font and play icon, which go with them.
+                foreach (TreeNodeAdv oldNode in playlistsTreeView.Nodes.Cast<TreeNodeAdv>().Where(n => n.CustomControl != null)) { oldNode.Font.Dispose(); oldNode.CustomControl.Dispose(); }
                 playlistsTreeView.Nodes.Clear();
                 if (playlists.Length != 0)
                 {
@@ -268,7 +270,7 @@ namespace FenviRix
             }
         }
 
-        private void playlistPlayPicBox_Click(object sender, EventArgs e)
+        private async void playlistPlayPicBox_Click(object sender, EventArgs e)
         {
             try
             {
@@ -276,7 +278,7 @@ namespace FenviRix
                 // Converting Tag to a string and then to a number parses the id that
                 // FillPlaylistsTree stored.
                 string playlistIdStr = ((PictureBox)sender).Tag.ToString();
-                PlayPlaylist(Convert.ToInt64(playlistIdStr));
+                await PlayPlaylist(Convert.ToInt64(playlistIdStr));
             }
             catch (Exception ex)
             {
@@ -294,7 +296,7 @@ namespace FenviRix
         /// Replaces the player's queue with the tracks of one playlist and starts playback. The
         /// earlier track fades out before the list is cleared.
         /// </summary>
-        private async void PlayPlaylist(long playlistId)
+        private async Task PlayPlaylist(long playlistId)
         {
             List<long> genreIds = new List<long>();
             List<long> playlistIds = new List<long>();
@@ -661,30 +663,41 @@ namespace FenviRix
         /// </summary>
         private async void onlineStandbySettingsBtn_Click(object sender, EventArgs e)
         {
-            Properties.Settings.Default.OnlineStandby_RefreshCounter += 1;
-            Properties.Settings.Default.Save();
-            if (Properties.Settings.Default.OnlineStandby_RefreshCounter > Convert.ToInt32(Properties.Settings.Default.OnlineStandby_RefreshInterval))
+            try
             {
-                onlineStandbyLibraryWorker.CancelAsync();
-                Properties.Settings.Default.OnlineStandby_RefreshCounter = 0;
+                Properties.Settings.Default.OnlineStandby_RefreshCounter += 1;
                 Properties.Settings.Default.Save();
-            }
-            SettingsForm settings = new SettingsForm(3);
-            if (settings.ShowDialog() == DialogResult.OK)
-            {
-                StandbyPlaylistDTO standbyPlaylist = Globals.Application.StandbyPlaylist;
-                // The standby playlist is reloaded only when the settings dialog returns OK.
-                await FillStandbyPlaylist(standbyPlaylist.StandbyPlaylistId, standbyPlaylist.StandbyPlaylistName);
-                // Offline data is fetched and the standby playlist refreshed only in offline mode.
-                // InitApplication runs after these awaits complete.
-                if (Globals.Application.PlayerMode == PlayerMode.Offline)
+                if (Properties.Settings.Default.OnlineStandby_RefreshCounter > Convert.ToInt32(Properties.Settings.Default.OnlineStandby_RefreshInterval))
                 {
-                    await GetOfflineDataIfNeeded();
-                    await RefreshStandbyPlaylist();
+                    onlineStandbyLibraryWorker.CancelAsync();
+                    Properties.Settings.Default.OnlineStandby_RefreshCounter = 0;
+                    Properties.Settings.Default.Save();
                 }
-                Program.InitApplication();
+                SettingsForm settings = new SettingsForm(3);
+                if (settings.ShowDialog() == DialogResult.OK)
+                {
+                    StandbyPlaylistDTO standbyPlaylist = Globals.Application.StandbyPlaylist;
+                    // The standby playlist is reloaded only when the settings dialog returns OK.
+                    await FillStandbyPlaylist(standbyPlaylist.StandbyPlaylistId, standbyPlaylist.StandbyPlaylistName);
+                    // Offline data is fetched and the standby playlist refreshed only in offline mode.
+                    // InitApplication runs after these awaits complete.
+                    if (Globals.Application.PlayerMode == PlayerMode.Offline)
+                    {
+                        await GetOfflineDataIfNeeded();
+                        await RefreshStandbyPlaylist();
+                    }
+                    Program.InitApplication();
+                }
             }
-            Cursor.Current = Cursors.Default;
+            catch (Exception ex)
+            {
+                MessageBox.Show(Properties.Resources.GeneralExceptionMessage, Globals.Application.AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                ExceptionHandler.RecordException(ex);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
         }
 
         private void fadeInDurationUpDown_ValueChanged(object sender, EventArgs e)

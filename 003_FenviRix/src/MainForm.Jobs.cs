@@ -70,7 +70,7 @@ namespace FenviRix
         /// <summary>
         /// A double click on a leaf genre plays it, as its play icon does.
         /// </summary>
-        private void genresTreeView_DoubleClick(object sender, EventArgs e)
+        private async void genresTreeView_DoubleClick(object sender, EventArgs e)
         {
             try
             {
@@ -78,7 +78,7 @@ namespace FenviRix
                 if (node != null && !node.HasChildren && node.Tag != null)
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                    PlayGenre(Convert.ToInt64(node.Tag));
+                    await PlayGenre(Convert.ToInt64(node.Tag));
                 }
             }
             catch (Exception ex)

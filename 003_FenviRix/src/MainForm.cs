@@ -250,7 +250,9 @@ namespace FenviRix
                                 {
                                     var webApiCaller = new WebApiCaller(Globals.Application.WebApiUrl);
                                     var genreTracks = await webApiCaller.GetGenreTracksAsync(TenantData.TenantId, genreID);
-                                    this.genreTracksGrid.DataSource = genreTracks;
+                                    // A later click may have chosen another genre while these loaded.
+                                    if (this.genresTreeView.SelectedNode == e.Node)
+                                        this.genreTracksGrid.DataSource = genreTracks;
                                 }
                                 else
                                 {
@@ -542,7 +544,7 @@ namespace FenviRix
             }
         }
 
-        private void genrePlayPicBox_Click(object sender, EventArgs e)
+        private async void genrePlayPicBox_Click(object sender, EventArgs e)
         {
             try
             {
@@ -550,7 +552,7 @@ namespace FenviRix
                 // Tag holds the genre id set in AddGenreNode; it is parsed back to long for
                 // PlayGenre.
                 var genreTag = ((PictureBox)sender).Tag.ToString();
-                PlayGenre(Convert.ToInt64(genreTag));
+                await PlayGenre(Convert.ToInt64(genreTag));
             }
             catch (Exception ex)
             {
@@ -568,10 +570,9 @@ namespace FenviRix
         #region Methods
         /// <summary>
         /// Replaces the player queue with the tracks of one genre and starts playback. Errors are
-        /// logged and rethrown, but because this is async void, a rethrow goes to the
-        /// synchronization context rather than to the caller's catch.
+        /// logged and rethrown to the caller, which awaits this and shows the error message.
         /// </summary>
-        private async void PlayGenre(long genreId)
+        private async Task PlayGenre(long genreId)
         {
             try
             {

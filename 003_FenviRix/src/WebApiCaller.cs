@@ -50,8 +50,10 @@ namespace FenviRix
         public async Task<AuthenticationResultDTO> AuthenticateUser(string username, string password)
         {
             LanguageDTO[] genres = new LanguageDTO[0];
-            var url = webApiDomain + "api/tenants/Authenticate?username=" + WebUtility.UrlEncode(username) + "&password=" + WebUtility.UrlEncode(password);
-            var response = await client.GetStringAsync(url);
+            var url = webApiDomain + "api/tenants/Authenticate";
+            var credentials = new FormUrlEncodedContent(new Dictionary<string, string> { { "username", username }, { "password", password } });
+            var responseMessage = await client.PostAsync(url, credentials);
+            var response = await responseMessage.Content.ReadAsStringAsync();
             var result = new JavaScriptSerializer().Deserialize<ApiResponse<AuthenticationResultDTO>>(response);
             return result.Data;
         }
@@ -385,7 +387,7 @@ namespace FenviRix
                 StartDate = startDate,
                 EndDate = endDate,
                 ExecutionTime = executionTime.ToString(),
-                CreateDate = DateTime.Now
+                CreateDate = createDate
             };
 
             foreach (var id in genreIds)

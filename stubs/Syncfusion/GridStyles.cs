@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Syncfusion.WinForms.DataGrid.Styles
 {
-    public enum GridBorderStyle { None, Standard, Solid, Dotted, Dashed, Medium, Thick }
+    public enum GridBorderStyle { None, Standard, Solid, Dotted, Dashed, Medium }
     public enum GridBorderWeight { Thin = 1, Medium = 2, Thick = 3 }
 
     public class GridBorder
@@ -20,7 +20,7 @@ namespace Syncfusion.WinForms.DataGrid.Styles
         internal void Draw(Graphics g, Point a, Point b)
         {
             if (Style == GridBorderStyle.None) return;
-            int width = Style == GridBorderStyle.Thick ? 3 : Style == GridBorderStyle.Medium ? 2 : (int)Weight;
+            int width = Style == GridBorderStyle.Medium ? 2 : (int)Weight;
             using (var pen = new Pen(Color.IsEmpty ? Color.FromArgb(64, 64, 64) : Color, width))
             {
                 if (Style == GridBorderStyle.Dotted) pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;

@@ -96,9 +96,9 @@ namespace WebApiStandIn
             {
                 case "api/tenants/authenticate":
                     {
-                        string username = request.QueryString["username"];
+                        string username = request.Form["username"];
                         AuthenticationResultDTO result = new AuthenticationResultDTO();
-                        if (TenantsBusiness.AuthenticateUserInJoomla(username, request.QueryString["password"]))
+                        if (TenantsBusiness.AuthenticateUserInJoomla(username, request.Form["password"]))
                         {
                             result.AuthenticationResult = AuthenticationResult.Authenticated;
                             result.TenantId = TenantsBusiness.GetTenant(username)[0].TenantId;

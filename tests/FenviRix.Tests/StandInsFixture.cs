@@ -41,7 +41,7 @@ namespace FenviRix.Tests
             Run("--sql-port " + sqlPort + " --web-port " + webPort);
         }
 
-        private static int FreePort()
+        public static int FreePort()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();

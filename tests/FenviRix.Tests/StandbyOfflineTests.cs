@@ -87,9 +87,10 @@ namespace FenviRix.Tests
         }
 
         /// <summary>
-        /// Picks "Morning" on the settings dialog's standby page and pumps until its tracks are down.
+        /// Picks "Morning" on the settings dialog's standby page and pumps until its tracks are down;
+        /// webApiUrlOnOk, when given, is the service's address from the click on OK.
         /// </summary>
-        static void ChooseStandbyPlaylist(MainForm form)
+        static void ChooseStandbyPlaylist(MainForm form, string webApiUrlOnOk = null)
         {
             using (Timer timer = new Timer { Interval = 100 })
             {
@@ -100,6 +101,7 @@ namespace FenviRix.Tests
                     if (playlists?.DataSource == null) return;
                     timer.Stop();
                     playlists.SelectedItem = ((PlaylistDTO[])playlists.DataSource).Single(p => p.Name == "Morning");
+                    Globals.Application.WebApiUrl = webApiUrlOnOk ?? Globals.Application.WebApiUrl;
                     Click(Ui.Find<Button>(settings, "okBtn"));
                 };
                 timer.Start();
@@ -127,6 +129,40 @@ namespace FenviRix.Tests
                 Ui.Pump(() => Playing(form));
                 Assert.Equal(new[] { 1, 4 }, Queue(form).Select(a => a.AudioInfo.DbId));
                 Assert.Equal(PlaybackState.Playing, Queue(form)[0].PlaybackState);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void WhenTheServiceFailsThePlayIconsAndTheStandbySettingsShowTheErrorMessage()
+        {
+            string nothingListens = "http://127.0.0.1:" + StandInsFixture.FreePort() + "/";
+            using (MainForm form = Open())
+            {
+                try
+                {
+                    TreeNodeAdvCollection playlists = Ui.Find<TreeViewAdv>(form, "playlistsTreeView").Nodes;
+                    Ui.Pump(() => playlists.Cast<TreeNodeAdv>().Any(n => n.Text == "Morning"));
+                    TreeNodeAdv morning = playlists.Cast<TreeNodeAdv>().Single(n => n.Text == "Morning");
+                    Globals.Application.WebApiUrl = nothingListens;
+                    foreach (TreeNodeAdv node in new[] { Genre(form, "Λαϊκά"), morning })
+                    {
+                        // Clicked from the pumped messages, where the error message is seen and closed.
+                        form.BeginInvoke(new Action(() => Click((PictureBox)node.CustomControl)));
+                        Ui.Pump(() => Ui.Messages.Count > 0, 5000);
+                        Assert.Equal(new[] { Properties.Resources.GeneralExceptionMessage }, Ui.Messages);
+                    }
+
+                    Globals.Application.WebApiUrl = standIns.WebApiUrl;
+                    // Emptied, so that the pump waits for the refill, which fails.
+                    Globals.Application.OnlineStandbyDataSet.OfflineTrack.Clear();
+                    ChooseStandbyPlaylist(form, nothingListens);
+                    Assert.Equal(new[] { Properties.Resources.GeneralExceptionMessage }, Ui.Messages);
+                }
+                finally
+                {
+                    Globals.Application.WebApiUrl = standIns.WebApiUrl;
+                }
                 form.Close();
             }
         }
