@@ -222,7 +222,11 @@ namespace FenviRix
                 Cursor.Current = Cursors.WaitCursor;
 
                 // The nodes made below own their font and play icon, which go with them.
-                foreach (TreeNodeAdv oldNode in playlistsTreeView.Nodes.Cast<TreeNodeAdv>().Where(n => n.CustomControl != null)) { oldNode.Font.Dispose(); oldNode.CustomControl.Dispose(); }
+                foreach (TreeNodeAdv oldNode in playlistsTreeView.Nodes.Cast<TreeNodeAdv>().Where(n => n.CustomControl != null))
+                {
+                    oldNode.Font.Dispose();
+                    oldNode.CustomControl.Dispose();
+                }
                 playlistsTreeView.Nodes.Clear();
                 if (playlists.Length != 0)
                 {
