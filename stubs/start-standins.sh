@@ -39,7 +39,7 @@ wait_port() {
 
 # SQL Server stand-in: a new database file gets LorvaRen's schema and the seed.
 mono "$repo/stubs/SqlServerStandIn/bin/$conf/SqlServerStandIn.exe" --port "$sql_port" --db "$dir/standin.sqlite" \
-  --schema "$repo/001_LorvaRen/Database/OnlineLorvaRen.sql" --seed "$repo/stubs/SqlServerStandIn/seed.sql" \
+  --schema "$repo/LorvaRen/Database/OnlineLorvaRen.sql" --seed "$repo/stubs/SqlServerStandIn/seed.sql" \
   >"$dir/sqlserver.log" 2>&1 </dev/null &
 echo $! >"$dir/sqlserver.pid"
 wait_port "$sql_port" "$(cat "$dir/sqlserver.pid")" sqlserver

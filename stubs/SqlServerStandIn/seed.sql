@@ -1,4 +1,4 @@
--- Stands in for SQL Server's data: small seed rows run after 001_LorvaRen/Database/OnlineLorvaRen.sql.
+-- Stands in for SQL Server's data: small seed rows run after LorvaRen/Database/OnlineLorvaRen.sql.
 -- The tenant has no active subscription (every IsActive* flag is 0).
 INSERT INTO Language (Title, Code) VALUES (N'Ελληνικά', N'el-GR');
 INSERT INTO Language (Title, Code) VALUES (N'English', N'en-US');

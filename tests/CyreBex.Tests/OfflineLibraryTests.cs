@@ -10,7 +10,7 @@ namespace CyreBex.Tests
     using Xunit;
 
     /// <summary>
-    /// Each test runs on a fresh offline library file made from 002_CyreBex's schema and Seed.sql.
+    /// Each test runs on a fresh offline library file made from CyreBex's schema and Seed.sql.
     /// </summary>
     public class OfflineLibraryTests : IDisposable
     {

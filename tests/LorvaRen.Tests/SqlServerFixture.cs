@@ -9,7 +9,7 @@ namespace LorvaRen.Tests
 {
     /// <summary>
     /// Starts the SQL Server stand-in on a free loopback port with a fresh database file (schema of
-    /// 001_LorvaRen and the stand-in's seed), points LorvaRen at it and keeps the Dropbox store in
+    /// LorvaRen and the stand-in's seed), points LorvaRen at it and keeps the Dropbox store in
     /// the same temporary folder.
     /// </summary>
     public class SqlServerFixture : IDisposable
@@ -21,7 +21,7 @@ namespace LorvaRen.Tests
         {
             string bin = Path.GetDirectoryName(new Uri(typeof(SqlServerFixture).Assembly.CodeBase).LocalPath);
             string root = bin;
-            while (!File.Exists(Path.Combine(root, "001_LorvaRen", "Database", "OnlineLorvaRen.sql")))
+            while (!File.Exists(Path.Combine(root, "LorvaRen", "Database", "OnlineLorvaRen.sql")))
             {
                 root = Path.GetDirectoryName(root);
             }
@@ -33,7 +33,7 @@ namespace LorvaRen.Tests
 
             process = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" --port {1} --db \"{2}\" --schema \"{3}\" --seed \"{4}\"",
                 Path.Combine(bin, "SqlServerStandIn.exe"), port, Path.Combine(Folder, "db.sqlite"),
-                Path.Combine(root, "001_LorvaRen", "Database", "OnlineLorvaRen.sql"), Path.Combine(root, "stubs", "SqlServerStandIn", "seed.sql")))
+                Path.Combine(root, "LorvaRen", "Database", "OnlineLorvaRen.sql"), Path.Combine(root, "stubs", "SqlServerStandIn", "seed.sql")))
             { UseShellExecute = false, RedirectStandardOutput = true });
             // The stand-in prints one line once the schema and the seed are in and it listens.
             if (process.StandardOutput.ReadLine() == null)

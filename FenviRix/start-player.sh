@@ -6,13 +6,13 @@
 set -euo pipefail
 repo="$(cd "$(dirname "$0")/.." && pwd)"
 web_port="${WEBAPI_PORT:-8090}" sql_port="${SQL_PORT:-14330}" dir="${STANDINS_DIR:-/tmp/mykonosdj-standins}"
-for project in 003_FenviRix/FenviRix stubs/SqlServerStandIn/SqlServerStandIn stubs/WebApiStandIn/WebApiStandIn; do
+for project in FenviRix/FenviRix stubs/SqlServerStandIn/SqlServerStandIn stubs/WebApiStandIn/WebApiStandIn; do
   [ -f "$repo/$(dirname "$project")/bin/Debug/$(basename "$project").exe" ] || dotnet build "$repo/$project.csproj" -nologo -v q
 done
 trap '"$repo/stubs/start-standins.sh" --stop --dir "$dir"' EXIT
 "$repo/stubs/start-standins.sh" --sql-port "$sql_port" --web-port "$web_port" --dir "$dir"
-bin="$repo/003_FenviRix/bin/Debug"
+bin="$repo/FenviRix/bin/Debug"
 sed -e "s#http://localhost:8090/#http://localhost:$web_port/#g" -e "s#/tmp/mykonosdj-standins/#$dir/#g" \
-  "$repo/003_FenviRix/App.config" >"$bin/FenviRix.exe.config"
+  "$repo/FenviRix/App.config" >"$bin/FenviRix.exe.config"
 cd "$bin"
 MONO_IOMAP=all mono FenviRix.exe
