@@ -137,11 +137,11 @@ namespace LorvaRen
 
             #region Genre
 
-            foreach (DataColumn Genre in ds.Genre.Columns)
+            foreach (DataColumn genre in ds.Genre.Columns)
             {
-                if (Genre.DataType.Equals(typeof(string)))
+                if (genre.DataType.Equals(typeof(string)))
                 {
-                    Genre.DefaultValue = "";
+                    genre.DefaultValue = "";
                 }
             }
 
@@ -279,23 +279,23 @@ namespace LorvaRen
 
             #region Schedule
 
-            foreach (DataColumn ScheduleRow in ds.Schedules.Columns)
+            foreach (DataColumn schedule in ds.Schedules.Columns)
             {
-                if (ScheduleRow.DataType.Equals(typeof(string)))
+                if (schedule.DataType.Equals(typeof(string)))
                 {
-                    ScheduleRow.DefaultValue = "";
+                    schedule.DefaultValue = "";
                 }
-                if (ScheduleRow.DataType.Equals(typeof(bool)))
+                if (schedule.DataType.Equals(typeof(bool)))
                 {
-                    ScheduleRow.DefaultValue = false;
+                    schedule.DefaultValue = false;
                 }
-                if (ScheduleRow.DataType.Equals(typeof(decimal)))
+                if (schedule.DataType.Equals(typeof(decimal)))
                 {
-                    ScheduleRow.DefaultValue = 0;
+                    schedule.DefaultValue = 0;
                 }
-                if (ScheduleRow.DataType.Equals(typeof(DateTime)))
+                if (schedule.DataType.Equals(typeof(DateTime)))
                 {
-                    ScheduleRow.DefaultValue = DateTime.Now;
+                    schedule.DefaultValue = DateTime.Now;
                 }
             }
 

@@ -1,9 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Web;
-using System.Security.Cryptography.X509Certificates;
-using System.Security.AccessControl;
 
 namespace LorvaRen
 {

@@ -1,7 +1,6 @@
 using System.Data;
 using MykonosDjDto;
 using System.Data.SqlClient;
-using System.Data.OleDb;
 
 namespace LorvaRen
 {

@@ -263,7 +263,7 @@ namespace LorvaRen
                 {
                     oSda.SelectCommand.CommandText = sql;
                     oSda.SelectCommand.CommandType = System.Data.CommandType.Text;
-                    oSda.SelectCommand.Parameters.AddWithValue("@Name", (object)name ?? string.Empty);
+                    oSda.SelectCommand.Parameters.AddWithValue("@Name", name ?? string.Empty);
                     oConn.Open();
                     object result = oSda.SelectCommand.ExecuteScalar();
                     oConn.Close();

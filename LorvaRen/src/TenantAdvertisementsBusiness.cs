@@ -97,14 +97,14 @@ namespace LorvaRen
             {
                 OnlineLorvaRenSet oDataSet = new OnlineLorvaRenSet();
                 oDataSet.EnforceConstraints = false;
-                OnlineLorvaRenSet.TenantAdvertisementDataTable tenantAdvertisementTavle = DataSystem.TaManager.TenantAdvertisementTableAdapter.GetDataByTenantAdvertisementId(tenantAdvertisementId);
+                OnlineLorvaRenSet.TenantAdvertisementDataTable tenantAdvertisementTable = DataSystem.TaManager.TenantAdvertisementTableAdapter.GetDataByTenantAdvertisementId(tenantAdvertisementId);
 
-                if (tenantAdvertisementTavle.Rows.Count > 0)
+                if (tenantAdvertisementTable.Rows.Count > 0)
                 {
-                    tenantAdvertisementTavle[0].Name = advertisementName;
-                    tenantAdvertisementTavle[0].RepeatAfterNumberOfSongs = repeatAfterNumberOfSongs;
-                    tenantAdvertisementTavle[0].Enabled = enabled;
-                    oDataSet.TenantAdvertisement.Merge(tenantAdvertisementTavle);
+                    tenantAdvertisementTable[0].Name = advertisementName;
+                    tenantAdvertisementTable[0].RepeatAfterNumberOfSongs = repeatAfterNumberOfSongs;
+                    tenantAdvertisementTable[0].Enabled = enabled;
+                    oDataSet.TenantAdvertisement.Merge(tenantAdvertisementTable);
                     
                     CommonBusiness.SaveAllData(oDataSet);
                     
@@ -133,7 +133,7 @@ namespace LorvaRen
                 {
                     oSda.SelectCommand.CommandText = sql;
                     oSda.SelectCommand.CommandType = System.Data.CommandType.Text;
-                    oSda.SelectCommand.Parameters.AddWithValue("@Name", (object)name ?? string.Empty);
+                    oSda.SelectCommand.Parameters.AddWithValue("@Name", name ?? string.Empty);
                     oConn.Open();
                     object result = oSda.SelectCommand.ExecuteScalar();
                     oConn.Close();

@@ -38,14 +38,7 @@ namespace LorvaRen
                     webApiDomain = "members-portal.example";
                 }
                 string result = client.GetStringAsync("https://" + webApiDomain + "/AuthenticateUser.php?username=" + HttpUtility.UrlEncode(username) + "&password=" + HttpUtility.UrlEncode(password)).Result;
-                if (result == "Authenticated")
-                {
-                    return true;
-                }
-                else
-                {
-                    return false;
-                }
+                return result == "Authenticated";
             }
             catch (Exception ex)
             {
