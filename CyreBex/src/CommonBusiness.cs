@@ -2,7 +2,6 @@ namespace CyreBex
 {
     using System;
     using System.Data.OleDb;
-    using CyreBex;
     using CyreBex.OfflineDorleVanAccDataSetTableAdapters;
 
     public class CommonBusiness

@@ -24,12 +24,12 @@ namespace CyreBex
                 
                 var offlineDS = OfflineDataSystem.DataSet;
 
-                LanguageDTO[] languageDTO = new LanguageDTO[offlineDS.Language.Count];
+                LanguageDTO[] languages = new LanguageDTO[offlineDS.Language.Count];
 
                 for (int i = 0; i < offlineDS.Language.Rows.Count; i++)
                 {
-                    languageDTO[i] = new LanguageDTO();
-                    languageDTO[i].Name = offlineDS.Language[i].Title;
+                    languages[i] = new LanguageDTO();
+                    languages[i].Name = offlineDS.Language[i].Title;
                     int totalCountLocal = 0;
 
                     var allGenres = GetGenres(offlineDS.Language[i].LanguageId, "", "Name", SortDirection.Ascending, 0, 0, out totalCountLocal);
@@ -39,29 +39,29 @@ namespace CyreBex
                     // Top-level genres are the rows with no ParentGenreId. Subgenres are found by
                     // matching ParentGenreId to a parent's GenreId.
                     DataRow[] parentGenres = allGenres.Select("ParentGenreId IS NULL");
-                    GenreDTO[] res = new GenreDTO[parentGenres.Length];
+                    GenreDTO[] topGenres = new GenreDTO[parentGenres.Length];
 
                     for (int ii = 0; ii < parentGenres.Length; ii++)
                     {
                         // An unpublished genre still takes its slot as an empty GenreDTO, so the
                         // array length always matches the row count.
-                        res[ii] = new GenreDTO();
+                        topGenres[ii] = new GenreDTO();
 
                         if (Convert.ToBoolean(parentGenres[ii]["IsPublished"]))
                         {
-                            res[ii].GenreId = int.Parse(parentGenres[ii]["GenreId"].ToString());
+                            topGenres[ii].GenreId = int.Parse(parentGenres[ii]["GenreId"].ToString());
 
                             if (int.Parse(parentGenres[ii]["TracksCount"].ToString()) == 0)
                             {
-                                res[ii].Name = parentGenres[ii]["Name"].ToString();
+                                topGenres[ii].Name = parentGenres[ii]["Name"].ToString();
                             }
                             else
                             {
-                                res[ii].Name = parentGenres[ii]["Name"].ToString();
-                                res[ii].SongsCount = int.Parse(parentGenres[ii]["TracksCount"].ToString());
+                                topGenres[ii].Name = parentGenres[ii]["Name"].ToString();
+                                topGenres[ii].SongsCount = int.Parse(parentGenres[ii]["TracksCount"].ToString());
                                 // A parent's Duration is a whole number of seconds, like a
                                 // subgenre's.
-                                res[ii].Duration = TimeSpan.FromSeconds(long.Parse(parentGenres[ii]["Duration"].ToString()));
+                                topGenres[ii].Duration = TimeSpan.FromSeconds(long.Parse(parentGenres[ii]["Duration"].ToString()));
                             }
 
                             // If GenreId is null, the filter becomes "ParentGenreId=", and Select
@@ -70,7 +70,7 @@ namespace CyreBex
 
                             childGenres = (from r in childGenres orderby r.Table.Columns["Name"] select r).ToArray();
 
-                            GenreDTO[] res1 = new GenreDTO[childGenres.Length];
+                            GenreDTO[] subGenres = new GenreDTO[childGenres.Length];
 
                             
                             // With no subgenres, Genres is left unset rather than set to an empty
@@ -79,32 +79,31 @@ namespace CyreBex
                             {
                                 for (int j = 0; j < childGenres.Length; j++)
                                 {
-                                    res1[j] = new GenreDTO();
+                                    subGenres[j] = new GenreDTO();
 
                                     if (Convert.ToBoolean(childGenres[j]["IsPublished"]))
                                     {
-                                        res1[j].GenreId = int.Parse(childGenres[j]["GenreId"].ToString());
+                                        subGenres[j].GenreId = int.Parse(childGenres[j]["GenreId"].ToString());
 
                                         if (int.Parse(childGenres[j]["TracksCount"].ToString()) == 0)
                                         {
-                                            res1[j].Name = childGenres[j]["Name"].ToString();
+                                            subGenres[j].Name = childGenres[j]["Name"].ToString();
                                         }
                                         else
                                         {
-                                            res1[j].Name = childGenres[j]["Name"].ToString();
-                                            res1[j].SongsCount = int.Parse(childGenres[j]["TracksCount"].ToString());
+                                            subGenres[j].Name = childGenres[j]["Name"].ToString();
+                                            subGenres[j].SongsCount = int.Parse(childGenres[j]["TracksCount"].ToString());
 
                                             if (childGenres[j]["Duration"] != null && childGenres[j]["Duration"] != DBNull.Value)
                                             {
                                                 // A subgenre's Duration is read as a whole number of
                                                 // seconds, so 5400 becomes 1 h 30 min. A null value
                                                 // gives zero.
-                                                long duration = long.Parse(childGenres[j]["Duration"].ToString());
-                                                res1[j].Duration = TimeSpan.FromSeconds(duration);
+                                                subGenres[j].Duration = TimeSpan.FromSeconds(long.Parse(childGenres[j]["Duration"].ToString()));
                                             }
                                             else
                                             {
-                                                res1[j].Duration = TimeSpan.FromSeconds(0);
+                                                subGenres[j].Duration = TimeSpan.Zero;
                                             }
                                         }
 
@@ -113,15 +112,15 @@ namespace CyreBex
                                 }
 
 
-                                res[ii].Genres = res1.ToList<GenreDTO>();
+                                topGenres[ii].Genres = subGenres.ToList();
                             }
                         }
                     }
 
-                    languageDTO[i].Genres = res.ToList<GenreDTO>();
+                    languages[i].Genres = topGenres.ToList();
                 }
 
-                return languageDTO;
+                return languages;
             }
             catch (Exception)
             {
@@ -143,7 +142,6 @@ namespace CyreBex
         public static DataTable GetGenres(long? languageId, string filter, string sortExpression, SortDirection sortDirection,
             int pageIndex, int pageSize, out int totalCount)
         {
-            DataTable genresTable = new DataTable();
             totalCount = 0;
             string genreFilter = "";
             if (languageId != null)
@@ -151,9 +149,7 @@ namespace CyreBex
                 genreFilter = "LanguageId=" + languageId.Value.ToString();
             }
 
-            var res = new DataView(OfflineDataSystem.DataSet.Genre, genreFilter, sortExpression, DataViewRowState.CurrentRows);
-
-            return res.ToTable();
+            return new DataView(OfflineDataSystem.DataSet.Genre, genreFilter, sortExpression, DataViewRowState.CurrentRows).ToTable();
         }
 
         /// <summary>

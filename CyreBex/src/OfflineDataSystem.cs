@@ -2,7 +2,6 @@ namespace CyreBex
 {
     using System.Data;
     using System.Data.OleDb;
-    using CyreBex;
     using CyreBex.Properties;
     using CyreBex.OfflineDorleVanAccDataSetTableAdapters;
 
