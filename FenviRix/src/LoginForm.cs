@@ -35,9 +35,9 @@ namespace FenviRix
                     return;
                 }
 
-                WebApiCaller WebApiCaller = new WebApiCaller(Application.WebApiUrl);
+                WebApiCaller webApiCaller = new WebApiCaller(Application.WebApiUrl);
 
-                AuthenticationResultDTO authResult = await WebApiCaller.AuthenticateUser(usernameTxtBox.Text, passwordTxtBox.Text);
+                AuthenticationResultDTO authResult = await webApiCaller.AuthenticateUser(usernameTxtBox.Text, passwordTxtBox.Text);
 
                 if (authResult.AuthenticationResult == AuthenticationResult.Authenticated)
                 {
@@ -93,15 +93,15 @@ namespace FenviRix
             {
                 string credentialsFile = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Credentials.txt";
 
-                if (File.Exists(credentialsFile) == true)
+                if (File.Exists(credentialsFile))
                 {
-                    string[] fileStr = File.ReadAllLines(credentialsFile);
+                    string[] credentialsLines = File.ReadAllLines(credentialsFile);
 
-                    if (fileStr.Length > 1)
+                    if (credentialsLines.Length > 1)
                     {
-                        string decryptedPassword = TextEncryptor.DecryptStringAES(fileStr[1], "ENCRYPTION_PASSPHRASE_PLACEHOLDER");
+                        string decryptedPassword = TextEncryptor.DecryptStringAES(credentialsLines[1], "ENCRYPTION_PASSPHRASE_PLACEHOLDER");
 
-                        usernameTxtBox.Text = fileStr[0];
+                        usernameTxtBox.Text = credentialsLines[0];
                         passwordTxtBox.Text = decryptedPassword;
                     }
                 }

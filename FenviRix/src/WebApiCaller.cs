@@ -11,8 +11,6 @@ using System.Web.Script.Serialization;
 using System.Collections.Specialized;
 using System.Web;
 using System.Threading;
-using static System.Collections.Specialized.BitVector32;
-using System.Runtime.Remoting.Lifetime;
 
 namespace FenviRix
 {
@@ -49,7 +47,6 @@ namespace FenviRix
 
         public async Task<AuthenticationResultDTO> AuthenticateUser(string username, string password)
         {
-            LanguageDTO[] genres = new LanguageDTO[0];
             var url = webApiDomain + "api/tenants/Authenticate";
             var credentials = new FormUrlEncodedContent(new Dictionary<string, string> { { "username", username }, { "password", password } });
             var responseMessage = await client.PostAsync(url, credentials);
@@ -73,7 +70,6 @@ namespace FenviRix
 
         public async Task<bool> SetLastDownloadTime(long tenantId, long trackId)
         {
-            LanguageDTO[] genres = new LanguageDTO[0];
             var url = webApiDomain + "api/tenants/SetLastPlayActivity?tenantId=" + tenantId + "&TrackId=" + trackId;
             var response = client.GetStringAsync(url).Result;
             var result = new JavaScriptSerializer().Deserialize<ApiResponse<ApiResponse>>(response);
@@ -127,7 +123,6 @@ namespace FenviRix
         /// <returns>Audio info list</returns>
         public async Task<List<AudioInfoDTO>> GetTracksForPlayerAsync(long tenantId, long[] genreIds, long[] playlistIds, bool newTracksFirst = false)
         {
-            var tracks = new List<AudioInfoDTO>();
             var querystringGenreIds = genreIds.Length > 0 ? "&" + String.Join("&", genreIds.Select(i => "genreIds=" + i)) : "";
             var querystringPlaylistIds = playlistIds.Length > 0 ? "&" + String.Join("&", playlistIds.Select(i => "playlistIds=" + i)) : "";
             var querystringNewTracksFirst = "&newTracksFirst=" + ((newTracksFirst) ? "true" : "false");
@@ -189,7 +184,6 @@ namespace FenviRix
         }
         public async Task<bool> EditAdvertisementAsync(long tenantAdvertisementId, string name, int repeat, bool enabled)
         {
-            AdvertisementDTO[] advs = new AdvertisementDTO[0];
             var url = webApiDomain + "api/Advertisements/Edit";
             EditAdvertisementDTO adv = new EditAdvertisementDTO()
             {
@@ -215,7 +209,7 @@ namespace FenviRix
             // The request above only builds the JSON; it is never sent, so it must not hold a connection.
             httpWebRequest.Abort();
 
-            var responseMessage = client.PostAsync(url, stringContent).Result; ;
+            var responseMessage = client.PostAsync(url, stringContent).Result;
             var response = responseMessage.Content.ReadAsStringAsync().Result;
             var result = new JavaScriptSerializer().Deserialize<ApiResponse>(response);
             return result.ResultCode == ApiResponseResultCode.Success;
@@ -261,7 +255,6 @@ namespace FenviRix
         /// <returns>True when done</returns>
         public async Task<bool> AddTrackToPlaylist(long playlistId, long trackId)
         {
-            var tracks = new List<AudioInfoDTO>();
             var url = webApiDomain + "api/Playlists/AddTrack?playlistId=" + playlistId + "&trackId=" + trackId;
             var response = client.GetStringAsync(url).Result;
             var result = new JavaScriptSerializer().Deserialize<ApiResponse>(response);
@@ -280,7 +273,6 @@ namespace FenviRix
         /// <returns>True when done</returns>
         public async Task<bool> RemoveTrackFromPlaylist(long playlistId, long trackId)
         {
-            var tracks = new List<AudioInfoDTO>();
             var url = webApiDomain + "api/Playlists/RemoveTrack?playlistId=" + playlistId + "&trackId=" + trackId;
             var response = client.GetStringAsync(url).Result;
             var result = new JavaScriptSerializer().Deserialize<ApiResponse>(response);
@@ -292,7 +284,6 @@ namespace FenviRix
         }
         public async Task<bool> SavePlaylistAsync(long tenantId, long? playlistId, string name)
         {
-            var tracks = new List<AudioInfoDTO>();
             var url = webApiDomain + "api/Playlists/Save?tenantId=" + tenantId + "&playlistId=" + playlistId + "&name=" + WebUtility.UrlEncode(name);
             var response = client.GetStringAsync(url).Result;
             var result = new JavaScriptSerializer().Deserialize<ApiResponse>(response);
@@ -304,7 +295,6 @@ namespace FenviRix
         }
         public async Task<bool> RemovePlaylist(long playlistId)
         {
-            var tracks = new List<AudioInfoDTO>();
             var url = webApiDomain + "api/Playlists/Delete?playlistId=" + playlistId;
             var response = client.GetStringAsync(url).Result;
             var result = new JavaScriptSerializer().Deserialize<ApiResponse>(response);
@@ -357,7 +347,6 @@ namespace FenviRix
         /// <returns>Audio info list</returns>
         public async Task<List<AudioInfoDTO>> SearchTracksAsync(long tenantId, string filter)
         {
-            var tracks = new List<AudioInfoDTO>();
             var url = webApiDomain + "api/Tracks/Search?tenantId=" + tenantId + "&filter=" + WebUtility.UrlEncode(filter);
             var response = client.GetStringAsync(url).Result;
             var result = new JavaScriptSerializer().Deserialize<ApiResponse<List<AudioInfoDTO>>>(response);
@@ -432,7 +421,6 @@ namespace FenviRix
         }
         public async Task<bool> EditScheduleAsync(long scheduleId, string name, DateTime startDate, DateTime endDate, TimeSpan executionTime, bool enabled, List<long> genreIds, List<long> playlistIds)
         {
-            ScheduleDTO[] advs = new ScheduleDTO[0];
             var url = webApiDomain + "api/Schedules/Edit";
             var schedule = new ScheduleDTO
             {
@@ -501,7 +489,6 @@ namespace FenviRix
         /// <param name="trackId">The track id</param>
         public async Task AddTrackToHistory(long tenantId, long trackId)
         {
-            LanguageDTO[] genres = new LanguageDTO[0];
             var url = webApiDomain + "api/tenants/AddTrackToHistory?tenantId=" + tenantId + "&TrackId=" + trackId;
             var response = client.GetStringAsync(url).Result;
             var result = new JavaScriptSerializer().Deserialize<ApiResponse<ApiResponse>>(response);

@@ -85,7 +85,7 @@ namespace FenviRix
                 if (scheduleDTO == null)
                 {
                     // A name the tenant already uses comes back as ScheduleExists.
-                    if (await webApiCaller.NewScheduleAsync(TenantData.TenantId, nameTxtBox.Text.Trim(), startDatePicker.Value.Date, endDatePicker.Value.Date, executionTime, enabledChkBox.Checked, DateTime.Now, genreIds, playlistIds) == false)
+                    if (!await webApiCaller.NewScheduleAsync(TenantData.TenantId, nameTxtBox.Text.Trim(), startDatePicker.Value.Date, endDatePicker.Value.Date, executionTime, enabledChkBox.Checked, DateTime.Now, genreIds, playlistIds))
                     {
                         MessageBox.Show("Υπάρχει ήδη πρόγραμμα με αυτό το όνομα.", Application.AssemblyTitle, MessageBoxButtons.OK);
                         return;

@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using FenviRix.Globals;
-using System.IO.Compression;
 using System.Windows.Forms;
 
 
