@@ -1,724 +1,723 @@
-namespace FenviRix {
-    public partial class MainForm : Syncfusion.WinForms.Controls.SfForm {
-        private void InitializeComponentPart2() {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            Syncfusion.WinForms.DataGrid.GridImageColumn searchGridEditNameColumn = new Syncfusion.WinForms.DataGrid.GridImageColumn();
-            Syncfusion.WinForms.DataGrid.GridTextColumn searchGridTitleNameColumn = new Syncfusion.WinForms.DataGrid.GridTextColumn();
-            Syncfusion.WinForms.DataGrid.GridTextColumn searchGridArtistNameColumn = new Syncfusion.WinForms.DataGrid.GridTextColumn();
-            Syncfusion.WinForms.DataGrid.GridTextColumn searchGridCatergoryColumn = new Syncfusion.WinForms.DataGrid.GridTextColumn();
-            Syncfusion.WinForms.DataGrid.GridTextColumn searchGridDurationColumn = new Syncfusion.WinForms.DataGrid.GridTextColumn();
-            Syncfusion.WinForms.DataGrid.GridImageColumn PlayNowColumn = new Syncfusion.WinForms.DataGrid.GridImageColumn();
-            Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo gridBordersInfo1 = new Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo();
-            Syncfusion.WinForms.DataGrid.GridImageColumn PlayNextColumn = new Syncfusion.WinForms.DataGrid.GridImageColumn();
-            Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo gridBordersInfo2 = new Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo();
-            Syncfusion.WinForms.DataGrid.GridImageColumn AddToPlaylistColumn = new Syncfusion.WinForms.DataGrid.GridImageColumn();
-            Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo gridBordersInfo3 = new Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo();
-            Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo gridBordersInfo4 = new Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo();
-            Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo gridBordersInfo5 = new Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo();
-            Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo gridBordersInfo6 = new Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo();
-            Syncfusion.WinForms.DataGrid.GridTextColumn gridColumn1 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
-            Syncfusion.WinForms.DataGrid.GridTextColumn gridColumn2 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
-            Syncfusion.WinForms.DataGrid.GridTextColumn gridColumn3 = new Syncfusion.WinForms.DataGrid.GridTextColumn();
-            Syncfusion.WinForms.DataGrid.GridCheckBoxColumn gridColumn4 = new Syncfusion.WinForms.DataGrid.GridCheckBoxColumn();
-            Syncfusion.WinForms.DataGrid.GridImageColumn gridColumn5 = new Syncfusion.WinForms.DataGrid.GridImageColumn();
-            Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo gridBordersInfo7 = new Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo();
-            Syncfusion.WinForms.DataGrid.GridImageColumn gridColumn6 = new Syncfusion.WinForms.DataGrid.GridImageColumn();
-            Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo gridBordersInfo8 = new Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo();
-            Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo gridBordersInfo9 = new Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo();
-            Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo gridBordersInfo10 = new Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo();
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Syncfusion.WinForms.Controls;
+
+namespace FenviRix
+{
+    public partial class MainForm : SfForm
+    {
+        /// <summary>
+        /// Builds the dark main window; setup continues in InitializeComponentPart2 through Part6,
+        /// in order.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            Janus.Windows.Common.JanusColorScheme janusColorScheme1 = new Janus.Windows.Common.JanusColorScheme();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FenviRix.MainForm));
+            this.visualStyleManager = new Janus.Windows.Common.VisualStyleManager(this.components);
+            this.uiPanel7 = new Janus.Windows.UI.Dock.UIPanel();
+            this.uiPanel7Container = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.uiPanel8 = new Janus.Windows.UI.Dock.UIPanel();
+            this.uiPanel8Container = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.uiPanel0 = new Janus.Windows.UI.Dock.UIPanel();
+            this.uiPanel0Container = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.uiPanel2 = new Janus.Windows.UI.Dock.UIPanel();
+            this.uiPanel2Container = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.uiPanel3 = new Janus.Windows.UI.Dock.UIPanel();
+            this.uiPanel3Container = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.uiPanel5 = new Janus.Windows.UI.Dock.UIPanel();
+            this.uiPanel5Container = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.uiPanel6 = new Janus.Windows.UI.Dock.UIPanel();
+            this.uiPanel6Container = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.nagivationLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
+            this.navigationTab = new Syncfusion.Windows.Forms.Tools.TabControlAdv();
+            this.playerNavigationTab = new Syncfusion.Windows.Forms.Tools.TabPageAdv();
+            this.genresNavigationTab = new Syncfusion.Windows.Forms.Tools.TabPageAdv();
+            this.playlistsNavigationTab = new Syncfusion.Windows.Forms.Tools.TabPageAdv();
+            this.searchNavigationTab = new Syncfusion.Windows.Forms.Tools.TabPageAdv();
+            this.scheduleNavigationTab = new Syncfusion.Windows.Forms.Tools.TabPageAdv();
+            this.advertisementsNavigationTab = new Syncfusion.Windows.Forms.Tools.TabPageAdv();
+            this.settingsNavigationTab = new Syncfusion.Windows.Forms.Tools.TabPageAdv();
+            this.navigationToggleBtn = new System.Windows.Forms.Button();
+            this.panelManager = new Janus.Windows.UI.Dock.UIPanelManager(this.components);
+            this.searchPanel = new Janus.Windows.UI.Dock.UIPanel();
+            this.searchPanelContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.searchGrid = new Syncfusion.WinForms.DataGrid.SfDataGrid();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.clearSearchBtn = new System.Windows.Forms.Button();
+            this.searchTxtBox = new System.Windows.Forms.TextBox();
+            this.searchFileBtn = new System.Windows.Forms.Button();
+            this.advertisementsPanel = new Janus.Windows.UI.Dock.UIPanel();
+            this.advertisementsPanelContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.advertisementsGrid = new Syncfusion.WinForms.DataGrid.SfDataGrid();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.newAdvertisementBtn = new System.Windows.Forms.Button();
+            this.playerPanel = new Janus.Windows.UI.Dock.UIPanel();
+            this.playerPanelContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.playerSplitContainer = new System.Windows.Forms.SplitContainer();
+            this.playerControlsSplitContainer = new System.Windows.Forms.SplitContainer();
+            this.playerControlsPanel = new System.Windows.Forms.Panel();
+            this.previousBtn = new System.Windows.Forms.Button();
+            this.nextBtn = new System.Windows.Forms.Button();
+            this.toggleMuteBtn = new System.Windows.Forms.Button();
+            this.volumeTrackBar = new Syncfusion.Windows.Forms.Tools.TrackBarEx(0, 100);
+            this.stopBtn = new System.Windows.Forms.Button();
+            this.pauseBtn = new System.Windows.Forms.Button();
+            this.playBtn = new System.Windows.Forms.Button();
+            this.playerInfoPanel = new System.Windows.Forms.Panel();
+            this.audioProgressLbl = new System.Windows.Forms.Label();
+            this.audioGenreLbl = new System.Windows.Forms.Label();
+            this.audioArtistsLbl = new System.Windows.Forms.Label();
+            this.audioTitleLbl = new System.Windows.Forms.Label();
+            this.audioProgressTrackBar = new Syncfusion.Windows.Forms.Tools.TrackBarEx(0, 1);
+            this.playerTracksGrid = new Syncfusion.WinForms.DataGrid.SfDataGrid();
+            this.settingsPanel = new Janus.Windows.UI.Dock.UIPanel();
+            this.settingsPanelContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.settingsTab = new Janus.Windows.UI.Tab.UITab();
+            this.onlineModeSettingsTabPage = new Janus.Windows.UI.Tab.UITabPage();
+            this.onlineStandbySettingsBtn = new System.Windows.Forms.Button();
+            this.label6 = new System.Windows.Forms.Label();
+            this.offlineModeSettingsTabPage = new Janus.Windows.UI.Tab.UITabPage();
+            this.offlineLibraryBtn = new System.Windows.Forms.Button();
+            this.label5 = new System.Windows.Forms.Label();
+            this.versionLbl = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.fadeOutDurationUpDown = new System.Windows.Forms.NumericUpDown();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.fadeInDurationUpDown = new System.Windows.Forms.NumericUpDown();
+            this.label1 = new System.Windows.Forms.Label();
+            this.genresPanel = new Janus.Windows.UI.Dock.UIPanelGroup();
+            this.genresToolbarPanel = new Janus.Windows.UI.Dock.UIPanel();
+            this.genresToolbarPanelContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.genresToolbarFormsPanel = new System.Windows.Forms.Panel();
+            this.button1 = new System.Windows.Forms.Button();
+            this.uncheckAllGenresBtn = new System.Windows.Forms.Button();
+            this.selectAllGenresBtn = new System.Windows.Forms.Button();
+            this.genresPlayBtn = new System.Windows.Forms.Button();
+            this.genresContentPanel = new Janus.Windows.UI.Dock.UIPanelGroup();
+            this.genresGenresPanel = new Janus.Windows.UI.Dock.UIPanel();
+            this.genresGenresPanelContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.genresTreeView = new Syncfusion.Windows.Forms.Tools.TreeViewAdv();
+            this.genresTracksPanel = new Janus.Windows.UI.Dock.UIPanel();
+            this.genresTracksPanelContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.genreTracksGrid = new Syncfusion.WinForms.DataGrid.SfDataGrid();
+            this.loadingPanel = new Janus.Windows.UI.Dock.UIPanel();
+            this.loadingPanelContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.loadingPanel2 = new System.Windows.Forms.Panel();
+            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.playlistsPanel = new Janus.Windows.UI.Dock.UIPanelGroup();
+            this.playlistsToolbarPanel = new Janus.Windows.UI.Dock.UIPanel();
+            this.playlistsToolbarPanelContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.playlistsToolbarFormsPanel = new System.Windows.Forms.Panel();
+            this.removePlaylistBtn = new System.Windows.Forms.Button();
+            this.editPlaylistBtn = new System.Windows.Forms.Button();
+            this.newPlaylistBtn = new System.Windows.Forms.Button();
+            this.button2 = new System.Windows.Forms.Button();
+            this.uncheckAllPlaylistsBtn = new System.Windows.Forms.Button();
+            this.checkAllPlaylistsBtn = new System.Windows.Forms.Button();
+            this.playlistsPlayBtn = new System.Windows.Forms.Button();
+            this.playlistsContentPanel = new Janus.Windows.UI.Dock.UIPanelGroup();
+            this.playlistsPlaylistsPanel = new Janus.Windows.UI.Dock.UIPanel();
+            this.playlistsPlaylistsPanelContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.playlistsTreeView = new Syncfusion.Windows.Forms.Tools.TreeViewAdv();
+            this.playlistsTracksPanel = new Janus.Windows.UI.Dock.UIPanel();
+            this.playlistsTracksPanelContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.playlistTracksGrid = new Syncfusion.WinForms.DataGrid.SfDataGrid();
+            this.schedulePanel = new Janus.Windows.UI.Dock.UIPanel();
+            this.schedulePanelContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
+            this.schedulesGrid = new Syncfusion.WinForms.DataGrid.SfDataGrid();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.disableAllSchedulesBtn = new System.Windows.Forms.Button();
+            this.enableAllSchedulesBtn = new System.Windows.Forms.Button();
+            this.newScheduleBtn = new System.Windows.Forms.Button();
+            this.playerCtxMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.playNowMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.playerControlsWorker = new System.ComponentModel.BackgroundWorker();
+            this.asdfasdfToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.onlineStandbyLibraryWorker = new System.ComponentModel.BackgroundWorker();
+            this.toolTip = new System.Windows.Forms.ToolTip(this.components);
+            this.homePicBox = new System.Windows.Forms.PictureBox();
+            this.helpPicBox = new System.Windows.Forms.PictureBox();
+            this.videoPresentationPicBox = new System.Windows.Forms.PictureBox();
+            this.validateUserWorker = new System.ComponentModel.BackgroundWorker();
+            this.playerModePanel = new System.Windows.Forms.Panel();
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.playerModeInfoLbl = new System.Windows.Forms.Label();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.togglePlayerModeBtn = new System.Windows.Forms.Button();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.playNewTracksFirstChkBox = new System.Windows.Forms.CheckBox();
+            this.infoPanel = new System.Windows.Forms.Panel();
+            this.infoLbl = new System.Windows.Forms.Label();
+            this.offlineLibraryWorker = new System.ComponentModel.BackgroundWorker();
+            this.scheduleBackgroundWorker = new System.ComponentModel.BackgroundWorker();
+            ((System.ComponentModel.ISupportInitialize)(this.uiPanel7)).BeginInit();
+            this.uiPanel7.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiPanel8)).BeginInit();
+            this.uiPanel8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiPanel0)).BeginInit();
+            this.uiPanel0.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiPanel2)).BeginInit();
+            this.uiPanel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiPanel3)).BeginInit();
+            this.uiPanel3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiPanel5)).BeginInit();
+            this.uiPanel5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.uiPanel6)).BeginInit();
+            this.uiPanel6.SuspendLayout();
+            this.nagivationLayoutPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.navigationTab)).BeginInit();
+            this.navigationTab.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelManager)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.searchPanel)).BeginInit();
+            this.searchPanel.SuspendLayout();
+            this.searchPanelContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.searchGrid)).BeginInit();
+            this.panel3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.advertisementsPanel)).BeginInit();
+            this.advertisementsPanel.SuspendLayout();
+            this.advertisementsPanelContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.advertisementsGrid)).BeginInit();
+            this.panel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.playerPanel)).BeginInit();
+            this.playerPanel.SuspendLayout();
+            this.playerPanelContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.playerSplitContainer)).BeginInit();
+            this.playerSplitContainer.Panel1.SuspendLayout();
+            this.playerSplitContainer.Panel2.SuspendLayout();
+            this.playerSplitContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.playerControlsSplitContainer)).BeginInit();
+            this.playerControlsSplitContainer.Panel1.SuspendLayout();
+            this.playerControlsSplitContainer.Panel2.SuspendLayout();
+            this.playerControlsSplitContainer.SuspendLayout();
+            this.playerControlsPanel.SuspendLayout();
+            this.playerInfoPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.playerTracksGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.settingsPanel)).BeginInit();
+            this.settingsPanel.SuspendLayout();
+            this.settingsPanelContainer.SuspendLayout();
+            this.panel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.settingsTab)).BeginInit();
+            this.settingsTab.SuspendLayout();
+            this.onlineModeSettingsTabPage.SuspendLayout();
+            this.offlineModeSettingsTabPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.fadeOutDurationUpDown)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fadeInDurationUpDown)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.genresPanel)).BeginInit();
+            this.genresPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.genresToolbarPanel)).BeginInit();
+            this.genresToolbarPanel.SuspendLayout();
+            this.genresToolbarPanelContainer.SuspendLayout();
+            this.genresToolbarFormsPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.genresContentPanel)).BeginInit();
+            this.genresContentPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.genresGenresPanel)).BeginInit();
+            this.genresGenresPanel.SuspendLayout();
+            this.genresGenresPanelContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.genresTreeView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.genresTracksPanel)).BeginInit();
+            this.genresTracksPanel.SuspendLayout();
+            this.genresTracksPanelContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.genreTracksGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.loadingPanel)).BeginInit();
+            this.loadingPanel.SuspendLayout();
+            this.loadingPanelContainer.SuspendLayout();
+            this.loadingPanel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.playlistsPanel)).BeginInit();
+            this.playlistsPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.playlistsToolbarPanel)).BeginInit();
+            this.playlistsToolbarPanel.SuspendLayout();
+            this.playlistsToolbarPanelContainer.SuspendLayout();
+            this.playlistsToolbarFormsPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.playlistsContentPanel)).BeginInit();
+            this.playlistsContentPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.playlistsPlaylistsPanel)).BeginInit();
+            this.playlistsPlaylistsPanel.SuspendLayout();
+            this.playlistsPlaylistsPanelContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.playlistsTreeView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.playlistsTracksPanel)).BeginInit();
+            this.playlistsTracksPanel.SuspendLayout();
+            this.playlistsTracksPanelContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.playlistTracksGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.schedulePanel)).BeginInit();
+            this.schedulePanel.SuspendLayout();
+            this.schedulePanelContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.schedulesGrid)).BeginInit();
+            this.panel4.SuspendLayout();
+            this.playerCtxMenu.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.homePicBox)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.helpPicBox)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.videoPresentationPicBox)).BeginInit();
+            this.playerModePanel.SuspendLayout();
+            this.tableLayoutPanel1.SuspendLayout();
+            this.panel5.SuspendLayout();
+            this.panel6.SuspendLayout();
+            this.infoPanel.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // visualStyleManager
+            // 
+            janusColorScheme1.ActiveCaptionTextColor = System.Drawing.Color.White;
+            janusColorScheme1.ControlColor = System.Drawing.Color.Black;
+            janusColorScheme1.ControlDarkColor = System.Drawing.Color.Black;
+            janusColorScheme1.ControlTextColor = System.Drawing.Color.White;
+            janusColorScheme1.DisabledColor = System.Drawing.Color.Black;
+            janusColorScheme1.HighlightTextColor = System.Drawing.SystemColors.HighlightText;
+            janusColorScheme1.MenuColor = System.Drawing.Color.Black;
+            janusColorScheme1.MenuTextColor = System.Drawing.Color.White;
+            janusColorScheme1.Name = "Dark";
+            janusColorScheme1.OfficeColorScheme = Janus.Windows.Common.OfficeColorScheme.Managed;
+            janusColorScheme1.OfficeCustomColor = System.Drawing.Color.Black;
+            janusColorScheme1.UseThemes = false;
+            janusColorScheme1.VisualStyle = Janus.Windows.Common.VisualStyle.Office2003;
+            janusColorScheme1.WindowColor = System.Drawing.Color.Black;
+            janusColorScheme1.WindowTextColor = System.Drawing.Color.White;
+            this.visualStyleManager.ColorSchemes.Add(janusColorScheme1);
+            this.visualStyleManager.DefaultColorScheme = "Dark";
+            // 
+            // uiPanel7
+            // 
+            this.uiPanel7.InnerContainer = this.uiPanel7Container;
+            this.uiPanel7.Location = new System.Drawing.Point(0, 0);
+            this.uiPanel7.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
+            this.uiPanel7.Name = "uiPanel7";
+            this.uiPanel7.Size = new System.Drawing.Size(266, 803);
+            this.uiPanel7.TabIndex = 4;
+            this.uiPanel7.Text = "Panel 7";
+            // 
+            // uiPanel7Container
+            // 
+            this.uiPanel7Container.Location = new System.Drawing.Point(0, 0);
+            this.uiPanel7Container.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
+            this.uiPanel7Container.Name = "uiPanel7Container";
+            this.uiPanel7Container.Size = new System.Drawing.Size(266, 803);
+            this.uiPanel7Container.TabIndex = 0;
+            // 
+            // uiPanel8
+            // 
+            this.uiPanel8.InnerContainer = this.uiPanel8Container;
+            this.uiPanel8.Location = new System.Drawing.Point(0, 0);
+            this.uiPanel8.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
+            this.uiPanel8.Name = "uiPanel8";
+            this.uiPanel8.Size = new System.Drawing.Size(266, 803);
+            this.uiPanel8.TabIndex = 4;
+            this.uiPanel8.Text = "Panel 8";
+            // 
+            // uiPanel8Container
+            // 
+            this.uiPanel8Container.Location = new System.Drawing.Point(0, 0);
+            this.uiPanel8Container.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
+            this.uiPanel8Container.Name = "uiPanel8Container";
+            this.uiPanel8Container.Size = new System.Drawing.Size(266, 803);
+            this.uiPanel8Container.TabIndex = 0;
+            // 
+            // uiPanel0
+            // 
+            this.uiPanel0.InnerContainer = this.uiPanel0Container;
+            this.uiPanel0.Location = new System.Drawing.Point(0, 25);
+            this.uiPanel0.Margin = new System.Windows.Forms.Padding(2, 4, 2, 4);
+            this.uiPanel0.Name = "uiPanel0";
+            this.uiPanel0.Size = new System.Drawing.Size(1164, 842);
+            this.uiPanel0.TabIndex = 4;
+            this.uiPanel0.Text = "Panel 0";
+            // 
+            // uiPanel0Container
+            // 
+            this.uiPanel0Container.Location = new System.Drawing.Point(0, 0);
+            this.uiPanel0Container.Margin = new System.Windows.Forms.Padding(2, 4, 2, 4);
+            this.uiPanel0Container.Name = "uiPanel0Container";
+            this.uiPanel0Container.Size = new System.Drawing.Size(1164, 842);
+            this.uiPanel0Container.TabIndex = 0;
+            // 
+            // uiPanel2
+            // 
+            this.uiPanel2.InnerContainer = this.uiPanel2Container;
+            this.uiPanel2.Location = new System.Drawing.Point(0, 0);
+            this.uiPanel2.Name = "uiPanel2";
+            this.uiPanel2.Size = new System.Drawing.Size(196, 539);
+            this.uiPanel2.TabIndex = 4;
+            this.uiPanel2.Text = "Panel 2";
+            // 
+            // uiPanel2Container
+            // 
+            this.uiPanel2Container.Location = new System.Drawing.Point(0, 0);
+            this.uiPanel2Container.Name = "uiPanel2Container";
+            this.uiPanel2Container.Size = new System.Drawing.Size(196, 539);
+            this.uiPanel2Container.TabIndex = 0;
+            // 
+            // uiPanel3
+            // 
+            this.uiPanel3.InnerContainer = this.uiPanel3Container;
+            this.uiPanel3.Location = new System.Drawing.Point(0, 0);
+            this.uiPanel3.Name = "uiPanel3";
+            this.uiPanel3.Size = new System.Drawing.Size(196, 539);
+            this.uiPanel3.TabIndex = 4;
+            this.uiPanel3.Text = "Panel 3";
+            // 
+            // uiPanel3Container
+            // 
+            this.uiPanel3Container.Location = new System.Drawing.Point(0, 0);
+            this.uiPanel3Container.Name = "uiPanel3Container";
+            this.uiPanel3Container.Size = new System.Drawing.Size(196, 539);
+            this.uiPanel3Container.TabIndex = 0;
+            // 
+            // uiPanel5
+            // 
+            this.uiPanel5.InnerContainer = this.uiPanel5Container;
+            this.uiPanel5.Location = new System.Drawing.Point(0, 0);
+            this.uiPanel5.Name = "uiPanel5";
+            this.uiPanel5.Size = new System.Drawing.Size(196, 520);
+            this.uiPanel5.TabIndex = 4;
+            this.uiPanel5.Text = "Panel 5";
+            // 
+            // uiPanel5Container
+            // 
+            this.uiPanel5Container.Location = new System.Drawing.Point(0, 0);
+            this.uiPanel5Container.Name = "uiPanel5Container";
+            this.uiPanel5Container.Size = new System.Drawing.Size(196, 520);
+            this.uiPanel5Container.TabIndex = 0;
+            // 
+            // uiPanel6
+            // 
+            this.uiPanel6.InnerContainer = this.uiPanel6Container;
+            this.uiPanel6.Location = new System.Drawing.Point(0, 0);
+            this.uiPanel6.Name = "uiPanel6";
+            this.uiPanel6.Size = new System.Drawing.Size(196, 520);
+            this.uiPanel6.TabIndex = 4;
+            this.uiPanel6.Text = "Panel 6";
+            // 
+            // uiPanel6Container
+            // 
+            this.uiPanel6Container.Location = new System.Drawing.Point(0, 0);
+            this.uiPanel6Container.Name = "uiPanel6Container";
+            this.uiPanel6Container.Size = new System.Drawing.Size(196, 520);
+            this.uiPanel6Container.TabIndex = 0;
+            // 
+            // nagivationLayoutPanel
+            // 
+            this.nagivationLayoutPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(43)))), ((int)(((byte)(43)))));
+            this.nagivationLayoutPanel.ColumnCount = 1;
+            this.nagivationLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.nagivationLayoutPanel.Controls.Add(this.navigationTab, 0, 1);
+            this.nagivationLayoutPanel.Controls.Add(this.navigationToggleBtn, 0, 0);
+            this.nagivationLayoutPanel.Dock = System.Windows.Forms.DockStyle.Left;
+            this.nagivationLayoutPanel.Location = new System.Drawing.Point(2, 2);
+            this.nagivationLayoutPanel.Margin = new System.Windows.Forms.Padding(0);
+            this.nagivationLayoutPanel.Name = "nagivationLayoutPanel";
+            this.nagivationLayoutPanel.RowCount = 2;
+            this.nagivationLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+            this.nagivationLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.nagivationLayoutPanel.Size = new System.Drawing.Size(222, 633);
+            this.nagivationLayoutPanel.TabIndex = 6;
+            // 
+            // navigationTab
+            // 
+            this.navigationTab.ActiveTabColor = System.Drawing.Color.FromArgb(((int)(((byte)(251)))), ((int)(((byte)(150)))), ((int)(((byte)(120)))));
+            this.navigationTab.ActiveTabFont = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+            this.navigationTab.Alignment = System.Windows.Forms.TabAlignment.Left;
+            this.navigationTab.BackColor = System.Drawing.Color.Black;
+            this.navigationTab.BeforeTouchSize = new System.Drawing.Size(222, 593);
+            this.navigationTab.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.navigationTab.Controls.Add(this.playerNavigationTab);
+            this.navigationTab.Controls.Add(this.genresNavigationTab);
+            this.navigationTab.Controls.Add(this.playlistsNavigationTab);
+            this.navigationTab.Controls.Add(this.searchNavigationTab);
+            this.navigationTab.Controls.Add(this.scheduleNavigationTab);
+            this.navigationTab.Controls.Add(this.advertisementsNavigationTab);
+            this.navigationTab.Controls.Add(this.settingsNavigationTab);
+            this.navigationTab.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.navigationTab.FixedSingleBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(43)))), ((int)(((byte)(43)))));
+            this.navigationTab.FocusOnTabClick = false;
+            this.navigationTab.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+            this.navigationTab.InactiveTabColor = System.Drawing.Color.Black;
+            this.navigationTab.ItemSize = new System.Drawing.Size(190, 81);
+            this.navigationTab.KeepSelectedTabInFrontRow = false;
+            this.navigationTab.Location = new System.Drawing.Point(0, 40);
+            this.navigationTab.Margin = new System.Windows.Forms.Padding(0);
+            this.navigationTab.Name = "navigationTab";
+            this.navigationTab.Padding = new System.Drawing.Point(6, 6);
+            this.navigationTab.RotateTextWhenVertical = true;
+            this.navigationTab.Size = new System.Drawing.Size(222, 593);
+            this.navigationTab.TabIndex = 8;
+            this.navigationTab.TabStyle = typeof(Syncfusion.Windows.Forms.Tools.TabRendererOffice2016Black);
+            this.navigationTab.TextLineAlignment = System.Drawing.StringAlignment.Near;
+            this.navigationTab.ThemeName = "TabRendererOffice2016Black";
+            this.navigationTab.ThemeStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(43)))), ((int)(((byte)(43)))));
+            this.navigationTab.ThemeStyle.TabPanelBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(43)))), ((int)(((byte)(43)))));
+            this.navigationTab.ThemeStyle.TabStyle.ActiveFont = new System.Drawing.Font("Segoe UI Semibold", 7.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+            this.navigationTab.SelectedIndexChanged += new System.EventHandler(this.navigationTab_SelectedIndexChanged);
+            // 
+            // playerNavigationTab
+            // 
+            this.playerNavigationTab.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(38)))), ((int)(((byte)(38)))), ((int)(((byte)(38)))));
+            this.playerNavigationTab.Font = new System.Drawing.Font("Segoe UI Semibold", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+            this.playerNavigationTab.ForeColor = System.Drawing.Color.White;
+            this.playerNavigationTab.Image = ((System.Drawing.Image)(resources.GetObject("playerNavigationTab.Image")));
+            this.playerNavigationTab.ImageSize = new System.Drawing.Size(24, 24);
+            this.playerNavigationTab.Location = new System.Drawing.Point(189, 0);
+            this.playerNavigationTab.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
+            this.playerNavigationTab.Name = "playerNavigationTab";
+            this.playerNavigationTab.ShowCloseButton = true;
+            this.playerNavigationTab.Size = new System.Drawing.Size(33, 593);
+            this.playerNavigationTab.TabBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(43)))), ((int)(((byte)(43)))));
+            this.playerNavigationTab.TabIndex = 2;
+            this.playerNavigationTab.Text = "Παίζει Τώρα";
+            this.playerNavigationTab.ThemesEnabled = false;
+            // 
+            // genresNavigationTab
+            // 
+            this.genresNavigationTab.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(38)))), ((int)(((byte)(38)))), ((int)(((byte)(38)))));
+            this.genresNavigationTab.ForeColor = System.Drawing.Color.White;
+            this.genresNavigationTab.Image = ((System.Drawing.Image)(resources.GetObject("genresNavigationTab.Image")));
+            this.genresNavigationTab.ImageSize = new System.Drawing.Size(24, 24);
+            this.genresNavigationTab.Location = new System.Drawing.Point(189, 0);
+            this.genresNavigationTab.Name = "genresNavigationTab";
+            this.genresNavigationTab.ShowCloseButton = true;
+            this.genresNavigationTab.Size = new System.Drawing.Size(33, 595);
+            this.genresNavigationTab.TabBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(43)))), ((int)(((byte)(43)))));
+            this.genresNavigationTab.TabIndex = 3;
+            this.genresNavigationTab.Text = "Κατηγορίες";
+            this.genresNavigationTab.ThemesEnabled = false;
+            // 
+            // playlistsNavigationTab
+            // 
+            this.playlistsNavigationTab.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(38)))), ((int)(((byte)(38)))), ((int)(((byte)(38)))));
+            this.playlistsNavigationTab.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.playlistsNavigationTab.Image = ((System.Drawing.Image)(resources.GetObject("playlistsNavigationTab.Image")));
+            this.playlistsNavigationTab.ImageSize = new System.Drawing.Size(24, 24);
+            this.playlistsNavigationTab.Location = new System.Drawing.Point(189, 0);
+            this.playlistsNavigationTab.Name = "playlistsNavigationTab";
+            this.playlistsNavigationTab.ShowCloseButton = true;
+            this.playlistsNavigationTab.Size = new System.Drawing.Size(33, 595);
+            this.playlistsNavigationTab.TabBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(43)))), ((int)(((byte)(43)))));
+            this.playlistsNavigationTab.TabIndex = 6;
+            this.playlistsNavigationTab.Text = "Playlists";
+            this.playlistsNavigationTab.ThemesEnabled = false;
+            // 
+            // searchNavigationTab
+            // 
+            this.searchNavigationTab.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.searchNavigationTab.Image = ((System.Drawing.Image)(resources.GetObject("searchNavigationTab.Image")));
+            this.searchNavigationTab.ImageSize = new System.Drawing.Size(20, 20);
+            this.searchNavigationTab.Location = new System.Drawing.Point(189, 0);
+            this.searchNavigationTab.Name = "searchNavigationTab";
+            this.searchNavigationTab.ShowCloseButton = true;
+            this.searchNavigationTab.Size = new System.Drawing.Size(33, 595);
+            this.searchNavigationTab.TabIndex = 7;
+            this.searchNavigationTab.Text = "Αναζήτηση";
+            this.searchNavigationTab.ThemesEnabled = false;
+            // 
+            // scheduleNavigationTab
+            // 
+            this.scheduleNavigationTab.Image = ((System.Drawing.Image)(resources.GetObject("scheduleNavigationTab.Image")));
+            this.scheduleNavigationTab.ImageSize = new System.Drawing.Size(20, 20);
+            this.scheduleNavigationTab.Location = new System.Drawing.Point(189, 0);
+            this.scheduleNavigationTab.Name = "scheduleNavigationTab";
+            this.scheduleNavigationTab.ShowCloseButton = true;
+            this.scheduleNavigationTab.Size = new System.Drawing.Size(33, 595);
+            this.scheduleNavigationTab.TabIndex = 8;
+            this.scheduleNavigationTab.Text = "Ημερολόγιο";
+            this.scheduleNavigationTab.ThemesEnabled = false;
+            // 
+            // advertisementsNavigationTab
+            // 
+            this.advertisementsNavigationTab.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(38)))), ((int)(((byte)(38)))), ((int)(((byte)(38)))));
+            this.advertisementsNavigationTab.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.advertisementsNavigationTab.Image = ((System.Drawing.Image)(resources.GetObject("advertisementsNavigationTab.Image")));
+            this.advertisementsNavigationTab.ImageSize = new System.Drawing.Size(24, 24);
+            this.advertisementsNavigationTab.Location = new System.Drawing.Point(189, 0);
+            this.advertisementsNavigationTab.Name = "advertisementsNavigationTab";
+            this.advertisementsNavigationTab.ShowCloseButton = true;
+            this.advertisementsNavigationTab.Size = new System.Drawing.Size(33, 595);
+            this.advertisementsNavigationTab.TabBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(43)))), ((int)(((byte)(43)))));
+            this.advertisementsNavigationTab.TabIndex = 4;
+            this.advertisementsNavigationTab.Text = "Διαφημίσεις";
+            this.advertisementsNavigationTab.ThemesEnabled = false;
+            // 
+            // settingsNavigationTab
+            // 
+            this.settingsNavigationTab.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(38)))), ((int)(((byte)(38)))), ((int)(((byte)(38)))));
+            this.settingsNavigationTab.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.settingsNavigationTab.Image = ((System.Drawing.Image)(resources.GetObject("settingsNavigationTab.Image")));
+            this.settingsNavigationTab.ImageSize = new System.Drawing.Size(24, 24);
+            this.settingsNavigationTab.Location = new System.Drawing.Point(189, 0);
+            this.settingsNavigationTab.Name = "settingsNavigationTab";
+            this.settingsNavigationTab.ShowCloseButton = true;
+            this.settingsNavigationTab.Size = new System.Drawing.Size(33, 595);
+            this.settingsNavigationTab.TabBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(43)))), ((int)(((byte)(43)))));
+            this.settingsNavigationTab.TabIndex = 5;
+            this.settingsNavigationTab.Text = "Ρυθμίσεις";
+            this.settingsNavigationTab.ThemesEnabled = false;
+            // 
+            // navigationToggleBtn
+            // 
+            this.navigationToggleBtn.BackColor = System.Drawing.Color.Transparent;
+            this.navigationToggleBtn.Dock = System.Windows.Forms.DockStyle.Left;
+            this.navigationToggleBtn.FlatAppearance.BorderSize = 0;
+            this.navigationToggleBtn.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(85)))), ((int)(((byte)(85)))), ((int)(((byte)(85)))));
+            this.navigationToggleBtn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.navigationToggleBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.navigationToggleBtn.ForeColor = System.Drawing.Color.White;
+            this.navigationToggleBtn.Image = ((System.Drawing.Image)(resources.GetObject("navigationToggleBtn.Image")));
+            this.navigationToggleBtn.Location = new System.Drawing.Point(0, 0);
+            this.navigationToggleBtn.Margin = new System.Windows.Forms.Padding(0);
+            this.navigationToggleBtn.Name = "navigationToggleBtn";
+            this.navigationToggleBtn.Size = new System.Drawing.Size(38, 40);
+            this.navigationToggleBtn.TabIndex = 0;
+            this.navigationToggleBtn.UseVisualStyleBackColor = false;
+            this.navigationToggleBtn.Click += new System.EventHandler(this.navigationToggleBtn_Click);
+            // 
+            // panelManager
+            // 
+            this.panelManager.AllowAutoHideAnimation = false;
+            this.panelManager.AllowPanelDrag = false;
+            this.panelManager.AllowPanelDrop = false;
+            this.panelManager.BackColorResizeBar = System.Drawing.Color.Black;
+            this.panelManager.BackColorSplitter = System.Drawing.Color.Black;
+            this.panelManager.ContainerControl = this;
+            this.panelManager.DefaultPanelSettings.ActiveCaptionMode = Janus.Windows.UI.Dock.ActiveCaptionMode.SelectedTab;
+            this.panelManager.DefaultPanelSettings.AutoHideButtonVisible = false;
+            this.panelManager.DefaultPanelSettings.BorderCaption = false;
+            this.panelManager.DefaultPanelSettings.BorderPanel = false;
+            this.panelManager.DefaultPanelSettings.CaptionDoubleClickAction = Janus.Windows.UI.Dock.CaptionDoubleClickAction.FloatOrDock;
+            this.panelManager.DefaultPanelSettings.CaptionFormatStyle.BackColor = System.Drawing.Color.Black;
+            this.panelManager.DefaultPanelSettings.CaptionFormatStyle.Font = new System.Drawing.Font("Segoe UI", 19.8F);
+            this.panelManager.DefaultPanelSettings.CaptionFormatStyle.FontSize = 20F;
+            this.panelManager.DefaultPanelSettings.CaptionFormatStyle.ForeColor = System.Drawing.Color.White;
+            this.panelManager.DefaultPanelSettings.CaptionHeight = 50;
+            this.panelManager.DefaultPanelSettings.CloseButtonVisible = false;
+            this.panelManager.DefaultPanelSettings.DarkCaptionFormatStyle.BackColor = System.Drawing.Color.Black;
+            this.panelManager.DefaultPanelSettings.DarkCaptionFormatStyle.BackColorGradient = System.Drawing.Color.Black;
+            this.panelManager.DefaultPanelSettings.DarkCaptionFormatStyle.BackgroundGradientMode = Janus.Windows.UI.BackgroundGradientMode.Vertical;
+            this.panelManager.PanelPadding.Bottom = 20;
+            this.panelManager.PanelPadding.Left = 20;
+            this.panelManager.PanelPadding.Right = 20;
+            this.panelManager.PanelPadding.Top = 0;
+            this.panelManager.SplitterSize = 0;
+            this.panelManager.VisualStyle = Janus.Windows.UI.Dock.PanelVisualStyle.Office2007;
+            this.searchPanel.Id = new System.Guid("5b29086a-6975-49db-bdc5-b4f4ec9d0e86");
+            this.panelManager.Panels.Add(this.searchPanel);
+            this.advertisementsPanel.Id = new System.Guid("2b39aa6b-92c2-402b-93b5-3b44ac21c132");
+            this.panelManager.Panels.Add(this.advertisementsPanel);
+            this.playerPanel.Id = new System.Guid("ea62ddca-c4f8-4d16-9d26-3a93ded43e3a");
+            this.panelManager.Panels.Add(this.playerPanel);
+            this.settingsPanel.Id = new System.Guid("ebfb8fc0-4694-4c2b-ba8e-2862c809db2e");
+            this.panelManager.Panels.Add(this.settingsPanel);
+            this.genresPanel.Id = new System.Guid("23134060-7d2b-409a-ac5d-bb399580de17");
+            this.genresPanel.StaticGroup = true;
+            this.genresToolbarPanel.Id = new System.Guid("e9681de8-7c15-4c93-a68f-f2cfae465a9c");
+            this.genresPanel.Panels.Add(this.genresToolbarPanel);
+            this.genresContentPanel.Id = new System.Guid("fe81ece2-824a-42f9-a95b-491c79fbfa65");
+            this.genresContentPanel.StaticGroup = true;
+            this.genresGenresPanel.Id = new System.Guid("294b2045-f47f-498d-8812-40f274a38c85");
+            this.genresContentPanel.Panels.Add(this.genresGenresPanel);
+            this.genresTracksPanel.Id = new System.Guid("8b1087ce-ebc4-4fc2-a2cd-e502948f0f1e");
+            this.genresContentPanel.Panels.Add(this.genresTracksPanel);
+            this.genresPanel.Panels.Add(this.genresContentPanel);
+            this.panelManager.Panels.Add(this.genresPanel);
+            this.loadingPanel.Id = new System.Guid("7cc541db-999f-4a2a-8cbc-e11b9e710707");
+            this.panelManager.Panels.Add(this.loadingPanel);
+            this.playlistsPanel.Id = new System.Guid("05d73d53-036f-486c-a970-efdf525ddd6f");
+            this.playlistsPanel.StaticGroup = true;
+            this.playlistsToolbarPanel.Id = new System.Guid("f7e50ffc-f596-4964-8c58-a5656180a3cf");
+            this.playlistsPanel.Panels.Add(this.playlistsToolbarPanel);
+            this.playlistsContentPanel.Id = new System.Guid("2db86511-4129-4786-9013-c6bf6a8071e9");
+            this.playlistsContentPanel.StaticGroup = true;
+            this.playlistsPlaylistsPanel.Id = new System.Guid("0472e730-a347-48a7-bbe6-4ea5dd404490");
+            this.playlistsContentPanel.Panels.Add(this.playlistsPlaylistsPanel);
+            this.playlistsTracksPanel.Id = new System.Guid("500b22ec-a5e1-4c13-a75b-6a94e67defd3");
+            this.playlistsContentPanel.Panels.Add(this.playlistsTracksPanel);
+            this.playlistsPanel.Panels.Add(this.playlistsContentPanel);
+            this.panelManager.Panels.Add(this.playlistsPanel);
+            this.schedulePanel.Id = new System.Guid("a5e453f0-f9fb-4299-a3ce-e09125d15227");
+            this.panelManager.Panels.Add(this.schedulePanel);
+            this.panelManager.BeginPanelInfo();
+            this.panelManager.AddDockPanelInfo(new System.Guid("a5e453f0-f9fb-4299-a3ce-e09125d15227"), Janus.Windows.UI.Dock.PanelDockStyle.Fill, new System.Drawing.Size(1639, 575), true);
+            this.panelManager.AddDockPanelInfo(new System.Guid("05d73d53-036f-486c-a970-efdf525ddd6f"), Janus.Windows.UI.Dock.PanelGroupStyle.Tab, Janus.Windows.UI.Dock.PanelDockStyle.Fill, true, new System.Drawing.Size(1655, 559), true);
+            this.panelManager.AddDockPanelInfo(new System.Guid("f7e50ffc-f596-4964-8c58-a5656180a3cf"), new System.Guid("05d73d53-036f-486c-a970-efdf525ddd6f"), 56, true);
+            this.panelManager.AddDockPanelInfo(new System.Guid("2db86511-4129-4786-9013-c6bf6a8071e9"), new System.Guid("05d73d53-036f-486c-a970-efdf525ddd6f"), Janus.Windows.UI.Dock.PanelGroupStyle.HorizontalCarousel, true, 454, true);
+            this.panelManager.AddDockPanelInfo(new System.Guid("0472e730-a347-48a7-bbe6-4ea5dd404490"), new System.Guid("2db86511-4129-4786-9013-c6bf6a8071e9"), 312, true);
+            this.panelManager.AddDockPanelInfo(new System.Guid("500b22ec-a5e1-4c13-a75b-6a94e67defd3"), new System.Guid("2db86511-4129-4786-9013-c6bf6a8071e9"), 999, true);
+            this.panelManager.AddDockPanelInfo(new System.Guid("7cc541db-999f-4a2a-8cbc-e11b9e710707"), Janus.Windows.UI.Dock.PanelDockStyle.Fill, new System.Drawing.Size(1353, 529), true);
+            this.panelManager.AddDockPanelInfo(new System.Guid("23134060-7d2b-409a-ac5d-bb399580de17"), Janus.Windows.UI.Dock.PanelGroupStyle.Tab, Janus.Windows.UI.Dock.PanelDockStyle.Fill, true, new System.Drawing.Size(1478, 511), true);
+            this.panelManager.AddDockPanelInfo(new System.Guid("e9681de8-7c15-4c93-a68f-f2cfae465a9c"), new System.Guid("23134060-7d2b-409a-ac5d-bb399580de17"), 168, true);
+            this.panelManager.AddDockPanelInfo(new System.Guid("fe81ece2-824a-42f9-a95b-491c79fbfa65"), new System.Guid("23134060-7d2b-409a-ac5d-bb399580de17"), Janus.Windows.UI.Dock.PanelGroupStyle.HorizontalCarousel, true, 294, true);
+            this.panelManager.AddDockPanelInfo(new System.Guid("294b2045-f47f-498d-8812-40f274a38c85"), new System.Guid("fe81ece2-824a-42f9-a95b-491c79fbfa65"), 300, true);
+            this.panelManager.AddDockPanelInfo(new System.Guid("8b1087ce-ebc4-4fc2-a2cd-e502948f0f1e"), new System.Guid("fe81ece2-824a-42f9-a95b-491c79fbfa65"), 917, true);
+            this.panelManager.AddDockPanelInfo(new System.Guid("ebfb8fc0-4694-4c2b-ba8e-2862c809db2e"), Janus.Windows.UI.Dock.PanelDockStyle.Fill, new System.Drawing.Size(1655, 559), true);
+            this.panelManager.AddDockPanelInfo(new System.Guid("ea62ddca-c4f8-4d16-9d26-3a93ded43e3a"), Janus.Windows.UI.Dock.PanelDockStyle.Fill, new System.Drawing.Size(1631, 583), true);
+            this.panelManager.AddDockPanelInfo(new System.Guid("2b39aa6b-92c2-402b-93b5-3b44ac21c132"), Janus.Windows.UI.Dock.PanelDockStyle.Fill, new System.Drawing.Size(1617, 597), true);
+            this.panelManager.AddDockPanelInfo(new System.Guid("5b29086a-6975-49db-bdc5-b4f4ec9d0e86"), Janus.Windows.UI.Dock.PanelDockStyle.Fill, new System.Drawing.Size(1611, 603), true);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("ea62ddca-c4f8-4d16-9d26-3a93ded43e3a"), new System.Drawing.Point(1487, 672), new System.Drawing.Size(200, 200), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("2b39aa6b-92c2-402b-93b5-3b44ac21c132"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("7eacb7c6-198b-49f3-9d77-315c7a265e0e"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("23134060-7d2b-409a-ac5d-bb399580de17"), Janus.Windows.UI.Dock.PanelGroupStyle.Tab, true, new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("643a3b6e-e7f8-41fd-9f96-9ae7d5f0d53f"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("6b90dcaf-0079-4477-bf1d-410af45b2d6a"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("e9681de8-7c15-4c93-a68f-f2cfae465a9c"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("d9140262-9f69-4203-aab4-7441626e41e7"), Janus.Windows.UI.Dock.PanelGroupStyle.HorizontalCarousel, true, new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("a9272a30-f3cd-4038-9366-c3d5cb955efb"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("90b57a4d-4a32-442f-a7ec-acdecc90fbfb"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("fe81ece2-824a-42f9-a95b-491c79fbfa65"), Janus.Windows.UI.Dock.PanelGroupStyle.HorizontalCarousel, true, new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("294b2045-f47f-498d-8812-40f274a38c85"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("8b1087ce-ebc4-4fc2-a2cd-e502948f0f1e"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("ebfb8fc0-4694-4c2b-ba8e-2862c809db2e"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("05d73d53-036f-486c-a970-efdf525ddd6f"), Janus.Windows.UI.Dock.PanelGroupStyle.Tab, true, new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("f7e50ffc-f596-4964-8c58-a5656180a3cf"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("2db86511-4129-4786-9013-c6bf6a8071e9"), Janus.Windows.UI.Dock.PanelGroupStyle.HorizontalCarousel, true, new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("0472e730-a347-48a7-bbe6-4ea5dd404490"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("500b22ec-a5e1-4c13-a75b-6a94e67defd3"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("7cc541db-999f-4a2a-8cbc-e11b9e710707"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("5b29086a-6975-49db-bdc5-b4f4ec9d0e86"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.AddFloatingPanelInfo(new System.Guid("a5e453f0-f9fb-4299-a3ce-e09125d15227"), new System.Drawing.Point(-1, -1), new System.Drawing.Size(-1, -1), false);
+            this.panelManager.EndPanelInfo();
+            // 
+            // searchPanel
+            // 
+            this.searchPanel.Closed = true;
+            this.searchPanel.InnerContainer = this.searchPanelContainer;
+            this.searchPanel.Location = new System.Drawing.Point(244, 104);
+            this.searchPanel.Name = "searchPanel";
+            this.searchPanel.Size = new System.Drawing.Size(1611, 603);
+            this.searchPanel.TabIndex = 4;
+            this.searchPanel.Text = "Αναζήτηση";
+            // 
+            // searchPanelContainer
+            // 
+            this.searchPanelContainer.Controls.Add(this.searchGrid);
+            this.searchPanelContainer.Controls.Add(this.panel3);
+            this.searchPanelContainer.Location = new System.Drawing.Point(0, 0);
+            this.searchPanelContainer.Name = "searchPanelContainer";
+            this.searchPanelContainer.Size = new System.Drawing.Size(1611, 603);
+            this.searchPanelContainer.TabIndex = 0;
             // 
             // searchGrid
             // 
-			searchGridEditNameColumn.AllowEditing = false;
-			searchGridEditNameColumn.AllowGrouping = false;
-			searchGridEditNameColumn.AllowSorting = false;
-			searchGridEditNameColumn.HeaderText = " ";
-			searchGridEditNameColumn.MappingName = "NewSong";
-			searchGridEditNameColumn.NullDisplayText = "Νέο Τραγούδι";
-			searchGridEditNameColumn.ShowToolTip = true;
-			searchGridEditNameColumn.Width = 40D;
-			searchGridTitleNameColumn.AllowEditing = false;
-			searchGridTitleNameColumn.AllowResizing = true;
-			searchGridTitleNameColumn.AllowSorting = false;
-			searchGridTitleNameColumn.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.Fill;
-            searchGridTitleNameColumn.CellStyle.TextColor = System.Drawing.Color.White;
-			searchGridTitleNameColumn.HeaderText = "Τίτλος";
-			searchGridTitleNameColumn.MappingName = "AudioInfo.Title";
-			searchGridTitleNameColumn.MinimumWidth = 350D;
-			searchGridTitleNameColumn.ShowToolTip = true;
-			searchGridArtistNameColumn.AllowEditing = false;
-			searchGridArtistNameColumn.AllowResizing = true;
-			searchGridArtistNameColumn.AllowSorting = false;
-			searchGridArtistNameColumn.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.AllCells;
-			searchGridArtistNameColumn.HeaderText = "Καλλιτέχνης";
-			searchGridArtistNameColumn.MappingName = "AudioInfo.Artists";
-			searchGridArtistNameColumn.MaximumWidth = 500D;
-			searchGridArtistNameColumn.MinimumWidth = 300D;
-			searchGridArtistNameColumn.ShowToolTip = true;
-			searchGridCatergoryColumn.AllowEditing = false;
-			searchGridCatergoryColumn.AllowSorting = false;
-			searchGridCatergoryColumn.HeaderText = "Κατηγορία";
-			searchGridCatergoryColumn.MappingName = "AudioInfo.GenreName";
-			searchGridCatergoryColumn.ShowToolTip = true;
-			searchGridCatergoryColumn.Width = 250D;
-			searchGridDurationColumn.AllowEditing = false;
-			searchGridDurationColumn.AllowSorting = false;
-			searchGridDurationColumn.HeaderText = "Διάρκεια";
-			searchGridDurationColumn.MappingName = "AudioInfo.DurationTime";
-			searchGridDurationColumn.ShowToolTip = true;
-			searchGridDurationColumn.Width = 100D;
-			PlayNowColumn.AllowEditing = false;
-			PlayNowColumn.AllowGrouping = false;
-			PlayNowColumn.AllowSorting = false;
-			gridBordersInfo1.Right = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			PlayNowColumn.HeaderStyle.Borders = gridBordersInfo1;
-			PlayNowColumn.HeaderText = " ";
-			PlayNowColumn.MappingName = "PlayNow";
-			PlayNowColumn.NullDisplayText = "Εκτέλεση τώρα";
-			PlayNowColumn.ShowToolTip = true;
-			PlayNowColumn.Width = 40D;
-			PlayNextColumn.AllowEditing = false;
-			PlayNextColumn.AllowGrouping = false;
-			PlayNextColumn.AllowSorting = false;
-			gridBordersInfo2.Right = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			PlayNextColumn.HeaderStyle.Borders = gridBordersInfo2;
-			PlayNextColumn.HeaderText = " ";
-			PlayNextColumn.MappingName = "PlayNext";
-			PlayNextColumn.NullDisplayText = "Εκτέλεση ως επόμενο τραγούδι";
-			PlayNextColumn.ShowToolTip = true;
-			PlayNextColumn.Width = 40D;
-            AddToPlaylistColumn.AllowEditing = false;
-            AddToPlaylistColumn.AllowGrouping = false;
-            AddToPlaylistColumn.AllowSorting = false;
-            gridBordersInfo3.Right = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-            AddToPlaylistColumn.HeaderStyle.Borders = gridBordersInfo3;
-            AddToPlaylistColumn.HeaderText = " ";
-            AddToPlaylistColumn.MappingName = "AddToPlaylist";
-            AddToPlaylistColumn.NullDisplayText = "Προσθήκη σε playlist";
-            AddToPlaylistColumn.ShowToolTip = true;
-            AddToPlaylistColumn.Width = 40D;
-			this.searchGrid.Columns.Add(searchGridEditNameColumn);
-			this.searchGrid.Columns.Add(searchGridTitleNameColumn);
-			this.searchGrid.Columns.Add(searchGridArtistNameColumn);
-			this.searchGrid.Columns.Add(searchGridCatergoryColumn);
-			this.searchGrid.Columns.Add(searchGridDurationColumn);
-			this.searchGrid.Columns.Add(PlayNowColumn);
-			this.searchGrid.Columns.Add(PlayNextColumn);
-			this.searchGrid.Columns.Add(AddToPlaylistColumn);
-			this.searchGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.searchGrid.ForeColor = System.Drawing.Color.White;
-			this.searchGrid.Location = new System.Drawing.Point(0, 61);
-			this.searchGrid.Name = "searchGrid";
-			this.searchGrid.NavigationMode = Syncfusion.WinForms.DataGrid.Enums.NavigationMode.Row;
-			this.searchGrid.PreviewRowHeight = 35;
-			this.searchGrid.RowHeight = 40;
-			this.searchGrid.ShowToolTip = true;
-			this.searchGrid.Size = new System.Drawing.Size(1611, 542);
-			this.searchGrid.Style.Border3DStyle = System.Windows.Forms.Border3DStyle.Flat;
-			this.searchGrid.Style.BorderColor = System.Drawing.Color.Black;
-			this.searchGrid.Style.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.searchGrid.Style.CellStyle.BackColor = System.Drawing.Color.Black;
-			gridBordersInfo4.Bottom = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			gridBordersInfo4.Left = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			gridBordersInfo4.Right = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Solid, System.Drawing.Color.FromArgb(((int)(((byte)(34)))), ((int)(((byte)(34)))), ((int)(((byte)(34))))), Syncfusion.WinForms.DataGrid.Styles.GridBorderWeight.Thin);
-			gridBordersInfo4.Top = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			this.searchGrid.Style.CellStyle.Borders = gridBordersInfo4;
-			this.searchGrid.Style.CellStyle.Font.Facename = "Segoe UI";
-			this.searchGrid.Style.CellStyle.Font.Size = 11F;
-			this.searchGrid.Style.CellStyle.TextColor = System.Drawing.Color.White;
-			this.searchGrid.Style.CurrentCellStyle.BackColor = System.Drawing.Color.Black;
-			this.searchGrid.Style.CurrentCellStyle.BorderColor = System.Drawing.Color.Black;
-			this.searchGrid.Style.CurrentCellStyle.TextColor = System.Drawing.Color.White;
-			this.searchGrid.Style.HeaderStyle.BackColor = System.Drawing.Color.Black;
-			gridBordersInfo5.Bottom = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			gridBordersInfo5.Left = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			gridBordersInfo5.Right = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Solid, System.Drawing.Color.FromArgb(((int)(((byte)(34)))), ((int)(((byte)(34)))), ((int)(((byte)(34))))), Syncfusion.WinForms.DataGrid.Styles.GridBorderWeight.Thin);
-			gridBordersInfo5.Top = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			this.searchGrid.Style.HeaderStyle.Borders = gridBordersInfo5;
-			this.searchGrid.Style.HeaderStyle.FilterIconColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(29)))), ((int)(((byte)(29)))));
-			this.searchGrid.Style.HeaderStyle.Font.Facename = "Segoe UI Semibold";
-			this.searchGrid.Style.HeaderStyle.Font.Size = 11F;
-			this.searchGrid.Style.HeaderStyle.HorizontalAlignment = System.Windows.Forms.HorizontalAlignment.Left;
-			this.searchGrid.Style.HeaderStyle.HoverBackColor = System.Drawing.Color.Black;
-			this.searchGrid.Style.HeaderStyle.HoverFilterIconColor = System.Drawing.Color.White;
-			this.searchGrid.Style.HeaderStyle.HoverSortIconColor = System.Drawing.Color.White;
-			this.searchGrid.Style.HeaderStyle.HoverTextColor = System.Drawing.Color.White;
-			this.searchGrid.Style.HeaderStyle.PressedBackColor = System.Drawing.Color.Black;
-			this.searchGrid.Style.HeaderStyle.PressedFilterIconColor = System.Drawing.Color.White;
-			this.searchGrid.Style.HeaderStyle.PressedSortIconColor = System.Drawing.Color.White;
-			this.searchGrid.Style.HeaderStyle.PressedTextColor = System.Drawing.Color.White;
-			this.searchGrid.Style.HeaderStyle.SortIconColor = System.Drawing.Color.White;
-			this.searchGrid.Style.HeaderStyle.TextColor = System.Drawing.Color.White;
-			this.searchGrid.Style.PreviewRowStyle.BackColor = System.Drawing.Color.Black;
-			this.searchGrid.Style.PreviewRowStyle.TextColor = System.Drawing.Color.White;
-			this.searchGrid.Style.SelectionStyle.TextColor = System.Drawing.Color.White;
-			this.searchGrid.Style.UnboundRowStyle.BackColor = System.Drawing.Color.Black;
-			gridBordersInfo6.Bottom = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			gridBordersInfo6.Left = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			gridBordersInfo6.Right = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			gridBordersInfo6.Top = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			this.searchGrid.Style.UnboundRowStyle.Borders = gridBordersInfo6;
-			this.searchGrid.Style.UnboundRowStyle.TextColor = System.Drawing.Color.White;
-			this.searchGrid.Style.VerticalScrollBar.ScrollBarBackColor = System.Drawing.Color.Black;
-            this.searchGrid.TabIndex = 2;
-			this.searchGrid.DrawCell += new Syncfusion.WinForms.DataGrid.Events.DrawCellEventHandler(this.searchGrid_DrawCell);
-            this.searchGrid.CellClick += new Syncfusion.WinForms.DataGrid.Events.CellClickEventHandler(this.searchGrid_CellClick);
-            // 
-            // panel3
-            // 
-            this.panel3.Controls.Add(this.clearSearchBtn);
-			this.panel3.Controls.Add(this.searchTxtBox);
-			this.panel3.Controls.Add(this.searchFileBtn);
-			this.panel3.Dock = System.Windows.Forms.DockStyle.Top;
-			this.panel3.Location = new System.Drawing.Point(0, 0);
-			this.panel3.Name = "panel3";
-			this.panel3.Size = new System.Drawing.Size(1611, 61);
-			this.panel3.TabIndex = 0;
-			// 
-			// clearSearchBtn
-			// 
-			this.clearSearchBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.clearSearchBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
-			this.clearSearchBtn.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
-			this.clearSearchBtn.FlatAppearance.BorderSize = 0;
-			this.clearSearchBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.clearSearchBtn.Font = new System.Drawing.Font("Segoe UI", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
-			this.clearSearchBtn.ForeColor = System.Drawing.Color.White;
-			this.clearSearchBtn.Image = ((System.Drawing.Image)(FenviRix.Properties.Resources.Delete_40x));
-			this.clearSearchBtn.Location = new System.Drawing.Point(1568, 3);
-			this.clearSearchBtn.Name = "clearSearchBtn";
-			this.clearSearchBtn.Size = new System.Drawing.Size(40, 40);
-			this.clearSearchBtn.TabIndex = 12;
-			this.clearSearchBtn.UseVisualStyleBackColor = false;
-			this.clearSearchBtn.Click += new System.EventHandler(this.clearSearchBtn_Click);
-			// 
-			// searchTxtBox
-			// 
-			this.searchTxtBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-			this.searchTxtBox.BackColor = System.Drawing.Color.Black;
-			this.searchTxtBox.ForeColor = System.Drawing.Color.White;
-			this.searchTxtBox.Location = new System.Drawing.Point(3, 8);
-			this.searchTxtBox.MaxLength = 40;
-			this.searchTxtBox.Name = "searchTxtBox";
-			this.searchTxtBox.Size = new System.Drawing.Size(1439, 31);
-			this.searchTxtBox.TabIndex = 11;
-			this.searchTxtBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.searchTxtBox_KeyDown);
-			// 
-			// searchFileBtn
-			// 
-			this.searchFileBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.searchFileBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
-			this.searchFileBtn.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
-			this.searchFileBtn.FlatAppearance.BorderSize = 0;
-			this.searchFileBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.searchFileBtn.Font = new System.Drawing.Font("Segoe UI", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
-			this.searchFileBtn.ForeColor = System.Drawing.Color.White;
-			this.searchFileBtn.Location = new System.Drawing.Point(1448, 3);
-			this.searchFileBtn.Name = "searchFileBtn";
-			this.searchFileBtn.Size = new System.Drawing.Size(114, 40);
-			this.searchFileBtn.TabIndex = 10;
-			this.searchFileBtn.Text = "Αναζήτηση";
-			this.searchFileBtn.UseVisualStyleBackColor = false;
-			this.searchFileBtn.Click += new System.EventHandler(this.searchFileBtn_Click);
-			// 
-			// advertisementsPanel
-			// 
-			this.advertisementsPanel.Closed = true;
-			this.advertisementsPanel.InnerContainer = this.advertisementsPanelContainer;
-			this.advertisementsPanel.Location = new System.Drawing.Point(244, 104);
-			this.advertisementsPanel.Name = "advertisementsPanel";
-			this.advertisementsPanel.Size = new System.Drawing.Size(1617, 597);
-			this.advertisementsPanel.TabIndex = 4;
-			this.advertisementsPanel.Text = "Διαφημίσεις";
-			// 
-			// advertisementsPanelContainer
-			// 
-			this.advertisementsPanelContainer.Controls.Add(this.advertisementsGrid);
-			this.advertisementsPanelContainer.Controls.Add(this.panel1);
-            this.advertisementsPanelContainer.Location = new System.Drawing.Point(0, 0);
-			this.advertisementsPanelContainer.Name = "advertisementsPanelContainer";
-			this.advertisementsPanelContainer.Size = new System.Drawing.Size(1617, 597);
-			this.advertisementsPanelContainer.TabIndex = 0;
-			// 
-			// advertisementsGrid
-			// 
-			this.advertisementsGrid.AccessibleName = "Table";
-			this.advertisementsGrid.AllowEditing = false;
-			this.advertisementsGrid.AllowSorting = false;
-			this.advertisementsGrid.AutoGenerateColumns = false;
-			this.advertisementsGrid.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.Fill;
-			this.advertisementsGrid.BackColor = System.Drawing.Color.Black;
-			this.advertisementsGrid.CanApplyTheme = false;
-			gridColumn1.AllowEditing = false;
-			gridColumn1.AllowSorting = false;
-            gridColumn1.HeaderText = "TenantAdvertisementId";
-			gridColumn1.MappingName = "TenantAdvertisementId";
-			gridColumn1.ShowToolTip = true;
-            gridColumn1.Visible = false;
-			gridColumn1.Width = 100D;
-				gridColumn2.AllowEditing = false;
-			gridColumn2.AllowResizing = true;
-			gridColumn2.AllowSorting = false;
-			gridColumn2.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.Fill;
-			gridColumn2.CellStyle.TextColor = System.Drawing.Color.White;
-			gridColumn2.HeaderText = "Όνομα";
-			gridColumn2.MappingName = "Name";
-			gridColumn2.ShowToolTip = true;
-			gridColumn3.AllowEditing = false;
-			gridColumn3.AllowSorting = false;
-			gridColumn3.HeaderText = "Επανάληψη";
-			gridColumn3.MappingName = "RepeatAfterNumberOfSongs";
-			gridColumn3.ShowToolTip = true;
-			gridColumn3.Width = 110D;
-			gridColumn4.AllowEditing = false;
-			gridColumn4.AllowSorting = false;
-			gridColumn4.HeaderText = "Ενεργή";
-			gridColumn4.MappingName = "Enabled";
-			gridColumn4.ShowToolTip = true;
-			gridColumn4.Width = 80D;
-			gridColumn5.AllowEditing = false;
-			gridColumn5.AllowGrouping = false;
-			gridColumn5.AllowSorting = false;
-			gridBordersInfo7.Right = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Medium, System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(204))))));
-			gridColumn5.CellStyle.Borders = gridBordersInfo7;
-			gridColumn5.HeaderText = " ";
-			gridColumn5.MappingName = "Edit";
-			gridColumn5.NullDisplayText = "Επεξεργασία";
-			gridColumn5.ShowToolTip = true;
-			gridColumn5.Width = 40D;
-			gridColumn6.AllowEditing = false;
-			gridColumn6.AllowGrouping = false;
-			gridColumn6.AllowSorting = false;
-			gridColumn6.HeaderText = " ";
-			gridColumn6.MappingName = "Delete";
-			gridColumn6.NullDisplayText = "Διαγραφή";
-			gridColumn6.ShowToolTip = true;
-			gridColumn6.Width = 40D;
-			this.advertisementsGrid.Columns.Add(gridColumn1);
-			this.advertisementsGrid.Columns.Add(gridColumn2);
-			this.advertisementsGrid.Columns.Add(gridColumn3);
-            this.advertisementsGrid.Columns.Add(gridColumn4);
-			this.advertisementsGrid.Columns.Add(gridColumn5);
-			this.advertisementsGrid.Columns.Add(gridColumn6);
-			this.advertisementsGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.advertisementsGrid.Font = new System.Drawing.Font("Segoe UI", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
-			this.advertisementsGrid.ForeColor = System.Drawing.Color.White;
-			this.advertisementsGrid.Location = new System.Drawing.Point(0, 77);
-			this.advertisementsGrid.Name = "advertisementsGrid";
-			this.advertisementsGrid.NavigationMode = Syncfusion.WinForms.DataGrid.Enums.NavigationMode.Row;
-			this.advertisementsGrid.PreviewRowHeight = 35;
-			this.advertisementsGrid.RowHeight = 40;
-			this.advertisementsGrid.ShowToolTip = true;
-			this.advertisementsGrid.Size = new System.Drawing.Size(1617, 520);
-			this.advertisementsGrid.Style.Border3DStyle = System.Windows.Forms.Border3DStyle.Flat;
-			this.advertisementsGrid.Style.BorderColor = System.Drawing.Color.Black;
-			this.advertisementsGrid.Style.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.advertisementsGrid.Style.CellStyle.BackColor = System.Drawing.Color.Black;
-			gridBordersInfo8.Bottom = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			gridBordersInfo8.Left = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			gridBordersInfo8.Right = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Solid, System.Drawing.Color.FromArgb(((int)(((byte)(34)))), ((int)(((byte)(34)))), ((int)(((byte)(34))))), Syncfusion.WinForms.DataGrid.Styles.GridBorderWeight.Thin);
-			gridBordersInfo8.Top = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			this.advertisementsGrid.Style.CellStyle.Borders = gridBordersInfo8;
-			this.advertisementsGrid.Style.CellStyle.Font.Facename = "Segoe UI";
-			this.advertisementsGrid.Style.CellStyle.Font.Size = 11F;
-			this.advertisementsGrid.Style.CellStyle.TextColor = System.Drawing.Color.White;
-			this.advertisementsGrid.Style.CheckBoxStyle.CheckedBackColor = System.Drawing.Color.Transparent;
-			this.advertisementsGrid.Style.CheckBoxStyle.CheckedBorderColor = System.Drawing.Color.Transparent;
-			this.advertisementsGrid.Style.CurrentCellStyle.BackColor = System.Drawing.Color.Black;
-			this.advertisementsGrid.Style.CurrentCellStyle.BorderColor = System.Drawing.Color.Black;
-			this.advertisementsGrid.Style.CurrentCellStyle.TextColor = System.Drawing.Color.White;
-			this.advertisementsGrid.Style.HeaderStyle.BackColor = System.Drawing.Color.Black;
-			gridBordersInfo9.Bottom = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			gridBordersInfo9.Left = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			gridBordersInfo9.Right = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Solid, System.Drawing.Color.FromArgb(((int)(((byte)(34)))), ((int)(((byte)(34)))), ((int)(((byte)(34))))), Syncfusion.WinForms.DataGrid.Styles.GridBorderWeight.Thin);
-			gridBordersInfo9.Top = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			this.advertisementsGrid.Style.HeaderStyle.Borders = gridBordersInfo9;
-			this.advertisementsGrid.Style.HeaderStyle.FilterIconColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(29)))), ((int)(((byte)(29)))));
-			this.advertisementsGrid.Style.HeaderStyle.Font.Facename = "Segoe UI";
-			this.advertisementsGrid.Style.HeaderStyle.Font.Size = 11F;
-			this.advertisementsGrid.Style.HeaderStyle.HorizontalAlignment = System.Windows.Forms.HorizontalAlignment.Left;
-			this.advertisementsGrid.Style.HeaderStyle.HoverBackColor = System.Drawing.Color.Black;
-			this.advertisementsGrid.Style.HeaderStyle.HoverFilterIconColor = System.Drawing.Color.White;
-			this.advertisementsGrid.Style.HeaderStyle.HoverSortIconColor = System.Drawing.Color.White;
-			this.advertisementsGrid.Style.HeaderStyle.HoverTextColor = System.Drawing.Color.White;
-			this.advertisementsGrid.Style.HeaderStyle.PressedBackColor = System.Drawing.Color.Black;
-			this.advertisementsGrid.Style.HeaderStyle.PressedFilterIconColor = System.Drawing.Color.White;
-			this.advertisementsGrid.Style.HeaderStyle.PressedSortIconColor = System.Drawing.Color.White;
-			this.advertisementsGrid.Style.HeaderStyle.PressedTextColor = System.Drawing.Color.White;
-			this.advertisementsGrid.Style.HeaderStyle.SortIconColor = System.Drawing.Color.White;
-			this.advertisementsGrid.Style.HeaderStyle.TextColor = System.Drawing.Color.White;
-			this.advertisementsGrid.Style.PreviewRowStyle.BackColor = System.Drawing.Color.Black;
-			this.advertisementsGrid.Style.PreviewRowStyle.TextColor = System.Drawing.Color.White;
-			this.advertisementsGrid.Style.SelectionStyle.TextColor = System.Drawing.Color.White;
-			this.advertisementsGrid.Style.UnboundRowStyle.BackColor = System.Drawing.Color.Black;
-			gridBordersInfo10.Bottom = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			gridBordersInfo10.Left = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			gridBordersInfo10.Right = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			gridBordersInfo10.Top = new Syncfusion.WinForms.DataGrid.Styles.GridBorder(Syncfusion.WinForms.DataGrid.Styles.GridBorderStyle.Standard);
-			this.advertisementsGrid.Style.UnboundRowStyle.Borders = gridBordersInfo10;
-			this.advertisementsGrid.Style.UnboundRowStyle.TextColor = System.Drawing.Color.White;
-			this.advertisementsGrid.Style.VerticalScrollBar.ScrollBarBackColor = System.Drawing.Color.Black;
-			this.advertisementsGrid.TabIndex = 3;
-			this.advertisementsGrid.DrawCell += new Syncfusion.WinForms.DataGrid.Events.DrawCellEventHandler(this.advertisementsGrid_DrawCell);
-			this.advertisementsGrid.CellClick += new Syncfusion.WinForms.DataGrid.Events.CellClickEventHandler(this.advertisementsGrid_CellClick);
-			this.advertisementsGrid.CellButtonClick += new Syncfusion.WinForms.DataGrid.Events.CellButtonClickEventHandler(this.advertisementsGrid_CellButtonClick);
-			// 
-			// panel1
-			// 
-            this.panel1.Controls.Add(this.newAdvertisementBtn);
-			this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
-			this.panel1.Location = new System.Drawing.Point(0, 0);
-			this.panel1.Name = "panel1";
-			this.panel1.Size = new System.Drawing.Size(1617, 77);
-			this.panel1.TabIndex = 2;
-			// 
-			// newAdvertisementBtn
-			// 
-			this.newAdvertisementBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
-			this.newAdvertisementBtn.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
-			this.newAdvertisementBtn.FlatAppearance.BorderSize = 0;
-			this.newAdvertisementBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.newAdvertisementBtn.Font = new System.Drawing.Font("Segoe UI", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
-			this.newAdvertisementBtn.ForeColor = System.Drawing.Color.White;
-			this.newAdvertisementBtn.Image = ((System.Drawing.Image)(resources.GetObject("newAdvertisementBtn.Image")));
-			this.newAdvertisementBtn.Location = new System.Drawing.Point(3, 3);
-			this.newAdvertisementBtn.Name = "newAdvertisementBtn";
-			this.newAdvertisementBtn.Size = new System.Drawing.Size(36, 40);
-			this.newAdvertisementBtn.TabIndex = 14;
-			this.toolTip.SetToolTip(this.newAdvertisementBtn, "Δημιουργεί νέα διαφήμιση");
-			this.newAdvertisementBtn.UseVisualStyleBackColor = false;
-			this.newAdvertisementBtn.Click += new System.EventHandler(this.newAdvertisementBtn_Click);
-			// 
-			// playerPanel
-			// 
-            this.playerPanel.Closed = true;
-            this.playerPanel.FloatingLocation = new System.Drawing.Point(1487, 672);
-            this.playerPanel.InnerContainer = this.playerPanelContainer;
-			this.playerPanel.Location = new System.Drawing.Point(244, 104);
-			this.playerPanel.Name = "playerPanel";
-			this.playerPanel.Size = new System.Drawing.Size(1631, 583);
-			this.playerPanel.TabIndex = 4;
-			this.playerPanel.Text = "Παίζει Τώρα";
-			// 
-			// playerPanelContainer
-			// 
-			this.playerPanelContainer.Controls.Add(this.playerSplitContainer);
-			this.playerPanelContainer.Location = new System.Drawing.Point(0, 0);
-			this.playerPanelContainer.Name = "playerPanelContainer";
-			this.playerPanelContainer.Size = new System.Drawing.Size(1631, 583);
-			this.playerPanelContainer.TabIndex = 0;
-			// 
-			// playerSplitContainer
-			// 
-			this.playerSplitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.playerSplitContainer.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
-			this.playerSplitContainer.IsSplitterFixed = true;
-			this.playerSplitContainer.Location = new System.Drawing.Point(0, 0);
-			this.playerSplitContainer.Name = "playerSplitContainer";
-			this.playerSplitContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
-			// 
-			// playerSplitContainer.Panel1
-			// 
-			this.playerSplitContainer.Panel1.Controls.Add(this.playerControlsSplitContainer);
-			// 
-			// playerSplitContainer.Panel2
-			// 
-			this.playerSplitContainer.Panel2.Controls.Add(this.playerTracksGrid);
-			this.playerSplitContainer.Size = new System.Drawing.Size(1631, 583);
-			this.playerSplitContainer.SplitterDistance = 170;
-			this.playerSplitContainer.TabIndex = 0;
-			// 
-			// playerControlsSplitContainer
-			// 
-			this.playerControlsSplitContainer.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(64)))), ((int)(((byte)(52)))));
-			this.playerControlsSplitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.playerControlsSplitContainer.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
-			this.playerControlsSplitContainer.Location = new System.Drawing.Point(0, 0);
-			this.playerControlsSplitContainer.Name = "playerControlsSplitContainer";
-			// 
-			// playerControlsSplitContainer.Panel1
-			// 
-			this.playerControlsSplitContainer.Panel1.Controls.Add(this.playerControlsPanel);
-			// 
-			// playerControlsSplitContainer.Panel2
-			// 
-			this.playerControlsSplitContainer.Panel2.Controls.Add(this.playerInfoPanel);
-			this.playerControlsSplitContainer.Size = new System.Drawing.Size(1631, 170);
-			this.playerControlsSplitContainer.SplitterDistance = 332;
-			this.playerControlsSplitContainer.TabIndex = 0;
-			// 
-			// playerControlsPanel
-			// 
-			this.playerControlsPanel.Controls.Add(this.previousBtn);
-			this.playerControlsPanel.Controls.Add(this.nextBtn);
-			this.playerControlsPanel.Controls.Add(this.toggleMuteBtn);
-			this.playerControlsPanel.Controls.Add(this.volumeTrackBar);
-			this.playerControlsPanel.Controls.Add(this.stopBtn);
-			this.playerControlsPanel.Controls.Add(this.pauseBtn);
-			this.playerControlsPanel.Controls.Add(this.playBtn);
-			this.playerControlsPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.playerControlsPanel.Location = new System.Drawing.Point(0, 0);
-			this.playerControlsPanel.Name = "playerControlsPanel";
-			this.playerControlsPanel.Padding = new System.Windows.Forms.Padding(9, 10, 9, 10);
-			this.playerControlsPanel.Size = new System.Drawing.Size(332, 170);
-			this.playerControlsPanel.TabIndex = 0;
-			// 
-			// previousBtn
-			// 
-			this.previousBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(64)))), ((int)(((byte)(52)))));
-			this.previousBtn.FlatAppearance.BorderColor = System.Drawing.Color.White;
-			this.previousBtn.FlatAppearance.BorderSize = 2;
-			this.previousBtn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(142)))), ((int)(((byte)(83)))), ((int)(((byte)(68)))));
-			this.previousBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.previousBtn.Font = new System.Drawing.Font("Segoe UI", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
-			this.previousBtn.ForeColor = System.Drawing.Color.White;
-			this.previousBtn.Image = ((System.Drawing.Image)(resources.GetObject("previousBtn.Image")));
-			this.previousBtn.Location = new System.Drawing.Point(42, 30);
-			this.previousBtn.Name = "previousBtn";
-			this.previousBtn.Size = new System.Drawing.Size(45, 50);
-			this.previousBtn.TabIndex = 21;
-			this.previousBtn.TabStop = false;
-			this.toolTip.SetToolTip(this.previousBtn, "Προηγούμενο τραγούδι");
-			this.previousBtn.UseVisualStyleBackColor = false;
-			this.previousBtn.Click += new System.EventHandler(this.previousBtn_Click);
-			// 
-			// nextBtn
-			// 
-			this.nextBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(64)))), ((int)(((byte)(52)))));
-			this.nextBtn.FlatAppearance.BorderColor = System.Drawing.Color.White;
-			this.nextBtn.FlatAppearance.BorderSize = 2;
-			this.nextBtn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(142)))), ((int)(((byte)(83)))), ((int)(((byte)(68)))));
-			this.nextBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.nextBtn.Font = new System.Drawing.Font("Segoe UI", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
-			this.nextBtn.ForeColor = System.Drawing.Color.White;
-			this.nextBtn.Image = ((System.Drawing.Image)(resources.GetObject("nextBtn.Image")));
-			this.nextBtn.Location = new System.Drawing.Point(228, 30);
-			this.nextBtn.Name = "nextBtn";
-			this.nextBtn.Size = new System.Drawing.Size(45, 50);
-			this.nextBtn.TabIndex = 20;
-			this.nextBtn.TabStop = false;
-			this.toolTip.SetToolTip(this.nextBtn, "Επόμενο τραγούδι");
-			this.nextBtn.UseVisualStyleBackColor = false;
-			this.nextBtn.Click += new System.EventHandler(this.nextBtn_Click);
-			// 
-			// toggleMuteBtn
-			// 
-			this.toggleMuteBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.toggleMuteBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(64)))), ((int)(((byte)(52)))));
-			this.toggleMuteBtn.FlatAppearance.BorderSize = 0;
-			this.toggleMuteBtn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(142)))), ((int)(((byte)(83)))), ((int)(((byte)(68)))));
-			this.toggleMuteBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.toggleMuteBtn.Font = new System.Drawing.Font("Segoe UI", 11.25F);
-			this.toggleMuteBtn.ForeColor = System.Drawing.Color.White;
-			this.toggleMuteBtn.Image = ((System.Drawing.Image)(resources.GetObject("toggleMuteBtn.Image")));
-			this.toggleMuteBtn.Location = new System.Drawing.Point(292, 134);
-			this.toggleMuteBtn.Name = "toggleMuteBtn";
-			this.toggleMuteBtn.Size = new System.Drawing.Size(23, 25);
-			this.toggleMuteBtn.TabIndex = 19;
-			this.toggleMuteBtn.Tag = "Unmute";
-			this.toggleMuteBtn.UseVisualStyleBackColor = false;
-			this.toggleMuteBtn.Click += new System.EventHandler(this.toggleMuteBtn_Click);
-			// 
-			// volumeTrackBar
-			// 
-			this.volumeTrackBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-			this.volumeTrackBar.AutoSize = false;
-			this.volumeTrackBar.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(45)))), ((int)(((byte)(45)))));
-			this.volumeTrackBar.BeforeTouchSize = new System.Drawing.Size(1176, 20);
-			this.volumeTrackBar.CanApplyTheme = false;
-			this.volumeTrackBar.CanOverrideStyle = true;
-			this.volumeTrackBar.ChannelHeight = 7;
-			this.volumeTrackBar.DecreaseButtonSize = new System.Drawing.Size(21, 21);
-			this.volumeTrackBar.EnableTouchMode = true;
-			this.volumeTrackBar.IncreaseButtonSize = new System.Drawing.Size(0, 0);
-			this.volumeTrackBar.LargeChange = 15;
-			this.volumeTrackBar.Location = new System.Drawing.Point(42, 137);
-			this.volumeTrackBar.Name = "volumeTrackBar";
-			this.volumeTrackBar.ShowButtons = false;
-			this.volumeTrackBar.ShowFocusRect = false;
-			this.volumeTrackBar.Size = new System.Drawing.Size(234, 25);
-			this.volumeTrackBar.SliderSize = new System.Drawing.Size(4, 14);
-			this.volumeTrackBar.Style = Syncfusion.Windows.Forms.Tools.TrackBarEx.Theme.Office2016Black;
-			this.volumeTrackBar.TabIndex = 18;
-			this.volumeTrackBar.TabStop = false;
-			this.volumeTrackBar.Text = "trackBarEx1";
-			this.volumeTrackBar.ThemeName = "Office2016Black";
-			this.volumeTrackBar.ThemeStyle.BackColor = System.Drawing.Color.Black;
-			this.volumeTrackBar.ThemeStyle.ShowDivider = true;
-			this.volumeTrackBar.ThemeStyle.TrackBarColor = System.Drawing.Color.Gray;
-			this.volumeTrackBar.TimerInterval = 100;
-			this.volumeTrackBar.TrackBarGradientEnd = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
-			this.volumeTrackBar.TrackBarGradientStart = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
-			this.volumeTrackBar.Value = 50;
-			this.volumeTrackBar.ValueChanged += new System.EventHandler(this.volumeTrackBar_ValueChanged);
-			this.volumeTrackBar.MouseDown += new System.Windows.Forms.MouseEventHandler(this.volumeTrackBar_MouseDown);
-			// 
-			// stopBtn
-			// 
-			this.stopBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(64)))), ((int)(((byte)(52)))));
-			this.stopBtn.FlatAppearance.BorderColor = System.Drawing.Color.White;
-			this.stopBtn.FlatAppearance.BorderSize = 2;
-			this.stopBtn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(142)))), ((int)(((byte)(83)))), ((int)(((byte)(68)))));
-			this.stopBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.stopBtn.Font = new System.Drawing.Font("Segoe UI", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
-			this.stopBtn.ForeColor = System.Drawing.Color.White;
-			this.stopBtn.Image = ((System.Drawing.Image)(resources.GetObject("stopBtn.Image")));
-			this.stopBtn.Location = new System.Drawing.Point(165, 30);
-			this.stopBtn.Name = "stopBtn";
-			this.stopBtn.Size = new System.Drawing.Size(45, 50);
-			this.stopBtn.TabIndex = 16;
-			this.stopBtn.TabStop = false;
-			this.toolTip.SetToolTip(this.stopBtn, "Stop");
-			this.stopBtn.UseVisualStyleBackColor = false;
-			this.stopBtn.Click += new System.EventHandler(this.stopBtn_Click);
-			// 
-			// pauseBtn
-			// 
-			this.pauseBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(64)))), ((int)(((byte)(52)))));
-			this.pauseBtn.FlatAppearance.BorderColor = System.Drawing.Color.White;
-			this.pauseBtn.FlatAppearance.BorderSize = 2;
-			this.pauseBtn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(142)))), ((int)(((byte)(83)))), ((int)(((byte)(68)))));
-			this.pauseBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.pauseBtn.Font = new System.Drawing.Font("Segoe UI", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
-			this.pauseBtn.ForeColor = System.Drawing.Color.White;
-			this.pauseBtn.Image = ((System.Drawing.Image)(resources.GetObject("pauseBtn.Image")));
-			this.pauseBtn.Location = new System.Drawing.Point(313, 30);
-			this.pauseBtn.Name = "pauseBtn";
-			this.pauseBtn.Size = new System.Drawing.Size(45, 50);
-			this.pauseBtn.TabIndex = 15;
-			this.pauseBtn.TabStop = false;
-			this.pauseBtn.UseVisualStyleBackColor = false;
-			this.pauseBtn.Visible = false;
-			this.pauseBtn.Click += new System.EventHandler(this.pauseBtn_Click);
-			// 
-			// playBtn
-			// 
-			this.playBtn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(64)))), ((int)(((byte)(52)))));
-			this.playBtn.FlatAppearance.BorderColor = System.Drawing.Color.White;
-			this.playBtn.FlatAppearance.BorderSize = 2;
-			this.playBtn.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(142)))), ((int)(((byte)(83)))), ((int)(((byte)(68)))));
-			this.playBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.playBtn.Font = new System.Drawing.Font("Segoe UI", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
-			this.playBtn.ForeColor = System.Drawing.Color.White;
-			this.playBtn.Image = ((System.Drawing.Image)(resources.GetObject("playBtn.Image")));
-			this.playBtn.Location = new System.Drawing.Point(104, 30);
-			this.playBtn.Name = "playBtn";
-			this.playBtn.Size = new System.Drawing.Size(45, 50);
-			this.playBtn.TabIndex = 14;
-			this.playBtn.TabStop = false;
-			this.playBtn.Tag = "Play";
-			this.toolTip.SetToolTip(this.playBtn, "Play/Pause");
-			this.playBtn.UseVisualStyleBackColor = false;
-			this.playBtn.Click += new System.EventHandler(this.playBtn_Click);
-			// 
-			// playerInfoPanel
-			// 
-			this.playerInfoPanel.Controls.Add(this.audioProgressLbl);
-			this.playerInfoPanel.Controls.Add(this.audioGenreLbl);
-			this.playerInfoPanel.Controls.Add(this.audioArtistsLbl);
-			this.playerInfoPanel.Controls.Add(this.audioTitleLbl);
-			this.playerInfoPanel.Controls.Add(this.audioProgressTrackBar);
-			this.playerInfoPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.playerInfoPanel.Location = new System.Drawing.Point(0, 0);
-			this.playerInfoPanel.Name = "playerInfoPanel";
-			this.playerInfoPanel.Padding = new System.Windows.Forms.Padding(9, 10, 9, 10);
-			this.playerInfoPanel.Size = new System.Drawing.Size(1295, 170);
-			this.playerInfoPanel.TabIndex = 0;
-			// 
-			// audioProgressLbl
-			// 
-			this.audioProgressLbl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-			this.audioProgressLbl.Font = new System.Drawing.Font("Segoe UI", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
-			this.audioProgressLbl.ForeColor = System.Drawing.Color.White;
-			this.audioProgressLbl.Location = new System.Drawing.Point(559, 89);
-			this.audioProgressLbl.Name = "audioProgressLbl";
-			this.audioProgressLbl.Size = new System.Drawing.Size(724, 29);
-			this.audioProgressLbl.TabIndex = 21;
-			this.audioProgressLbl.Text = "<Audio Progress>";
-			// 
-			// audioGenreLbl
-			// 
-			this.audioGenreLbl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-			this.audioGenreLbl.Font = new System.Drawing.Font("Segoe UI", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
-			this.audioGenreLbl.ForeColor = System.Drawing.Color.White;
-			this.audioGenreLbl.Location = new System.Drawing.Point(13, 89);
-			this.audioGenreLbl.Name = "audioGenreLbl";
-			this.audioGenreLbl.Size = new System.Drawing.Size(628, 29);
-			this.audioGenreLbl.TabIndex = 20;
-			this.audioGenreLbl.Text = "<Audio Genre>";
-			// 
-			// audioArtistsLbl
-			// 
-			this.audioArtistsLbl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-			this.audioArtistsLbl.Font = new System.Drawing.Font("Segoe UI", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
-			this.audioArtistsLbl.ForeColor = System.Drawing.Color.White;
-			this.audioArtistsLbl.Location = new System.Drawing.Point(12, 51);
-			this.audioArtistsLbl.Name = "audioArtistsLbl";
-			this.audioArtistsLbl.Size = new System.Drawing.Size(1271, 29);
-			this.audioArtistsLbl.TabIndex = 19;
-			this.audioArtistsLbl.Text = "<Audio Artists>";
-			// 
-			// audioTitleLbl
-			// 
-			this.audioTitleLbl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-			this.audioTitleLbl.Font = new System.Drawing.Font("Segoe UI Semibold", 10.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
-			this.audioTitleLbl.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(171)))), ((int)(((byte)(140)))), ((int)(((byte)(228)))));
-			this.audioTitleLbl.Location = new System.Drawing.Point(12, 13);
-			this.audioTitleLbl.Name = "audioTitleLbl";
-			this.audioTitleLbl.Size = new System.Drawing.Size(1271, 29);
-			this.audioTitleLbl.TabIndex = 18;
-			this.audioTitleLbl.Text = "<Audio Title>";
-			// 
-			// audioProgressTrackBar
-			// 
-			this.audioProgressTrackBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-			this.audioProgressTrackBar.AutoSize = false;
-			this.audioProgressTrackBar.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(45)))), ((int)(((byte)(45)))), ((int)(((byte)(45)))));
-			this.audioProgressTrackBar.BeforeTouchSize = new System.Drawing.Size(1271, 25);
-			this.audioProgressTrackBar.CanApplyTheme = false;
-			this.audioProgressTrackBar.CanOverrideStyle = true;
-			this.audioProgressTrackBar.ChannelHeight = 6;
-			this.audioProgressTrackBar.DecreaseButtonSize = new System.Drawing.Size(0, 0);
-			this.audioProgressTrackBar.IncreaseButtonSize = new System.Drawing.Size(0, 0);
-			this.audioProgressTrackBar.LargeChange = 30;
-			this.audioProgressTrackBar.Location = new System.Drawing.Point(12, 134);
-			this.audioProgressTrackBar.Name = "audioProgressTrackBar";
-			this.audioProgressTrackBar.ShowButtons = false;
-			this.audioProgressTrackBar.ShowFocusRect = false;
-			this.audioProgressTrackBar.Size = new System.Drawing.Size(1271, 25);
-			this.audioProgressTrackBar.SliderSize = new System.Drawing.Size(4, 14);
-			this.audioProgressTrackBar.Style = Syncfusion.Windows.Forms.Tools.TrackBarEx.Theme.Office2016Black;
-			this.audioProgressTrackBar.TabIndex = 17;
-			this.audioProgressTrackBar.TabStop = false;
-			this.audioProgressTrackBar.Text = "trackBarEx1";
-			this.audioProgressTrackBar.ThemeName = "Office2016Black";
-			this.audioProgressTrackBar.ThemeStyle.BackColor = System.Drawing.Color.Black;
-			this.audioProgressTrackBar.ThemeStyle.ShowDivider = true;
-			this.audioProgressTrackBar.ThemeStyle.TrackBarColor = System.Drawing.Color.Gray;
-			this.audioProgressTrackBar.TimerInterval = 100;
-			this.audioProgressTrackBar.TrackBarGradientEnd = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
-			this.audioProgressTrackBar.TrackBarGradientStart = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
-			this.audioProgressTrackBar.Value = 1;
-			this.audioProgressTrackBar.ValueChanged += new System.EventHandler(this.progressTrackBar_ValueChanged);
-			this.audioProgressTrackBar.Scroll += new System.EventHandler(this.audioProgressTrackBar_Scroll);
-			this.audioProgressTrackBar.MouseDown += new System.Windows.Forms.MouseEventHandler(this.audioProgressTrackBar_MouseDown);
-			// 
-			// playerTracksGrid
-			// 
-			this.playerTracksGrid.AccessibleName = "Table";
-			this.playerTracksGrid.AllowEditing = false;
-			this.playerTracksGrid.AllowSorting = false;
-			this.playerTracksGrid.AutoGenerateColumns = false;
-			this.playerTracksGrid.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.Fill;
-			this.playerTracksGrid.BackColor = System.Drawing.Color.Black;
-			this.playerTracksGrid.CanApplyTheme = false;
+            this.searchGrid.AccessibleName = "Table";
+            this.searchGrid.AllowEditing = false;
+            this.searchGrid.AllowSorting = false;
+            this.searchGrid.AutoGenerateColumns = false;
+            this.searchGrid.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.Fill;
+            this.searchGrid.BackColor = System.Drawing.Color.Black;
+            this.searchGrid.CanApplyTheme = false;
+            this.InitializeComponentPart2();
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart4();
+            this.InitializeComponentPart5();
+            this.InitializeComponentPart6();
+
         }
     }
 }
