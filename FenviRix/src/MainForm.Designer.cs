@@ -9,8 +9,8 @@ namespace FenviRix
     public partial class MainForm : SfForm
     {
         /// <summary>
-        /// Builds the dark main window; setup continues in InitializeComponentPart2 through Part6,
-        /// in order.
+        /// Creates every control, the dark colour scheme, the navigation bar and the panel manager's
+        /// dock layout, then builds the panels and finishes the layout through the calls below, in order.
         /// </summary>
         private void InitializeComponent()
         {
@@ -712,11 +712,11 @@ namespace FenviRix
             this.searchGrid.AutoSizeColumnsMode = Syncfusion.WinForms.DataGrid.Enums.AutoSizeColumnsMode.Fill;
             this.searchGrid.BackColor = System.Drawing.Color.Black;
             this.searchGrid.CanApplyTheme = false;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
+            this.InitializeSearchAdvertisementsAndPlayerPanels();
+            this.InitializePlayerGridSettingsAndGenresPanels();
+            this.InitializeGenresLoadingAndPlaylistsPanels();
+            this.InitializePlaylistsAndSchedulesPanels();
+            this.InitializeModeBarAndFinishLayout();
 
         }
     }

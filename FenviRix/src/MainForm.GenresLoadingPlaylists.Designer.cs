@@ -24,8 +24,8 @@ namespace FenviRix
     // Κύριο Παράθυρο
     public partial class MainForm : SfForm
     {
-        // Αρχικοποίηση στοιχείων φόρμας (μέρος 4)
-        private void InitializeComponentPart4()
+        // Αρχικοποίηση στοιχείων φόρμας
+        private void InitializeGenresLoadingAndPlaylistsPanels()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             Syncfusion.Windows.Forms.Tools.TreeNodeAdv node0 = new Syncfusion.Windows.Forms.Tools.TreeNodeAdv();

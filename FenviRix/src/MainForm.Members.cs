@@ -14,7 +14,7 @@ namespace FenviRix
         /// <summary>
         /// Creates the audio player with the saved fade durations (its playback errors go to
         /// PlaybackErrorOccured, which plays the standby library through this form), then builds
-        /// the window (InitializeComponent runs InitializeComponentPart2 to Part6 in order).
+        /// the window.
         /// </summary>
         public MainForm()
         {

@@ -5,7 +5,7 @@ namespace FenviRix
 {
   public partial class MainForm : Syncfusion.WinForms.Controls.SfForm
   {
-    private void InitializeComponentPart6()
+    private void InitializeModeBarAndFinishLayout()
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
       Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo gridBordersInfo4 = new Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo();

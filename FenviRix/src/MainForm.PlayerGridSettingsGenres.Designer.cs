@@ -28,7 +28,7 @@ namespace FenviRix
         /// sets the grid's column order. Both fade inputs take whole seconds from 0 to 20, since
         /// Minimum keeps its default.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializePlayerGridSettingsAndGenresPanels()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             Syncfusion.WinForms.DataGrid.GridImageColumn gridImageColumn10 = new Syncfusion.WinForms.DataGrid.GridImageColumn();

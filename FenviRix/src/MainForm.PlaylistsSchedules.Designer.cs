@@ -7,7 +7,7 @@ namespace FenviRix
     {
 
 
-        private void InitializeComponentPart5()
+        private void InitializePlaylistsAndSchedulesPanels()
         {
             Syncfusion.Windows.Forms.Tools.TreeNodeAdvStyleInfo treeNodeAdvStyleInfo25 = new Syncfusion.Windows.Forms.Tools.TreeNodeAdvStyleInfo();
             Syncfusion.Windows.Forms.Tools.TreeNodePrimitive treeNodePrimitive169 = new Syncfusion.Windows.Forms.Tools.TreeNodePrimitive();

@@ -1,6 +1,6 @@
 namespace FenviRix {
     public partial class MainForm : Syncfusion.WinForms.Controls.SfForm {
-        private void InitializeComponentPart2() {
+        private void InitializeSearchAdvertisementsAndPlayerPanels() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             Syncfusion.WinForms.DataGrid.GridImageColumn searchGridEditNameColumn = new Syncfusion.WinForms.DataGrid.GridImageColumn();
             Syncfusion.WinForms.DataGrid.GridTextColumn searchGridTitleNameColumn = new Syncfusion.WinForms.DataGrid.GridTextColumn();
