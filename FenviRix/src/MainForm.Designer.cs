@@ -32,7 +32,7 @@ namespace FenviRix
             this.uiPanel5Container = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
             this.uiPanel6 = new Janus.Windows.UI.Dock.UIPanel();
             this.uiPanel6Container = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
-            this.nagivationLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
+            this.navigationLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.navigationTab = new Syncfusion.Windows.Forms.Tools.TabControlAdv();
             this.playerNavigationTab = new Syncfusion.Windows.Forms.Tools.TabPageAdv();
             this.genresNavigationTab = new Syncfusion.Windows.Forms.Tools.TabPageAdv();
@@ -173,7 +173,7 @@ namespace FenviRix
             this.uiPanel5.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.uiPanel6)).BeginInit();
             this.uiPanel6.SuspendLayout();
-            this.nagivationLayoutPanel.SuspendLayout();
+            this.navigationLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.navigationTab)).BeginInit();
             this.navigationTab.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.panelManager)).BeginInit();
@@ -405,22 +405,22 @@ namespace FenviRix
             this.uiPanel6Container.Size = new System.Drawing.Size(196, 520);
             this.uiPanel6Container.TabIndex = 0;
             // 
-            // nagivationLayoutPanel
+            // navigationLayoutPanel
             // 
-            this.nagivationLayoutPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(43)))), ((int)(((byte)(43)))));
-            this.nagivationLayoutPanel.ColumnCount = 1;
-            this.nagivationLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.nagivationLayoutPanel.Controls.Add(this.navigationTab, 0, 1);
-            this.nagivationLayoutPanel.Controls.Add(this.navigationToggleBtn, 0, 0);
-            this.nagivationLayoutPanel.Dock = System.Windows.Forms.DockStyle.Left;
-            this.nagivationLayoutPanel.Location = new System.Drawing.Point(2, 2);
-            this.nagivationLayoutPanel.Margin = new System.Windows.Forms.Padding(0);
-            this.nagivationLayoutPanel.Name = "nagivationLayoutPanel";
-            this.nagivationLayoutPanel.RowCount = 2;
-            this.nagivationLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
-            this.nagivationLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.nagivationLayoutPanel.Size = new System.Drawing.Size(222, 633);
-            this.nagivationLayoutPanel.TabIndex = 6;
+            this.navigationLayoutPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(43)))), ((int)(((byte)(43)))));
+            this.navigationLayoutPanel.ColumnCount = 1;
+            this.navigationLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.navigationLayoutPanel.Controls.Add(this.navigationTab, 0, 1);
+            this.navigationLayoutPanel.Controls.Add(this.navigationToggleBtn, 0, 0);
+            this.navigationLayoutPanel.Dock = System.Windows.Forms.DockStyle.Left;
+            this.navigationLayoutPanel.Location = new System.Drawing.Point(2, 2);
+            this.navigationLayoutPanel.Margin = new System.Windows.Forms.Padding(0);
+            this.navigationLayoutPanel.Name = "navigationLayoutPanel";
+            this.navigationLayoutPanel.RowCount = 2;
+            this.navigationLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+            this.navigationLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.navigationLayoutPanel.Size = new System.Drawing.Size(222, 633);
+            this.navigationLayoutPanel.TabIndex = 6;
             // 
             // navigationTab
             // 

@@ -273,7 +273,7 @@ namespace FenviRix
         {
             bool fold = this.navigationTab.Visible;
             this.navigationTab.Visible = !fold;
-            this.nagivationLayoutPanel.Width = fold ? this.navigationToggleBtn.Width : Settings.Default.NavigationPanelWidth;
+            this.navigationLayoutPanel.Width = fold ? this.navigationToggleBtn.Width : Settings.Default.NavigationPanelWidth;
         }
         #endregion
 

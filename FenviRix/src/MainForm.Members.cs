@@ -186,7 +186,7 @@ namespace FenviRix
         private Janus.Windows.UI.Dock.UIPanel loadingPanel;
         private System.Windows.Forms.Panel loadingPanel2;
         private Janus.Windows.UI.Dock.UIPanelInnerContainer loadingPanelContainer;
-        private System.Windows.Forms.TableLayoutPanel nagivationLayoutPanel;
+        private System.Windows.Forms.TableLayoutPanel navigationLayoutPanel;
         private System.Windows.Forms.Button navigationToggleBtn;
         private System.Windows.Forms.Button newAdvertisementBtn;
         private System.Windows.Forms.Button newPlaylistBtn;

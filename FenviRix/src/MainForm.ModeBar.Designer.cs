@@ -145,8 +145,8 @@ namespace FenviRix
       // playerControlsWorker
       // 
       this.playerControlsWorker.WorkerReportsProgress = true;
-      this.playerControlsWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.PlayerControlsWorker_DoWork);
-      this.playerControlsWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.PlayerControlsWorker_ProgressChanged);
+      this.playerControlsWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.playerControlsWorker_DoWork);
+      this.playerControlsWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.playerControlsWorker_ProgressChanged);
       // 
       // asdfasdfToolStripMenuItem
       // 
@@ -158,7 +158,7 @@ namespace FenviRix
       // 
       this.onlineStandbyLibraryWorker.WorkerReportsProgress = true;
       this.onlineStandbyLibraryWorker.WorkerSupportsCancellation = true;
-      this.onlineStandbyLibraryWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.onlineStandbyWorker_DoWork);
+      this.onlineStandbyLibraryWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.onlineStandbyLibraryWorker_DoWork);
       // 
       // homePicBox
       // 
@@ -363,7 +363,7 @@ namespace FenviRix
       this.Controls.Add(this.searchPanel);
       this.Controls.Add(this.playerModePanel);
       this.Controls.Add(this.infoPanel);
-      this.Controls.Add(this.nagivationLayoutPanel);
+      this.Controls.Add(this.navigationLayoutPanel);
       this.DoubleBuffered = true;
       this.Font = new System.Drawing.Font("Segoe UI", 10.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
       this.ForeColor = System.Drawing.Color.White;
@@ -403,7 +403,7 @@ namespace FenviRix
       this.uiPanel5.ResumeLayout(false);
       ((System.ComponentModel.ISupportInitialize)(this.uiPanel6)).EndInit();
       this.uiPanel6.ResumeLayout(false);
-      this.nagivationLayoutPanel.ResumeLayout(false);
+      this.navigationLayoutPanel.ResumeLayout(false);
       ((System.ComponentModel.ISupportInitialize)(this.navigationTab)).EndInit();
       this.navigationTab.ResumeLayout(false);
       ((System.ComponentModel.ISupportInitialize)(this.panelManager)).EndInit();

@@ -77,7 +77,7 @@ namespace FenviRix
             }
         }
 
-        private void progressTrackBar_ValueChanged(object sender, EventArgs e)
+        private void audioProgressTrackBar_ValueChanged(object sender, EventArgs e)
         {
             try
             {
@@ -159,7 +159,7 @@ namespace FenviRix
             toggleMuteBtn.Image = Properties.Resources.Unmute24x;
         }
 
-        private void PlayerControlsWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        private void playerControlsWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             try
             {
@@ -179,7 +179,7 @@ namespace FenviRix
             }
         }
 
-        private void PlayerControlsWorker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
+        private void playerControlsWorker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
             try
             {
@@ -261,7 +261,7 @@ namespace FenviRix
             try
             {
                 // Same proportional mapping as for the volume bar: X = 100 on a 400 pixel bar for
-                // a 240 second track gives 60 seconds. The clamp in progressTrackBar_ValueChanged
+                // a 240 second track gives 60 seconds. The clamp in audioProgressTrackBar_ValueChanged
                 // runs during this assignment, so the seek uses the clamped Value, not the raw
                 // click position.
                 double p = (double)e.X / audioProgressTrackBar.Width * (audioProgressTrackBar.Maximum - audioProgressTrackBar.Minimum);
@@ -621,7 +621,7 @@ namespace FenviRix
 
         private static System.Data.DataTable ShuffleTracks(System.Data.DataTable dt)
         {
-            System.Data.DataTable notShuffled = dt.Clone();
+            System.Data.DataTable shuffled = dt.Clone();
 
             try
             {
@@ -633,23 +633,23 @@ namespace FenviRix
                 while (dtClone.Rows.Count > 2)
                 {
                     int randomIndex = random.Next(dtClone.Rows.Count);
-                    notShuffled.ImportRow(dtClone.Rows[randomIndex]);
+                    shuffled.ImportRow(dtClone.Rows[randomIndex]);
                     dtClone.Rows[randomIndex].Delete();   // Note: Don't use RemoveAt
                     dtClone.AcceptChanges();
                 }
 
                 // the last 2 rows:
-                notShuffled.ImportRow(dtClone.Rows[0]);
-                notShuffled.ImportRow(dtClone.Rows[1]);
+                shuffled.ImportRow(dtClone.Rows[0]);
+                shuffled.ImportRow(dtClone.Rows[1]);
 
-                return notShuffled;
+                return shuffled;
             }
             catch (Exception ex)
             {
                 ExceptionHandler.RecordException(ex);
             }
 
-            return notShuffled;
+            return shuffled;
         }
 
         /// <summary>
@@ -694,10 +694,10 @@ namespace FenviRix
                 WebApiCaller webApiCaller = new WebApiCaller(Globals.Application.WebApiUrl);
                 // After the await, execution resumes on the UI thread, so the grid can be bound
                 // directly.
-                AdvertisementDTO[] adsTable = await webApiCaller.GetAdvertisementsAsync(TenantData.TenantId);
+                AdvertisementDTO[] advertisements = await webApiCaller.GetAdvertisementsAsync(TenantData.TenantId);
 
                 Cursor.Current = Cursors.WaitCursor;
-                advertisementsGrid.DataSource = adsTable;
+                advertisementsGrid.DataSource = advertisements;
             }
             catch (Exception ex)
             {

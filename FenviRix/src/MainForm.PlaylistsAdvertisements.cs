@@ -740,7 +740,7 @@ namespace FenviRix
         /// is empty and marks it "Downloaded". The data set is written to the library XML file when
         /// the run ends, when it is cancelled or when it fails, so progress made so far is kept.
         /// </summary>
-        private void onlineStandbyWorker_DoWork(object sender, DoWorkEventArgs e)
+        private void onlineStandbyLibraryWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -753,7 +753,7 @@ namespace FenviRix
                     Directory.CreateDirectory(Path.GetDirectoryName(Globals.Application.OnlineStandbyLibraryXmlFile));
                 }
 
-                foreach (OnlineStandbyDataSet.OfflineTrackRow c in onlineStandbyDataSet.OfflineTrack.Rows)
+                foreach (OnlineStandbyDataSet.OfflineTrackRow trackRow in onlineStandbyDataSet.OfflineTrack.Rows)
                 {
                     // Cancellation is checked once per track, before its download starts. A
                     // download that is already in progress runs to the end before the worker
@@ -771,13 +771,13 @@ namespace FenviRix
 
                     // Only rows with an empty status are fetched. Rows marked "Downloaded" are
                     // skipped, so a run that is restarted continues where it stopped.
-                    if (c.DownloadStatus == "")
+                    if (trackRow.DownloadStatus == "")
                     {
                         string tracksFolder = Properties.Settings.Default.DropBoxTracksFolder.ToString();
                         // Builds the path of the track in cloud storage. For example, folder
                         // "Tracks" and TrackId 42 give "/Tracks/42"; with an empty folder setting
                         // it is "/42". The ".mp3" extension is added at the call.
-                        string trackName = ((tracksFolder != "") ? ("/" + tracksFolder) : "") + "/" + c.TrackId.ToString();
+                        string trackName = ((tracksFolder != "") ? ("/" + tracksFolder) : "") + "/" + trackRow.TrackId.ToString();
                         string link = "";
                         if (RuntimeParams.IsLocal)
                         {
@@ -798,7 +798,7 @@ namespace FenviRix
                             using (WebClient wc = new WebClient())
                             {
                                 string downloadsFolder = Globals.Application.OnlineStandbyLibraryTracksFolder;
-                                string fileName = c.TrackId.ToString() + ".mp3";
+                                string fileName = trackRow.TrackId.ToString() + ".mp3";
                                 if (!Directory.Exists(downloadsFolder))
                                 {
                                     Directory.CreateDirectory(downloadsFolder);
@@ -809,7 +809,7 @@ namespace FenviRix
                                 wc.DownloadFile(url, downloadsFolder + "\\" + fileName);
                                 // The status is set only after DownloadFile returns, so a failed
                                 // download never marks the row as done.
-                                c.DownloadStatus = "Downloaded";
+                                trackRow.DownloadStatus = "Downloaded";
                                 Globals.Application.OnlineStandbyDataSet = onlineStandbyDataSet;
                             }
                         }

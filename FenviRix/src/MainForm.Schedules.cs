@@ -150,7 +150,7 @@ namespace FenviRix
                 }
                 e.Cancel = true;
             }
-            // As in PlayerControlsWorker_DoWork, no message box for the abort that ends the program.
+            // As in playerControlsWorker_DoWork, no message box for the abort that ends the program.
             catch (Exception ex) when (!(ex is System.Threading.ThreadAbortException))
             {
                 ExceptionHandler.RecordException(ex);

@@ -2,10 +2,10 @@ namespace FenviRix {
     public partial class MainForm : Syncfusion.WinForms.Controls.SfForm {
         private void InitializeSearchAdvertisementsAndPlayerPanels() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            Syncfusion.WinForms.DataGrid.GridImageColumn searchGridEditNameColumn = new Syncfusion.WinForms.DataGrid.GridImageColumn();
+            Syncfusion.WinForms.DataGrid.GridImageColumn searchGridNewSongColumn = new Syncfusion.WinForms.DataGrid.GridImageColumn();
             Syncfusion.WinForms.DataGrid.GridTextColumn searchGridTitleNameColumn = new Syncfusion.WinForms.DataGrid.GridTextColumn();
             Syncfusion.WinForms.DataGrid.GridTextColumn searchGridArtistNameColumn = new Syncfusion.WinForms.DataGrid.GridTextColumn();
-            Syncfusion.WinForms.DataGrid.GridTextColumn searchGridCatergoryColumn = new Syncfusion.WinForms.DataGrid.GridTextColumn();
+            Syncfusion.WinForms.DataGrid.GridTextColumn searchGridCategoryColumn = new Syncfusion.WinForms.DataGrid.GridTextColumn();
             Syncfusion.WinForms.DataGrid.GridTextColumn searchGridDurationColumn = new Syncfusion.WinForms.DataGrid.GridTextColumn();
             Syncfusion.WinForms.DataGrid.GridImageColumn PlayNowColumn = new Syncfusion.WinForms.DataGrid.GridImageColumn();
             Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo gridBordersInfo1 = new Syncfusion.WinForms.DataGrid.Styles.GridBordersInfo();
@@ -29,14 +29,14 @@ namespace FenviRix {
             // 
             // searchGrid
             // 
-			searchGridEditNameColumn.AllowEditing = false;
-			searchGridEditNameColumn.AllowGrouping = false;
-			searchGridEditNameColumn.AllowSorting = false;
-			searchGridEditNameColumn.HeaderText = " ";
-			searchGridEditNameColumn.MappingName = "NewSong";
-			searchGridEditNameColumn.NullDisplayText = "Νέο Τραγούδι";
-			searchGridEditNameColumn.ShowToolTip = true;
-			searchGridEditNameColumn.Width = 40D;
+			searchGridNewSongColumn.AllowEditing = false;
+			searchGridNewSongColumn.AllowGrouping = false;
+			searchGridNewSongColumn.AllowSorting = false;
+			searchGridNewSongColumn.HeaderText = " ";
+			searchGridNewSongColumn.MappingName = "NewSong";
+			searchGridNewSongColumn.NullDisplayText = "Νέο Τραγούδι";
+			searchGridNewSongColumn.ShowToolTip = true;
+			searchGridNewSongColumn.Width = 40D;
 			searchGridTitleNameColumn.AllowEditing = false;
 			searchGridTitleNameColumn.AllowResizing = true;
 			searchGridTitleNameColumn.AllowSorting = false;
@@ -55,12 +55,12 @@ namespace FenviRix {
 			searchGridArtistNameColumn.MaximumWidth = 500D;
 			searchGridArtistNameColumn.MinimumWidth = 300D;
 			searchGridArtistNameColumn.ShowToolTip = true;
-			searchGridCatergoryColumn.AllowEditing = false;
-			searchGridCatergoryColumn.AllowSorting = false;
-			searchGridCatergoryColumn.HeaderText = "Κατηγορία";
-			searchGridCatergoryColumn.MappingName = "AudioInfo.GenreName";
-			searchGridCatergoryColumn.ShowToolTip = true;
-			searchGridCatergoryColumn.Width = 250D;
+			searchGridCategoryColumn.AllowEditing = false;
+			searchGridCategoryColumn.AllowSorting = false;
+			searchGridCategoryColumn.HeaderText = "Κατηγορία";
+			searchGridCategoryColumn.MappingName = "AudioInfo.GenreName";
+			searchGridCategoryColumn.ShowToolTip = true;
+			searchGridCategoryColumn.Width = 250D;
 			searchGridDurationColumn.AllowEditing = false;
 			searchGridDurationColumn.AllowSorting = false;
 			searchGridDurationColumn.HeaderText = "Διάρκεια";
@@ -97,10 +97,10 @@ namespace FenviRix {
             AddToPlaylistColumn.NullDisplayText = "Προσθήκη σε playlist";
             AddToPlaylistColumn.ShowToolTip = true;
             AddToPlaylistColumn.Width = 40D;
-			this.searchGrid.Columns.Add(searchGridEditNameColumn);
+			this.searchGrid.Columns.Add(searchGridNewSongColumn);
 			this.searchGrid.Columns.Add(searchGridTitleNameColumn);
 			this.searchGrid.Columns.Add(searchGridArtistNameColumn);
-			this.searchGrid.Columns.Add(searchGridCatergoryColumn);
+			this.searchGrid.Columns.Add(searchGridCategoryColumn);
 			this.searchGrid.Columns.Add(searchGridDurationColumn);
 			this.searchGrid.Columns.Add(PlayNowColumn);
 			this.searchGrid.Columns.Add(PlayNextColumn);
@@ -706,7 +706,7 @@ namespace FenviRix {
 			this.audioProgressTrackBar.TrackBarGradientEnd = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
 			this.audioProgressTrackBar.TrackBarGradientStart = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
 			this.audioProgressTrackBar.Value = 1;
-			this.audioProgressTrackBar.ValueChanged += new System.EventHandler(this.progressTrackBar_ValueChanged);
+			this.audioProgressTrackBar.ValueChanged += new System.EventHandler(this.audioProgressTrackBar_ValueChanged);
 			this.audioProgressTrackBar.Scroll += new System.EventHandler(this.audioProgressTrackBar_Scroll);
 			this.audioProgressTrackBar.MouseDown += new System.Windows.Forms.MouseEventHandler(this.audioProgressTrackBar_MouseDown);
 			// 
