@@ -10,14 +10,10 @@ using Syncfusion.WinForms.Controls;
 using Syncfusion.WinForms.DataGrid;
 using Syncfusion.WinForms.DataGrid.Events;
 using Janus.Windows.UI.Dock;
-using System.Security.Authentication;
-using System.Net.Http;
 
 using CyreBex;
 using MykonosDjDto;
 using MykonosDjAudioLib;
-
-using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 
 namespace FenviRix
 {

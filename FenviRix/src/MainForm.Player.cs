@@ -5,10 +5,8 @@ namespace FenviRix
     using System.Data;
     using System.Drawing;
     using System.Linq;
-    using System.Reflection;
     using System.Threading.Tasks;
     using System.Windows.Forms;
-    using System.Xml;
 
     using MykonosDjAudioLib;
     using MykonosDjDto;

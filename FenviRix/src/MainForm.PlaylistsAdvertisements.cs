@@ -10,27 +10,17 @@ using Syncfusion.WinForms.DataGrid.Enums;
 using Syncfusion.WinForms.DataGrid.Events;
 using Syncfusion.WinForms.DataGrid.Styles;
 using System;
-using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Net;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using System.Net.NetworkInformation;
-using System.Net.WebSockets;
-using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using Button = System.Windows.Forms.Button;
-using DataGrid = Syncfusion.WinForms.DataGrid.SfDataGrid;
-using Encoding = System.Text.Encoding;
 
 namespace FenviRix
 {
@@ -80,10 +70,9 @@ namespace FenviRix
                             if (mf.ShowDialog(Globals.Application.AssemblyTitle, Properties.Resources.RemoveAdvertisementConfirmationMessage, MessageBoxButtons.YesNo) == DialogResult.Yes)
                             {
                                 WebApiCaller webApiCaller = new WebApiCaller(Globals.Application.WebApiUrl);
-                                Task<bool> deletedTask = webApiCaller.RemoveAdvertisement(advertisementDTO.TenantAdvertisementId);
                                 // The delete call is waited on synchronously. The grid is reloaded
                                 // whether the user confirmed or not, and whatever the result.
-                                bool deleted = deletedTask.Result;
+                                bool deleted = webApiCaller.RemoveAdvertisement(advertisementDTO.TenantAdvertisementId).Result;
                             }
                             FillAdvertisementsGrid();
                         }
@@ -141,8 +130,7 @@ namespace FenviRix
                     Cursor.Current = Cursors.WaitCursor;
 
                     WebApiCaller webApiCaller = new WebApiCaller(Globals.Application.WebApiUrl);
-                    Task<bool> deletedTask = webApiCaller.RemoveAdvertisement(advertisementDTO.TenantAdvertisementId);
-                    bool deleted = deletedTask.Result;
+                    bool deleted = webApiCaller.RemoveAdvertisement(advertisementDTO.TenantAdvertisementId).Result;
                     if (deleted)
                     {
                         FillAdvertisementsGrid();
@@ -306,14 +294,13 @@ namespace FenviRix
             List<long> playlistIds = new List<long>();
             playlistIds.Add(playlistId);
             WebApiCaller webApiCaller = new WebApiCaller(Globals.Application.WebApiUrl);
-            Task<List<AudioInfoDTO>> tracksTask = webApiCaller.GetTracksForPlayerAsync(TenantData.TenantId, genreIds.ToArray(), playlistIds.ToArray(), playNewTracksFirstChkBox.Checked);
-            List<AudioInfoDTO> trackDTOs = await tracksTask;
+            List<AudioInfoDTO> trackDTOs = await webApiCaller.GetTracksForPlayerAsync(TenantData.TenantId, genreIds.ToArray(), playlistIds.ToArray(), playNewTracksFirstChkBox.Checked);
             // When the service returns null, the current list is kept and Play below resumes it.
             if (trackDTOs != null)
             {
                 audioPlayer.StopWithFade();
                 audioPlayer.Clear();
-                List<Audio> audios = trackDTOs.Select((AudioInfoDTO t) => new Audio(t, AudioSourceType.PlaylistGenre)).ToList();
+                List<Audio> audios = trackDTOs.Select(t => new Audio(t, AudioSourceType.PlaylistGenre)).ToList();
                 AudioList audioList = new AudioList(audios);
                 audioPlayer.SetAudioList(audioList);
                 playerTracksGrid.DataSource = audioPlayer.AudioList.Audios;
@@ -372,8 +359,7 @@ namespace FenviRix
         private async Task FillPlaylistTracks(long playlistId)
         {
             WebApiCaller webApiCaller = new WebApiCaller(Globals.Application.WebApiUrl);
-            Task<List<AudioInfoDTO>> tracksTask = webApiCaller.GetPlaylistTracksAsync(TenantData.TenantId, playlistId);
-            List<AudioInfoDTO> tracks = await tracksTask;
+            List<AudioInfoDTO> tracks = await webApiCaller.GetPlaylistTracksAsync(TenantData.TenantId, playlistId);
 
             // The data source is cleared first so the grid rebinds even when the new list gives an
             // equal reference.
@@ -455,10 +441,9 @@ namespace FenviRix
                                     AudioInfoDTO audioInfoDTO = (AudioInfoDTO)e.DataRow.RowData;
                               
                                     WebApiCaller webApiCaller = new WebApiCaller(Globals.Application.WebApiUrl);
-                                    Task<bool> task = webApiCaller.RemoveTrackFromPlaylist(playlistId, audioInfoDTO.DbId);
                                     // Blocks on the UI thread until the removal finishes. The
                                     // tracks are then reloaded whatever the result.
-                                    bool deleted = task.Result;
+                                    bool deleted = webApiCaller.RemoveTrackFromPlaylist(playlistId, audioInfoDTO.DbId).Result;
                                     await FillPlaylistTracks(playlistId);
                                 }
                             }
@@ -638,8 +623,7 @@ namespace FenviRix
                         long playlistId = Convert.ToInt64(playlistsTreeView.CheckedNodes[0].Tag);
 
                         WebApiCaller webApiCaller = new WebApiCaller(Globals.Application.WebApiUrl);
-                        Task<bool> deletedTask = webApiCaller.RemovePlaylist(playlistId);
-                        bool deleted = deletedTask.Result;
+                        bool deleted = webApiCaller.RemovePlaylist(playlistId).Result;
                         // The tree is reloaded only when the service reports that the playlist was
                         // deleted.
                         if (deleted)
@@ -677,7 +661,7 @@ namespace FenviRix
                     Properties.Settings.Default.OnlineStandby_RefreshCounter = 0;
                     Properties.Settings.Default.Save();
                 }
-                SettingsForm settings = new SettingsForm(3);
+                SettingsForm settings = new SettingsForm(SettingsForm.OnlineStandbyPage);
                 if (settings.ShowDialog() == DialogResult.OK)
                 {
                     StandbyPlaylistDTO standbyPlaylist = Globals.Application.StandbyPlaylist;
@@ -790,10 +774,9 @@ namespace FenviRix
                             link = dropBoxManager.GetTemporaryLink(trackName + ".mp3");
                         }
 
-                        string url = link;
                         // An empty link means no file was requested, so the row keeps its empty
                         // status and is tried again on the next run.
-                        if (url != "")
+                        if (link != "")
                         {
                             using (WebClient wc = new WebClient())
                             {
@@ -806,7 +789,7 @@ namespace FenviRix
 
                                 // The local file name is the TrackId plus ".mp3", the same as the
                                 // name in storage.
-                                wc.DownloadFile(url, downloadsFolder + "\\" + fileName);
+                                wc.DownloadFile(link, downloadsFolder + "\\" + fileName);
                                 // The status is set only after DownloadFile returns, so a failed
                                 // download never marks the row as done.
                                 trackRow.DownloadStatus = "Downloaded";
@@ -847,7 +830,7 @@ namespace FenviRix
             {
                 Console.WriteLine("Main.PlaybackErrorOccured() start");
 
-                if (Properties.Settings.Default.AutoOnlineStandbyModeOnErrorEnabled == true)
+                if (Properties.Settings.Default.AutoOnlineStandbyModeOnErrorEnabled)
                 {
                     // The counter is static and shared, so the increment, the threshold test and
                     // the reset happen under one lock. Two errors that arrive together cannot both

@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -149,8 +148,8 @@ namespace FenviRix
             genreNode.Font = new System.Drawing.Font(new System.Drawing.FontFamily("Segoe UI"), 11);
             // Only terminal genres get a checkbox and no plus/minus; group genres show the
             // expander instead, so only leaves can be ticked for playback.
-            genreNode.CheckBox.Visible = (genreDTO.Genres.Count > 0) ? false : true;
-            genreNode.ShowPlusMinus = (genreDTO.Genres.Count > 0) ? true : false;
+            genreNode.CheckBox.Visible = genreDTO.Genres.Count == 0;
+            genreNode.ShowPlusMinus = genreDTO.Genres.Count > 0;
             if (genreDTO.SongsCount > 0)
             {
                 // The tooltip appears only for genres with songs; the duration is formatted as
@@ -419,7 +418,7 @@ namespace FenviRix
                     // The icon toggles with the track's state: a track that is not excluded shows
                     // Exclude, an excluded one shows Include.
                     var song = (AudioInfoDTO)e.DataRow.RowData;
-                    if (song.IsExcluded == false)
+                    if (!song.IsExcluded)
                     {
                         if (e.RowIndex == this.genreTracksGrid.CurrentCell.RowIndex)
                             e.Graphics.DrawImage(Resources.Exclude_40x_hover, e.Bounds.X, e.Bounds.Y);
@@ -441,8 +440,7 @@ namespace FenviRix
                     // A track counts as new if it was created within the last 60 days, measured
                     // from today's midnight; for example, a track created 60 days ago still gets
                     // the icon, one created 61 days ago does not.
-                    var dateDiff = (DateTime.Now.Date - song.CreateDate).TotalDays;
-                    if (dateDiff <= 60)
+                    if ((DateTime.Now.Date - song.CreateDate).TotalDays <= 60)
                     {
                         if (e.RowIndex == this.genreTracksGrid.CurrentCell.RowIndex)
                             e.Graphics.DrawImage(Resources.NewTrack_40x_hover, e.Bounds.X, e.Bounds.Y);
@@ -500,7 +498,7 @@ namespace FenviRix
                             {
                                 // Excluding asks for confirmation; re-including happens without a
                                 // prompt.
-                                if (selectedTrack.IsExcluded == false)
+                                if (!selectedTrack.IsExcluded)
                                 {
                                     MessageForm messageForm = new MessageForm();
                                     if (messageForm.ShowDialog(FenviRix.Globals.Application.AssemblyTitle, Resources.ExcludeTrackConfirmationMessage, MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -674,7 +672,7 @@ namespace FenviRix
                 }
                 else
                 {
-                    if (ValidateInputForPlayer() == false)
+                    if (!ValidateInputForPlayer())
                     {
                         // Validation failed: nothing is stopped and the current playback
                         // continues.
@@ -790,8 +788,8 @@ namespace FenviRix
         private System.Windows.Forms.CheckBox playNewTracksFirstChkBox;
 
         /// <summary>
-        /// Marked volatile, presumably because player callbacks may read it off the UI thread; all
-        /// assignments shown here happen on the UI thread.
+        /// Volatile because player callbacks may read it off the UI thread; all assignments happen
+        /// on the UI thread.
         /// </summary>
         private volatile AudioPlayer audioPlayer = null;
 

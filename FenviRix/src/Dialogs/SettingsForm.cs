@@ -12,7 +12,7 @@ namespace FenviRix
     /// </summary>
     public partial class SettingsForm : Syncfusion.WinForms.Controls.SfForm
     {
-        private const int OnlineStandbyPage = 3;
+        internal const int OnlineStandbyPage = 3;
 
         public SettingsForm(int page)
         {
