@@ -14,12 +14,12 @@ using Xunit;
 namespace FenviRix.Tests
 {
     /// <summary>
-    /// The main window's jobs, run on a MainForm signed in for the seeded tenant, whose
+    /// The main window's functions, run on a MainForm signed in for the seeded tenant, whose
     /// subscription each test sets active; the dialogs it opens are answered as they appear, and
     /// a timer closes every message box for the whole test and keeps its text.
     /// </summary>
     [Collection("StandIns")]
-    public class PlayerJobsTests : IDisposable
+    public class MainWindowTests : IDisposable
     {
         readonly StandInsFixture standIns;
         readonly MainForm form;
@@ -27,7 +27,7 @@ namespace FenviRix.Tests
         readonly Timer boxCloser = new Timer { Interval = 50 };
         readonly List<string> boxes = new List<string>();
 
-        public PlayerJobsTests(StandInsFixture standIns)
+        public MainWindowTests(StandInsFixture standIns)
         {
             this.standIns = standIns;
             boxCloser.Tick += (s, e) => Ui.CloseMessageBoxes(boxes);
